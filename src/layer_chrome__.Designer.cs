@@ -1,0 +1,151 @@
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace velronia
+{
+    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
+    public partial class layer_chrome菜单 : global::velronia.class_layer_form
+	{
+
+		// Form 重写 dispose 以清理组件列表。
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		protected override void Dispose(bool disposing)
+		{
+			try
+			{
+				if (disposing && components != null)
+				{
+					components.Dispose();
+				}
+			}
+			finally
+			{
+				base.Dispose(disposing);
+			}
+		}
+
+		// Windows 窗体设计器所必需的
+		private System.ComponentModel.IContainer components;
+		private global::DSkin.Controls.DSkinListBox _DSkinListBox1;
+		private global::DSkin.Controls.DSkinListBox _DSkinListBox2;
+		private global::System.Windows.Forms.Timer _Timer1;
+		private global::DSkin.Controls.DSkinListBox _DSkinListBox3;
+		// 注意: 以下过程是 Windows 窗体设计器所必需的
+		// 可以使用 Windows 窗体设计器修改它。
+		// 不要使用代码编辑器修改它。
+		[global::System.Diagnostics.DebuggerStepThrough()]
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			this.DSkinListBox1 = new global::DSkin.Controls.DSkinListBox();
+			this.Timer1 = new global::System.Windows.Forms.Timer(this.components);
+			this.DSkinListBox3 = new DSkin.Controls.DSkinListBox();
+			this.DSkinListBox2 = new DSkin.Controls.DSkinListBox();
+			((System.ComponentModel.ISupportInitialize)(this.DSkinListBox1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.DSkinListBox3)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.DSkinListBox2)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// DSkinListBox1
+			// 
+			this.DSkinListBox1.BackColor = System.Drawing.Color.Transparent;
+			this.DSkinListBox1.Location = new System.Drawing.Point(0, 0);
+			this.DSkinListBox1.Name = "DSkinListBox1";
+			this.DSkinListBox1.ScrollBarWidth = 12;
+			this.DSkinListBox1.Size = new System.Drawing.Size(0, 0);
+			this.DSkinListBox1.TabIndex = 0;
+			this.DSkinListBox1.Value = 0;
+			// 
+			// Timer1
+			// 
+			this.Timer1.Interval = 200;
+
+			//DSkinListBox2
+			//
+			this.DSkinListBox2.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.DSkinListBox2.BackColor = System.Drawing.Color.Transparent;
+			this.DSkinListBox2.Location = new System.Drawing.Point(12, 3);
+			this.DSkinListBox2.Name = "DSkinListBox2";
+			this.DSkinListBox2.ScrollBarWidth = 12;
+			this.DSkinListBox2.Size = new System.Drawing.Size(226, 319);
+			this.DSkinListBox2.TabIndex = 0;
+			this.DSkinListBox2.Text = "DSkinListBox2";
+			this.DSkinListBox2.Value = 0D;
+			//
+			// DSkinListBox3
+			//
+			this.DSkinListBox3.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.DSkinListBox3.BackColor = System.Drawing.Color.Transparent;
+			this.DSkinListBox3.Location = new System.Drawing.Point(9, 1);
+			this.DSkinListBox3.Name = "DSkinListBox3";
+			this.DSkinListBox3.ScrollBarWidth = 12;
+			this.DSkinListBox3.Size = new System.Drawing.Size(232, 321);
+			this.DSkinListBox3.TabIndex = 1;
+			this.DSkinListBox3.Text = "DSkinListBox3";
+			this.DSkinListBox3.Value = 0D;
+			//
+			// 窗口
+			//
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+			this.AutoScaleMode = AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(250, 341);
+			this.Controls.Add(this.DSkinListBox3);
+			this.Controls.Add(this.DSkinListBox2);
+			this.Name = "layer_chrome菜单";
+			((System.ComponentModel.ISupportInitialize)(this.DSkinListBox1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.DSkinListBox3)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.DSkinListBox2)).EndInit();
+			this.ResumeLayout(false);
+
+		}
+		internal virtual global::DSkin.Controls.DSkinListBox DSkinListBox1
+		{
+			get
+			{
+				return _DSkinListBox1;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				_DSkinListBox1 = value;
+			}
+		}
+		internal virtual global::DSkin.Controls.DSkinListBox DSkinListBox2
+		{
+			get
+			{
+				return _DSkinListBox2;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				_DSkinListBox2 = value;
+			}
+		}
+		internal virtual global::System.Windows.Forms.Timer Timer1
+		{
+			get
+			{
+				return _Timer1;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				_Timer1 = value;
+			}
+		}
+		public virtual global::DSkin.Controls.DSkinListBox DSkinListBox3
+		{
+			get
+			{
+				return _DSkinListBox3;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				_DSkinListBox3 = value;
+			}
+		}
+	} // End Of Class
+	// End Of Namespace
+}
