@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using static velronia.万能模块;
 namespace velronia
 {
     public partial class Form_Login : class_form

@@ -257,7 +257,7 @@ namespace velronia
 
         private DuiTextBox _Text;
 
-        private DuiTextBox Text
+        internal DuiTextBox Text
         {
             get
             {

@@ -78,7 +78,7 @@ namespace velronia
 
         int delIng = 0;
 
-        layer_菜单 菜单;
+        class_layer菜单类 菜单;
         private string starturl = "";
         private CefWebBrowser startbrowser = null;
         public layer_chrome标题菜单 layer_chrome标题菜单 = null;
@@ -185,7 +185,7 @@ namespace velronia
         internal void 打开恢复页面()
 		{
             try {
-                功能函数_新_.MyThread(this, 直接打开恢复页面, null);
+                功能函数_新_.MyThread(this, RestoreLast_Click, null);
             }
             catch (Exception ex) {
                 ProjectData.SetProjectError(ex);

@@ -5,6 +5,7 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using velronia.GetFormDemo.Comm;
+using velronia.swf_控件组;
 namespace velronia
 {
 	public partial class 主程序 : DSkin.Forms.DSkinForm
@@ -376,8 +377,6 @@ namespace velronia
 					ProjectData.ClearProjectError();
 				}
 			}
-			// The hook is loaded on a separate thread through MyThread, after the rest of startup.
-			功能函数_新_.MyThread(this, new EventHandler(mod_HOOK.加载钩子), null);
 		}
 
 		private void init侧边栏()
@@ -386,7 +385,7 @@ namespace velronia
 			form_历史管理 = new form_历史管理(this);
 			this.MouseMove += 主程序_MouseMove;
 			this.LocationChanged += 主程序_LocationChanged;
-			this.SizeChanged += 主程序_SizeChanged;
+			this.SizeChanged += 侧边栏_SizeChanged;
 		}
 
 		private void checkUpdate()

@@ -6,7 +6,6 @@ using Xilium.CefGlue;
 using Xilium.CefGlue.WindowsForms;
 using Microsoft.VisualBasic.CompilerServices;
 using System.IO;
-using velronia.DSkinTools.DSkin;
 using velronia.DSkinChrome.ChromeTab;
 using DSkin;
 using DSkin.Forms;
@@ -396,7 +395,7 @@ namespace velronia
         {
             if ((菜单 == null))
             {
-                菜单 = new layer_菜单(this);
+                菜单 = new class_layer菜单类(this);
             }
             // Places the menu just below the header, with its right edge 8 px beyond the form's
             // width. A form 1000 wide and a menu 200 wide give an x offset of 808.
@@ -531,15 +530,15 @@ namespace velronia
             // size of 800×600.
             wainfo.ParentHandle = this.f.Handle;
             wainfo.Name = "审查元素";
-            wainfo.Style = Xilium.CefGlue.Platform.Windows.WindowStyle.WS_BORDER
-                   | Xilium.CefGlue.Platform.Windows.WindowStyle.WS_CLIPCHILDREN
-                   | Xilium.CefGlue.Platform.Windows.WindowStyle.WS_CLIPSIBLINGS
-                   | Xilium.CefGlue.Platform.Windows.WindowStyle.WS_DLGFRAME
-                   | Xilium.CefGlue.Platform.Windows.WindowStyle.WS_GROUP
-                   | Xilium.CefGlue.Platform.Windows.WindowStyle.WS_MAXIMIZEBOX
-                    | Xilium.CefGlue.Platform.Windows.WindowStyle.WS_SIZEFRAME
-                     | Xilium.CefGlue.Platform.Windows.WindowStyle.WS_SYSMENU
-                         | Xilium.CefGlue.Platform.Windows.WindowStyle.WS_VISIBLE;
+            wainfo.Style = global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_BORDER
+                   | global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_CLIPCHILDREN
+                   | global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_CLIPSIBLINGS
+                   | global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_DLGFRAME
+                   | global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_GROUP
+                   | global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_MAXIMIZEBOX
+                    | global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_SIZEFRAME
+                     | global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_SYSMENU
+                         | global::Xilium.CefGlue.Platform.Windows.WindowStyle.WS_VISIBLE;
             wainfo.X = 200;
             wainfo.Y = 200;
             wainfo.Width = 800;

@@ -8,7 +8,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Xilium.CefGlue;
 using velronia.My;
-using AppApi;
 namespace velronia
 {
 
@@ -51,7 +50,7 @@ namespace velronia
             this.form_历史管理.Height = this.Height - FavorBar1.Top - FavorBar1.Height;
         }
 
-        private void 主程序_SizeChanged(System.Object sender, EventArgs e)
+        private void 侧边栏_SizeChanged(System.Object sender, EventArgs e)
         {
             this.form_收藏管理.Left = this.Left + 1;
             this.form_收藏管理.Top = this.Top + FavorBar1.Top + FavorBar1.Height;
@@ -283,7 +282,7 @@ namespace velronia
 
             功能函数_新_.MyThread(this, delegate(Object f0, EventArgs f1)
             {
-                AppApi.mod_数据菜单实现.StartEvent(url, name);
+                mod_恢复记录.恢复add(url, name);
             });
         }
 
@@ -410,50 +409,6 @@ namespace velronia
             this.ChromeTab.SelectedItem.BrowserForm.Show(this.f);
             this.ChromeTab.SelectedItem.BrowserForm.Visible = true;
             this.ChromeTab.SelectedItem.BrowserForm.BringToFront();
-        }
-
-        private void 显示菜单(object sender, EventArgs e)
-        {
-            String url = this.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url.ToString();
-            Int32 tempIsExist = 0;
-            SQLiteDataReader cm = mod_收藏夹.收藏get();
-            while (cm.Read())
-            {
-                if (Operators.CompareString((cm["url"]).ToString(), url, false) == 0)
-                {
-                    tempIsExist = 1;
-                    break;
-                }
-            }
-            this.Invoke(new MethodInvoker(delegate()
-            {
-
-                
-                this.airWebkitForm1.Url = this.AssemblyPath + "/core/webkits/contentReload/index.html";
-
-
-
-
-
-                this.mouseLocationTemp = new Point(Control.MousePosition.X, Control.MousePosition.Y);
-
-                this.layer_chrome标题菜单.ShowAtPos(3934, 62 + DSkinChrome.ChromeTab.TaskBarMinDockedManager.taskSize, false);
-
-                this.layer_chrome标题菜单.BeginAnimation(this.dSkinShowEffectsManager1.CreateAlphaShowEffect(200));
-                this.layer_chrome标题菜单.dSkinListView1.Items[3].Checked = ChromeTab.ChromeTabPosition == DSkinChrome.ChromeTab.ChromeTabPosition.Top;
-                this.layer_chrome标题菜单.dSkinListView1.Items[4].Checked = ChromeTab.ChromeTabPosition == DSkinChrome.ChromeTab.ChromeTabPosition.Middle;
-                if (tempIsExist == 1)
-                {
-
-                    this.layer_chrome标题菜单.dSkinListView1.Items[2].Checked = true;
-                }
-                else
-                {
-                    this.layer_chrome标题菜单.dSkinListView1.Items[2].Checked = false;
-                }
-
-            }));
-
         }
 
         #region 菜单动作

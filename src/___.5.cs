@@ -149,7 +149,8 @@ namespace velronia
         //标签菜单
         private void 主程序_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right)
+            // The tab strip hands on its middle-button presses; the window's own are right-clicks.
+            if (e.Button == MouseButtons.Right | e.Button == MouseButtons.Middle)
             {
                 // The menu and its items are built once, on the first right-click, and reused
                 // afterwards.
@@ -170,44 +171,11 @@ namespace velronia
                     }), 0, null, "Ctrl + Alt + C");
                     layer_chrome标题菜单._add菜单项目("关闭左侧所有标签", new EventHandler<DuiMouseEventArgs>((object sender_l, DuiMouseEventArgs e_l) =>
                     {
-                        // Find the selected tab's index i, then remove the first tab i times.
-                        // Every removal targets index 0 because the list shifts left. For example,
-                        // 5 tabs with index 3 selected leaves 2 tabs.
-                        for (int i = 0; i <= ChromeTab.chromeItems.Count - 1; i++)
-                        {
-                            if (ChromeTab.chromeItems[i].Selected == true)
-                            {
-                                for (int j = 0; j <= i - 1; j++)
-                                {
-                                    ChromeTab.SelectedIndex = 0;
-                                    ChromeTab.RemoveChromeItem(ChromeTab.chromeItems[0]);
-                                }
-                                // When the first tab is selected, nothing was removed and the
-                                // selection is left alone.
-                                if (i > 0)
-                                {
-                                    ChromeTab.SelectedIndex = 0;
-                                }
-                                break;
-                            }
-                        }
+                        ChromeTab.CloseAllLeft(ChromeTab.SelectedItem);
                     }), 0, null, "-");
                     layer_chrome标题菜单._add菜单项目("关闭右侧所有标签", new EventHandler<DuiMouseEventArgs>((object sender_l, DuiMouseEventArgs e_l) =>
                     {
-                        // Scan from the end for the selected tab, then remove the last tab until
-                        // it is last. For example, 5 tabs with index 1 selected removes 3.
-                        for (int i = ChromeTab.chromeItems.Count - 1; i >= 0; i += -1)
-                        {
-                            if (ChromeTab.chromeItems[i].Selected == true)
-                            {
-                                for (int j = ChromeTab.chromeItems.Count - 1; j >= i + 1; j += -1)
-                                {
-                                    ChromeTab.SelectedIndex = ChromeTab.chromeItems.Count - 1;
-                                    ChromeTab.RemoveChromeItem(ChromeTab.chromeItems[ChromeTab.chromeItems.Count - 1]);
-                                }
-                                break;
-                            }
-                        }
+                        ChromeTab.CloseAllRight(ChromeTab.SelectedItem);
                     }), 0, null, "-");
                 }
                 layer_chrome标题菜单.Location = Cursor.Position;

@@ -20,6 +20,7 @@ using Microsoft.VisualBasic.CompilerServices;
 using velronia.My;
 using Xilium.CefGlue.Demo.Browser;
 using ZXing;
+using velronia.GDIUI;
 
 namespace velronia
 {
@@ -236,14 +237,6 @@ namespace velronia
 				mod_恢复记录.恢复del(str);
 			}
 			ShowIng = 0;
-		}
-		private void Browser_TargetUrlChanged(object s1, global::Xilium.CefGlue.Demo.Browser.TargetUrlChangedEventArgs e1)
-		{
-			f.Invoke(new j(delegate
-				{
-					窗体.StatusLabel.Visible = true;
-					窗体.StatusLabel.Text = e1.url;
-				}));
 		}
 		private void Browser_NewWindow(object s1, global::Xilium.CefGlue.Demo.Browser.NewWindowEventArgs e1)
 		{
@@ -594,25 +587,6 @@ namespace velronia
 		{
 			this.Newtab(公共变量.MType(url), null, null);
 		}
-		private void RestoreTabs_Click(object sender, EventArgs e)
-		{
-			this.RestoreTabs();
-		}
-		private void RestoreTabs()
-		{
-			string restoreName = Interaction.GetSetting("ysbrowser", "restore_list", "restore_list", "");
-			bool flag = Operators.CompareString(restoreName, "", false) != 0;
-			if (flag)
-			{
-				主程序.dd dd = new 主程序.dd();
-				dd.aii = this;
-				dd.aih = Strings.Split(restoreName, ",", -1, CompareMethod.Binary);
-				this.Invoke(new j(dd.aij));
-				Interaction.SaveSetting("ysbrowser", "restore_list", "restore_list", "");
-				Thread.Sleep(1000);
-				this.Invoke(new j(this.RefreshTabLayout));
-			}
-		}
 		private void RefreshTabLayout()
 		{
 			this.ChromeTab.Width = checked(this.ChromeTab.Width + 1);
@@ -656,10 +630,6 @@ namespace velronia
 			this.form_历史管理.Left = checked(base.Left + 1);
 			this.form_历史管理.Top = checked(base.Top + this.FavorBar1.Top + this.FavorBar1.Height);
 			this.form_历史管理.Height = checked(base.Height - this.FavorBar1.Top - this.FavorBar1.Height);
-		}
-		private void Relay_Handler(object sender, EventArgs e)
-		{
-			this.aba();
 		}
 	}
 }

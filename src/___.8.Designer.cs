@@ -11,6 +11,7 @@ using DSkin;
 
 using System.Data.SQLite;
 using System.Runtime.CompilerServices;
+using velronia.swf_控件组;
 
 namespace velronia
 {

@@ -10,7 +10,7 @@ using velronia.DSkinChrome;
 using velronia.My.Resources;
 using velronia.Xilium.CefGlue.Demo;
 using Xilium.CefGlue.Demo.Browser;
-using static velronia.DSkinChrome.ChromeTab;
+using velronia.DSkinChrome.ChromeTab;
 
 namespace velronia
 {
@@ -105,10 +105,10 @@ namespace velronia
                 {
                     谷歌菜单 = new layer_chrome菜单(this);
                     谷歌菜单.Width = 310;
-                    谷歌菜单._add菜单项目("前进(F)", this.zm, 0, null, "Alt + F");
-                    谷歌菜单._add菜单项目("后退(B)", this.zn, 0, null, "Alt + B");
-                    谷歌菜单._add菜单项目("刷新(R)", this.zo, 0, null, "Alt + R");
-                    谷歌菜单._add菜单项目("保存到书签", this.zp, FangTuBiaoZhun_ColorFont_MenuItem.imagestate.XingBiao, Resources.m_3, "Ctrl + D");
+                    谷歌菜单._add菜单项目("前进(F)", this.Menu_GoForward, 0, null, "Alt + F");
+                    谷歌菜单._add菜单项目("后退(B)", this.Menu_GoBack, 0, null, "Alt + B");
+                    谷歌菜单._add菜单项目("刷新(R)", this.Menu_Reload, 0, null, "Alt + R");
+                    谷歌菜单._add菜单项目("保存到书签", this.Menu_AddFavor, 1, Resources.m_3, "Ctrl + D");
                     谷歌菜单._add菜单项目("在桌面生成网页快捷方式(S)", delegate ()
                     {
 
@@ -132,12 +132,12 @@ namespace velronia
                         谷歌菜单.Hide();
                         this.谷歌菜单.mh.Enabled = false;
                     }, 0, null, "");
-                    谷歌菜单._add菜单项目("全选", this.zq, 0, null, "Alt + S");
-                    谷歌菜单._add菜单项目("打印", this.zr, 0, Resources.m_5, "Alt + P");
-                    谷歌菜单._add菜单项目("查看源码", this.zs, 0, null, "Alt + S");
-                    谷歌菜单._add菜单项目("网页截屏复制", this.zt, FangTuBiaoZhun_ColorFont_MenuItem.imagestate.XingBiao, null, "Ctrl + Alt + P");
-                    谷歌菜单._add菜单项目("网页截屏保存", this.zu, 0, null, "Ctrl + Alt + S");
-                    谷歌菜单._add菜单项目("审查元素", this.zv, 0, null, "F12");
+                    谷歌菜单._add菜单项目("全选", this.Menu_SelectAll, 0, null, "Alt + S");
+                    谷歌菜单._add菜单项目("打印", this.Menu_Print, 0, Resources.m_5, "Alt + P");
+                    谷歌菜单._add菜单项目("查看源码", this.Menu_ViewSource, 0, null, "Alt + S");
+                    谷歌菜单._add菜单项目("网页截屏复制", this.Menu_Item2, 1, null, "Ctrl + Alt + P");
+                    谷歌菜单._add菜单项目("网页截屏保存", this.Menu_Item3, 0, null, "Ctrl + Alt + S");
+                    谷歌菜单._add菜单项目("审查元素", this.Menu_Item5, 0, null, "F12");
                     谷歌菜单._add菜单项目("生成网址二维码", delegate ()
                     {
                         谷歌菜单.Hide();
@@ -157,7 +157,9 @@ namespace velronia
                 isRightMouseDown = 1;
                 this.Invoke((EventHandler)delegate 
                 {
-                    谷歌菜单.Show(new Object[] { System.Windows.Forms.Control.MousePosition.X, System.Windows.Forms.Control.MousePosition.Y, mysize });
+                    谷歌菜单.Location = System.Windows.Forms.Control.MousePosition;
+                    谷歌菜单.Show(this);
+                    谷歌菜单.mh.Enabled = true;
                 });
                 isRightMouseDown = 0;
             }

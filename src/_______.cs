@@ -31,7 +31,7 @@ using Microsoft.Win32;
 namespace velronia
 {
 	[StandardModule]
-	internal sealed class 功能函数_新_
+	internal sealed partial class 功能函数_新_
 	{
 		public class myEventArgs : EventArgs
 		{

@@ -10,6 +10,7 @@ using DSkin.DirectUI;
 using DSkin.Controls;
 using System.Runtime.InteropServices;
 using Microsoft.VisualBasic.CompilerServices;
+using velronia.swf_控件组;
 
 namespace velronia
 {

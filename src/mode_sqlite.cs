@@ -10,6 +10,15 @@ namespace velronia
 	{
 
         public delegate void mySQLiteHandler(SQLiteDataReader rd);
+
+		// data.db beside the program holds these tables, made on first use when the file is new.
+		static mode_sqlite()
+		{
+			setSQLite("create table if not exists data_favor(id integer primary key autoincrement, name text, url text unique, time integer);" +
+				"create table if not exists data_history(id integer primary key autoincrement, name text, url text unique, time integer);" +
+				"create table if not exists data_restore(id integer primary key autoincrement, name text, url text unique, time integer);" +
+				"create table if not exists data_download(id integer primary key autoincrement, fullpath text, status text);");
+		}
 		/// <summary>
 		/// Each call opens its own connection to data.db in the startup folder. The reader, command
 		/// and connection are disposed as soon as x returns, so x must do all its reading inside
@@ -56,6 +65,30 @@ namespace velronia
 			}
 			return result;
 		}
+
+        /// <summary>
+        /// Returns a reader over an open connection to data.db beside the executable; null if
+        /// opening or querying throws.
+        /// </summary>
+        public static SQLiteDataReader getSQLite(string sql)
+        {
+            SQLiteDataReader getSQLite = default;
+            try
+            {
+                SQLiteConnection sqliteConnection = null;
+                string connStr = "Data Source =" + Application.StartupPath + "/data.db";
+                sqliteConnection = new SQLiteConnection(connStr);
+                sqliteConnection.Open();
+                SQLiteCommand sqliteCommand = new SQLiteCommand(sql, sqliteConnection);
+                SQLiteDataReader sqlDataReader = sqliteCommand.ExecuteReader();
+                getSQLite = sqlDataReader;
+            }
+            catch (Exception ex)
+            {
+            }
+
+            return getSQLite;
+        }
 
 		public static object setSQLite(string sql)
 		{

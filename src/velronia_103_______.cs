@@ -1,3 +1,4 @@
+extern alias MillisecondTimerLib;
 using System;
 using Xilium.CefGlue;
 using System.Linq;
@@ -12,7 +13,7 @@ using velronia.test;
 using System.Runtime.CompilerServices;
 using System.Timers;
 using CaptureImageTool;
-using Timer;
+using MillisecondTimerLib::Timer;
 namespace velronia
 {
 	internal static class 异步Timer类

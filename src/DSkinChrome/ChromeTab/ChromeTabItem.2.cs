@@ -14,9 +14,10 @@ using DSkin;
 using velronia.My;
 using velronia.My.Resources;
 using velronia.Xilium.CefGlue.Demo;
-using static 功能函数_新_;
+using static velronia.功能函数_新_;
 using DSkin.Forms;
 using System.ComponentModel;
+using velronia.swf_控件组;
 
 #endregion 
 

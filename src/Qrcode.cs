@@ -1,0 +1,20 @@
+// Makes the picture of a QR code for a text; ZXing.Net does the encoding.
+using System.Drawing;
+using ZXing;
+using ZXing.QrCode;
+
+namespace velronia
+{
+    internal static class Qrcode
+    {
+        public static Image Generate(string text, int height, int width)
+        {
+            BarcodeWriter writer = new BarcodeWriter
+            {
+                Format = BarcodeFormat.QR_CODE,
+                Options = new QrCodeEncodingOptions { Height = height, Width = width, Margin = 1, CharacterSet = "UTF-8" }
+            };
+            return writer.Write(text);
+        }
+    }
+}

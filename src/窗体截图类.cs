@@ -1,0 +1,41 @@
+// Window screenshot: copies what the screen shows of a window's client rectangle.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace velronia.GetFormDemo.Comm
+{
+    public struct RECT
+    {
+        public int Left;
+        public int Top;
+        public int Right;
+        public int Bottom;
+    }
+
+    public class 窗体截图类
+    {
+        // The edges come in the order left, bottom, right, top.
+        public void SetRECT(ref RECT rect, int left, int bottom, int right, int top)
+        {
+            rect.Left = left;
+            rect.Bottom = bottom;
+            rect.Right = right;
+            rect.Top = top;
+        }
+
+        // rect is in client coordinates of the window (callers pass a ClientRectangle). The screen
+        // is copied rather than the window asked to print itself, which Mono cannot do and which
+        // would miss the browser's child windows; so the window must be on screen and uncovered.
+        public Image CaptureWindow(IntPtr handle, RECT rect)
+        {
+            Point origin = Control.FromHandle(handle).PointToScreen(new Point(rect.Left, rect.Top));
+            Bitmap image = new Bitmap(rect.Right - rect.Left, rect.Bottom - rect.Top);
+            using (Graphics g = Graphics.FromImage(image))
+            {
+                g.CopyFromScreen(origin, Point.Empty, image.Size);
+            }
+            return image;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+// Placeholders for namespaces src/ imports but takes nothing from (EasyHook in src/_______.cs,
+// ImageFill in src/___.2.cs, mode_IE in src/___.7.cs). Small replacement written from the callers in
+// src/ because no registry serves the originals; each type exists only because a C# `using` of a
+// namespace that holds no type is an error.
+namespace EasyHook { /// <summary>Exists only because src/ imports EasyHook.</summary>
+    public static class EasyHookPlaceholder { } }
+namespace ImageFill { /// <summary>Exists only because src/ imports ImageFill.</summary>
+    public static class ImageFillPlaceholder { } }
+namespace mode_IE { /// <summary>Exists only because src/ imports mode_IE.</summary>
+    public static class mode_IEPlaceholder { } }
