@@ -285,7 +285,7 @@ namespace DSkin.Controls
     {
         private Image rightBottom;
         private Borders borders;
-        public DSkinPanel() { SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true); }
+        public DSkinPanel() { SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true); }
         /// <summary>Image drawn in the bottom right corner.</summary>
         public Image RightBottom { get => rightBottom; set { rightBottom = value; Invalidate(); } }
         public Borders Borders => borders ?? (borders = new Borders(Invalidate));
@@ -315,7 +315,7 @@ namespace DSkin.Controls
 
     /// <summary>A vertical list of DirectUI items: each keeps its Height and takes the list's width;
     /// the mouse wheel, the scroll bar and Value (pixels from the top) scroll it.</summary>
-    public class DSkinListBox : Control
+    public class DSkinListBox : Control, System.ComponentModel.ISupportInitialize
     {
         private readonly DuiListHost host;
         private readonly DuiScrollBar scrollBar;
@@ -347,6 +347,9 @@ namespace DSkin.Controls
         public double Value { get => host.Value; set { host.Value = value; host.Layout(); } }
 
         public void LayoutContent() => host.Layout();
+        // The designers bracket their settings with these; the items are laid out at the end.
+        public void BeginInit() { }
+        public void EndInit() => host.Layout();
 
         private Rectangle BarRect => new Rectangle(ClientSize.Width - host.BarWidth, 0, host.BarWidth, ClientSize.Height);
 
