@@ -95,7 +95,7 @@ namespace velronia
                     break;
                 case Keys.Control | Keys.W:
                     // delIng blocks re-entry while a close is in progress. The last remaining tab
-                    // is never closed, and nothing closes unless newTabOK is 1.
+                    // is never closed, and nothing closes while Newtab is busy (newTabOK 1).
                     if (delIng == 1)
                     {
                         return false;
@@ -103,7 +103,7 @@ namespace velronia
                     delIng = 1;
                     if (ChromeTab.ChromeTabItems.Count > 1)
                     {
-                        if (newTabOK == 1)
+                        if (newTabOK == 0)
                         {
                             ChromeTab.DelItem(ChromeTab.SelectedItem);
                         }

@@ -29,7 +29,13 @@ namespace velronia.GetFormDemo.Comm
         // would miss the browser's child windows; so the window must be on screen and uncovered.
         public Image CaptureWindow(IntPtr handle, RECT rect)
         {
-            Point origin = Control.FromHandle(handle).PointToScreen(new Point(rect.Left, rect.Top));
+            // The screen is read on the window's own thread, as X11 requires.
+            Control window = Control.FromHandle(handle);
+            if (window.InvokeRequired)
+            {
+                return (Image)window.Invoke(new Func<Image>(() => CaptureWindow(handle, rect)));
+            }
+            Point origin = window.PointToScreen(new Point(rect.Left, rect.Top));
             Bitmap image = new Bitmap(rect.Right - rect.Left, rect.Bottom - rect.Top);
             using (Graphics g = Graphics.FromImage(image))
             {

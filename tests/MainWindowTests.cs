@@ -1,0 +1,135 @@
+using System.Linq;
+using System.Windows.Forms;
+using DSkin.DirectUI;
+using Microsoft.VisualBasic;
+using velronia.DSkinChrome.ChromeTab;
+using Xunit;
+
+namespace velronia.Tests
+{
+    // The main window's own jobs (issue: start the program), each through the handler its mouse or key reaches.
+    [Collection("window")]
+    public class MainWindowTests
+    {
+        private readonly MainWindow w;
+
+        public MainWindowTests(MainWindow window)
+        {
+            w = window;
+            // Each test starts from one tab on about:blank, in a normal window.
+            w.Run(() =>
+            {
+                w.Form.ChromeTab.CloseAllOther(w.Form.ChromeTab.SelectedItem);
+                w.Form.WindowState = FormWindowState.Normal;
+            });
+        }
+
+        private ChromeTab Tabs => w.Form.ChromeTab;
+
+        private int Count => w.Run(() => Tabs.ChromeTabItems.Count);
+
+        private ChromeTabItem[] Items => w.Run(() => Tabs.ChromeTabItems.Cast<ChromeTabItem>().ToArray());
+
+        private string Address(ChromeTabItem item) => item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url;
+
+        [Fact]
+        public void OpensWithOneTabOnTheStartAddress()
+        {
+            Assert.Equal(1, Count);
+            Assert.Equal("about:blank", Address(Items[0]));
+        }
+
+        [Fact]
+        public void PlusButtonAndCtrlTOpenTheHomePageInANewTab()
+        {
+            w.Run(() => w.Call(Tabs, "btnAdd_MouseClick", Tabs.BtnAdd, MainWindow.Mouse(MouseButtons.Left)));
+            MainWindow.Wait(() => Count == 2);
+            w.Key(Keys.Control | Keys.T);
+            MainWindow.Wait(() => Count == 3);
+            Assert.StartsWith(公共变量.homePage, Address(Items[2]));
+            Assert.Same(Items[2], w.Run(() => Tabs.SelectedItem));
+        }
+
+        [Fact]
+        public void ClickingATabSelectsIt()
+        {
+            w.Run(() => w.Form.Newtab(MainWindow.Page("2"), null, null));
+            MainWindow.Wait(() => Count == 2);
+            ChromeTabItem first = Items[0];
+            w.Run(() => MainWindow.Raise(first, "MouseDown"));
+            Assert.Same(first, w.Run(() => Tabs.SelectedItem));
+            Assert.Same(first.网址框, w.Run(() => w.Form.网址框Panel.Controls[0]));
+        }
+
+        [Fact]
+        public void CloseButtonAndCtrlWCloseTabsButNeverTheLast()
+        {
+            w.Run(() => w.Form.Newtab(MainWindow.Page("2"), null, null));
+            w.Run(() => w.Form.Newtab(MainWindow.Page("3"), null, null));
+            MainWindow.Wait(() => Count == 3);
+            ChromeTabItem second = Items[1];
+            w.Run(() => MainWindow.Raise(second.CloseButton));
+            MainWindow.Wait(() => Count == 2);
+            Assert.DoesNotContain(second, Items);
+            w.Key(Keys.Control | Keys.W);
+            MainWindow.Wait(() => Count == 1);
+            w.Key(Keys.Control | Keys.W);
+            Assert.Equal(1, Count);
+        }
+
+        [Fact]
+        public void TabMenuClosesTheTabsLeftOrRightOfTheSelectedOne()
+        {
+            foreach (string n in new[] { "2", "3", "4" })
+            {
+                w.Run(() => w.Form.Newtab(MainWindow.Page(n), null, null));
+            }
+            MainWindow.Wait(() => Count == 4);
+            ChromeTabItem third = Items[2];
+            w.Run(() => MainWindow.Raise(third, "MouseDown"));
+            w.Run(() => w.Call(w.Form, "主程序_MouseDown", w.Form, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+            listItem2 MenuItem(string title) => w.Run(() => w.Form.layer_chrome标题菜单.DSkinListBox3.Items.Cast<DuiBaseControl>().OfType<listItem2>().First(i => i.Text.Text == title));
+            w.Run(() => MainWindow.Raise(MenuItem("关闭右侧所有标签")));
+            Assert.Equal(new[] { "about:blank", MainWindow.Page("2"), MainWindow.Page("3") }, Items.Select(Address));
+            w.Run(() => MainWindow.Raise(MenuItem("关闭左侧所有标签")));
+            Assert.Equal(new[] { MainWindow.Page("3") }, Items.Select(Address));
+        }
+
+        [Fact]
+        public void TabStripPositionIsKeptInTheSetting()
+        {
+            w.Run(() => w.Form.setChromeTabPosition("middle", 13));
+            Assert.Equal("middle", Interaction.GetSetting("ysbrowser", "setting", "tabPosition", ""));
+            Assert.Equal(12, w.Run(() => Tabs.Top));
+            w.Run(() => w.Form.setChromeTabPosition("top", 0));
+            Assert.Equal("top", Interaction.GetSetting("ysbrowser", "setting", "tabPosition", ""));
+            Assert.Equal(0, w.Run(() => Tabs.Top));
+        }
+
+        [Fact]
+        public void CaptionButtonsMaximiseAndMinimise()
+        {
+            // Mono reads a maximised window back as Normal under a window manager, so the test
+            // looks at what the user sees: the window fills the screen.
+            w.Run(() => w.Call(w.Form, "按钮2_myClick"));
+            MainWindow.Wait(() => w.Run(() => w.Form.Width >= Screen.PrimaryScreen.WorkingArea.Width), 5);
+            w.Run(() => w.Call(w.Form, "按钮3_myClick"));
+            MainWindow.Wait(() => w.Run(() => w.Form.WindowState) == FormWindowState.Minimized, 5);
+        }
+
+        [Fact]
+        public void ClosingWithTwoTabsAsksFirst()
+        {
+            w.Run(() => w.Form.Newtab(MainWindow.Page("2"), null, null));
+            MainWindow.Wait(() => Count == 2);
+            w.Form.BeginInvoke(new MethodInvoker(() => w.Call(w.Form, "按钮1_myClick")));
+            Form_询问框 question = null;
+            MainWindow.Wait(() => (question = w.Run(() => Application.OpenForms.OfType<Form_询问框>().FirstOrDefault(f => f.Visible))) != null);
+            Assert.Equal("当前多个标签未关闭，确定要退出吗？", w.Run(() => question.content));
+            w.Run(() => question.DialogResult = DialogResult.Cancel);
+            MainWindow.Wait(() => !w.Run(() => question.Visible));
+            Assert.True(w.Run(() => w.Form.Visible && !w.Form.IsDisposed));
+            Assert.Equal(2, Count);
+        }
+    }
+}
