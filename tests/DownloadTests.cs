@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+namespace velronia.Tests
+{
+    // Downloads through the download manager, from a server on this machine.
+    [Collection("window")]
+    public class DownloadTests : IDisposable
+    {
+        private readonly MainWindow w;
+        private readonly HttpListener server = new HttpListener();
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "velronia-dl-" + Guid.NewGuid().ToString("N"));
+        private readonly string address;
+
+        public DownloadTests(MainWindow window)
+        {
+            w = window;
+            Directory.CreateDirectory(folder);
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            address = "http://127.0.0.1:" + port + "/";
+            server.Prefixes.Add(address);
+            server.Start();
+            new Thread(() =>
+            {
+                while (server.IsListening)
+                {
+                    try
+                    {
+                        HttpListenerContext c = server.GetContext();
+                        byte[] body = new byte[100000];
+                        c.Response.StatusCode = c.Request.Url.AbsolutePath == "/file.bin" ? 200 : 404;
+                        if (c.Response.StatusCode == 200)
+                        {
+                            c.Response.ContentLength64 = body.Length;
+                            c.Response.OutputStream.Write(body, 0, body.Length);
+                        }
+                        c.Response.Close();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+            }) { IsBackground = true }.Start();
+            mode_sqlite.setSQLite("delete from data_download");
+        }
+
+        public void Dispose()
+        {
+            server.Stop();
+        }
+
+        private string[] Recorded() => DataLayerTests.Column(mode_sqlite.getSQLite("select * from data_download order by id desc"), "fullpath").ToArray();
+
+        [Fact]
+        public void FinishedDownloadIsOnDiskAndRecorded()
+        {
+            w.Run(() => My.MyProject.Forms.Form_下载管理.startDownload2(address + "file.bin", folder, "file.bin", folder + "\\file.bin"));
+            MainWindow.Wait(() => Recorded().Length == 1);
+            Assert.Equal(folder + "\\file.bin", Recorded()[0]);
+            Assert.Equal(100000, new FileInfo(Path.Combine(folder, "file.bin")).Length);
+        }
+
+        [Fact]
+        public void FailedDownloadRecordsNothing()
+        {
+            w.Run(() => My.MyProject.Forms.Form_下载管理.startDownload2(address + "missing.bin", folder, "missing.bin", folder + "\\missing.bin"));
+            MainWindow.Wait(() => w.Run(() => My.MyProject.Forms.Form_下载管理.DownloadingCount) == 0 || w.Run(() => 公共变量.isDownloading) == 0);
+            Thread.Sleep(500);
+            Assert.Empty(Recorded());
+            Assert.False(File.Exists(Path.Combine(folder, "missing.bin")));
+        }
+    }
+}
