@@ -237,7 +237,8 @@ namespace velronia
 
         private void browser_Downloadupdate(object sender, DownloadupdateEventArgs e)
         {
-            Browser_DownloadUpdate(sender, e);
+            // The engine calls on its own thread; the new-download dialog opens on the window's.
+            Invoke(new j(() => Browser_DownloadUpdate(sender, e)));
         }
 
         private void browser_JsDialog(object sender, JsDialogEventArgs e)

@@ -39,6 +39,7 @@ namespace velronia.Tests
                         c.Response.StatusCode = c.Request.Url.AbsolutePath == "/file.bin" ? 200 : 404;
                         if (c.Response.StatusCode == 200)
                         {
+                            c.Response.ContentType = "application/octet-stream";
                             c.Response.ContentLength64 = body.Length;
                             c.Response.OutputStream.Write(body, 0, body.Length);
                         }
@@ -66,6 +67,21 @@ namespace velronia.Tests
             MainWindow.Wait(() => Recorded().Length == 1);
             Assert.Equal(folder + "\\file.bin", Recorded()[0]);
             Assert.Equal(100000, new FileInfo(Path.Combine(folder, "file.bin")).Length);
+        }
+
+        [Fact]
+        public void FileThatAPageOpensIsOfferedInTheNewDownloadDialog()
+        {
+            w.Run(() => w.Form.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(address + "file.bin"));
+            form_新建下载 dialog = null;
+            MainWindow.Wait(() => (dialog = w.Run(() => System.Windows.Forms.Application.OpenForms.OfType<form_新建下载>().FirstOrDefault(f => f.Visible))) != null);
+            Assert.Equal(address + "file.bin", w.Run(() => dialog.DuiTextBox1.Text));
+            Assert.Equal("file.bin", w.Run(() => dialog.DuiTextBox2.Text));
+            w.Run(() => { dialog.DuiTextBox3.Text = folder; dialog.DSkinButton2.PerformClick(); });
+            MainWindow.Wait(() => Recorded().Length == 1);
+            Assert.True(File.Exists(Path.Combine(folder, "file.bin")));
+            Assert.Equal("about:blank", w.Run(() => w.Form.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url));
+            w.Run(() => dialog.Close());
         }
 
         [Fact]
