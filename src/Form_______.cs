@@ -596,7 +596,7 @@ namespace velronia
 			ThunterDownload thunterDownload = new ThunterDownload(url, Conversions.ToString(this.getFileName(fullPath)), path);
 			thunterDownload.OnDownloading += delegate (float p, int speed, XL.DOWN_TASK_STATUS taskstatus, long totallen)
 			{
-				入口函数.主程序.按钮4.setProgress((int)Math.Round((double)p));
+				入口函数.主程序.按钮4.setProgress((int)Math.Round((double)(p * 100f)));
 				// The code treats p as a fraction. For example, 0.42 becomes 42 on the bar and is
 				// shown as "%42".
 				item.DuiProgressBar1.Value = (int)Math.Round((double)(p * 100f));

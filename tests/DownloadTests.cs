@@ -67,6 +67,8 @@ namespace velronia.Tests
             MainWindow.Wait(() => Recorded().Length == 1);
             Assert.Equal(folder + "\\file.bin", Recorded()[0]);
             Assert.Equal(100000, new FileInfo(Path.Combine(folder, "file.bin")).Length);
+            // The header's download button hides its bar and shows its dot.
+            MainWindow.Wait(() => w.Run(() => w.Form.按钮4.picPoint.Visible && !w.Form.按钮4.DuiProgressBar.Visible));
         }
 
         [Fact]
