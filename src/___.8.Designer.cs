@@ -398,6 +398,18 @@ namespace velronia
 					form.谷歌菜单2.Hide();
 				}, data["id"].ToString() + "[]" + data["url"].ToString(), pic, text);
 			}
+			// The history manager opens from the menu's last row; nothing else in the program shows it.
+			form.谷歌菜单2._add菜单项目("查看所有历史记录", (s1, e1) =>
+			{
+				form.form_历史管理.Show(form.f);
+				form.form_历史管理.TopMost = form.f.TopMost;
+				form.form_历史管理.Left = form.Left;
+				form.form_历史管理.Top = form.Top + form.FavorBar1.Top + form.FavorBar1.Height;
+				form.form_历史管理.Height = form.Height - form.FavorBar1.Top - form.FavorBar1.Height - form.f.FooterPanel.Height;
+				form.form_历史管理.refreshALL();
+				form.谷歌菜单2.mh.Enabled = false;
+				form.谷歌菜单2.Hide();
+			}, "", My.Resources.Resources.q2, "");
 			if (yyy == 0)
 			{
 				return;
