@@ -5,6 +5,9 @@ using System.Windows.Forms;
 using DSkin.DirectUI;
 using Xunit;
 
+// The tests share data.db, the settings and one window: they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace velronia.Tests
 {
     // The program as its start makes it: 入口函数.Main on its own UI thread, on an address that
