@@ -72,6 +72,17 @@ namespace velronia.Tests
         }
 
         [Fact]
+        public void ClosedTabIsRecordedAndCtrlShiftTReopensIt()
+        {
+            ChromeTabItem closed = Open("closed");
+            w.Run(() => MainWindow.Raise(closed.CloseButton));
+            MainWindow.Wait(() => Rows(mod_恢复记录.恢复get(), "name").SequenceEqual(new[] { "closed" }));
+            w.Key(Keys.Control | Keys.Shift | Keys.T);
+            MainWindow.Wait(() => Items.Any(i => Address(i) == MainWindow.Page("closed")));
+            MainWindow.Wait(() => Rows(mod_恢复记录.恢复get()).Length == 0);
+        }
+
+        [Fact]
         public void ReopeningWithNothingClosedOpensNoTab()
         {
             w.Key(Keys.Control | Keys.Shift | Keys.T);
