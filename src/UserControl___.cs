@@ -177,7 +177,8 @@ namespace velronia
 
         private void Text_TextChanged(object sender, EventArgs e)
         {
-
+            // Typing starts one suggestion pass (Timer1_Tick turns the timer off again).
+            Timer1.Enabled = true;
         }
 
         private void SearchEngin_MouseClick(object sender, DuiMouseEventArgs e)

@@ -233,6 +233,15 @@ namespace velronia
             catch (Exception ex)
             {
             }
+            // Each page load shows the connecting state and the tab's spinner until LoadEnd stops them.
+            if (e1.frame.IsMain)
+            {
+                this.Invoke((EventHandler)delegate
+                {
+                    f.DSkinLabel1.Text = "正在连接...";
+                    webbrowser.ChromeTabItem.startLoading();
+                });
+            }
         }
 
         private void AddressChage(CefWebBrowser webbrowser, object s1, AddressChangedEventArgs e1)

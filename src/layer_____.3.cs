@@ -66,9 +66,8 @@ namespace velronia
         }
 
         /// <summary>
-        /// Every row is painted white, then the row at the current nowIndex is shaded before
-        /// nowIndex moves. Moving up stops at 0. Moving down wraps to 0 once nowIndex reaches
-        /// Count.
+        /// Every row is painted white, nowIndex moves, then the row at nowIndex is shaded.
+        /// Moving up stops at 0. Moving down wraps to 0 after the last row.
         /// </summary>
         internal void setSelectItem(Keys key)
         {
@@ -79,7 +78,6 @@ namespace velronia
                 {
                     DSkinListBox3.Items[i].BackColor = Color.White;
                 }
-                (DSkinListBox3.Items[nowIndex] as DuiBaseControl).BackColor = Color.FromArgb(224, 224, 224);
                 if (nowIndex > 1)
                 {
                     nowIndex = nowIndex - 1;
@@ -88,6 +86,7 @@ namespace velronia
                 {
                     nowIndex = 0;
                 }
+                (DSkinListBox3.Items[nowIndex] as DuiBaseControl).BackColor = Color.FromArgb(224, 224, 224);
             }
             else
             {
@@ -96,8 +95,7 @@ namespace velronia
                 {
                     DSkinListBox3.Items[i].BackColor = Color.White;
                 }
-                (DSkinListBox3.Items[nowIndex] as DuiBaseControl).BackColor = Color.FromArgb(224, 224, 224);
-                if (nowIndex < DSkinListBox3.Items.Count)
+                if (nowIndex < DSkinListBox3.Items.Count - 1)
                 {
                     nowIndex = nowIndex + 1;
                 }
@@ -105,6 +103,7 @@ namespace velronia
                 {
                     nowIndex = 0;
                 }
+                (DSkinListBox3.Items[nowIndex] as DuiBaseControl).BackColor = Color.FromArgb(224, 224, 224);
             }
             
         }
@@ -159,9 +158,11 @@ namespace velronia
                 Debug.Print("Err:b");
             }
 
-            if (mod_缓存数据.sourceArr != null)
+            // A page that ends loading clears the cache on another thread: the list is read from one copy.
+            Array sourceArr = mod_缓存数据.sourceArr;
+            if (sourceArr != null)
             {
-                int loops = mod_缓存数据.sourceArr.Length - 1;
+                int loops = sourceArr.Length - 1;
                 for (int i = 0; i <= loops; i++)
                 {
                     // At most 10 history rows are shown.
@@ -173,7 +174,7 @@ namespace velronia
                     {
                         // Each cached entry is "url[]title", with the url first. An entry without
                         // "[]" has no element 1 to read.
-                        var withBlock = Strings.Split(Conversions.ToString(mod_缓存数据.sourceArr.GetValue(i)), "[]", -1, CompareMethod.Binary);
+                        var withBlock = Strings.Split(Conversions.ToString(sourceArr.GetValue(i)), "[]", -1, CompareMethod.Binary);
                         url = withBlock[0];
                         title = withBlock[1];
                     }
@@ -317,7 +318,7 @@ namespace velronia
                 {
                     // The height is animated over 100 ms. If the effect fails, the height is set
                     // directly.
-                    this.Height.DoEffect(this.Height, asd, 100, "Height", (p) => { });
+                    this.DoEffect(this.Height, asd, 100, "Height", (p) => { });
                 }
                 catch (Exception ex)
                 {

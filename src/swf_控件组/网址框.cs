@@ -134,7 +134,7 @@ namespace velronia.swf_控件组
             BtnFavor.ForeColor = favor ? Color.Orange : Color.Gray;
         }
 
-        /// <summary>Enter opens what was typed in this tab; Escape closes the dropdown.</summary>
+        /// <summary>Enter opens what was typed in this tab; Escape closes the dropdown; the arrows pick a row of it.</summary>
         private void Text1_KeyDown(object sender, KeyEventArgs e)
         {
             backEnable = e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete ? 1 : 0;
@@ -147,6 +147,16 @@ namespace velronia.swf_控件组
             else if (e.KeyCode == Keys.Escape)
             {
                 hide下拉();
+            }
+            else if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && 下拉 != null && 下拉.Visible && 下拉.DSkinListBox3.Items.Count > 0)
+            {
+                // The arrows walk the dropdown's rows and put the row's address in the box, for Enter.
+                e.Handled = true;
+                下拉.setSelectItem(e.KeyCode);
+                RereshKeyEnabled = false;
+                Text1.Text = ((listItem2)下拉.DSkinListBox3.Items[下拉.nowIndex]).str;
+                Text1.SelectionStart = Text1.Text.Length;
+                RereshKeyEnabled = true;
             }
         }
 
@@ -191,6 +201,7 @@ namespace velronia.swf_控件组
             {
                 下拉 = new layer_网址下拉(this, form);
             }
+            下拉.nowIndex = -1;
             下拉.refreshKey(Text1.Text);
         }
 

@@ -581,7 +581,8 @@ namespace DSkin.DirectUI
         public override string Text
         {
             get => base.Text;
-            set { base.Text = value; selStart = Math.Min(selStart, base.Text.Length); selLength = Math.Min(selLength, base.Text.Length - selStart); }
+            // The selection is clamped before the change, so TextChanged handlers see a valid one.
+            set { value = value ?? ""; selStart = Math.Min(selStart, value.Length); selLength = Math.Min(selLength, value.Length - selStart); base.Text = value; }
         }
 
         public void SelectAll() { selStart = 0; SelectionLength = Text.Length; }
@@ -591,9 +592,10 @@ namespace DSkin.DirectUI
 
         private void Replace(string s)
         {
-            int at = selStart;
-            Text = Text.Remove(at, selLength).Insert(at, s);
-            selStart = at + s.Length; selLength = 0;
+            // The caret moves first: a TextChanged handler may complete the text and select the rest.
+            string t = Text.Remove(selStart, selLength).Insert(selStart, s);
+            selStart += s.Length; selLength = 0;
+            Text = t;
             Invalidate();
         }
 

@@ -1,0 +1,146 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DSkin.DirectUI;
+using velronia.DSkinChrome.ChromeTab;
+using Xunit;
+
+namespace velronia.Tests
+{
+    // Issue 5: the address bar, its dropdown, the control bar and the search box, through their handlers.
+    [Collection("window")]
+    public class AddressBarTests : IDisposable
+    {
+        private readonly MainWindow w;
+
+        // Each test works in a second tab on about:blank; the first tab is left as the start made it.
+        public AddressBarTests(MainWindow window)
+        {
+            w = window;
+            Dispose();
+            w.Run(() => w.Form.Newtab("about:blank", null, null));
+            MainWindow.Wait(() => Count == 2);
+        }
+
+        public void Dispose() => w.Run(() =>
+        {
+            var first = (ChromeTabItem)w.Form.ChromeTab.ChromeTabItems[0];
+            MainWindow.Raise(first, "MouseDown");
+            w.Form.ChromeTab.CloseAllOther(first);
+        });
+
+        private ChromeTabItem Tab => w.Run(() => w.Form.ChromeTab.SelectedItem);
+
+        private int Count => w.Run(() => w.Form.ChromeTab.ChromeTabItems.Count);
+
+        private static string Address(ChromeTabItem item) => item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url;
+
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        private void Enter(ChromeTabItem tab, string text)
+        {
+            w.Run(() =>
+            {
+                tab.网址框.Text1.Text = text;
+                w.Call(tab.网址框, "Text1_KeyDown", tab.网址框.Text1, new KeyEventArgs(Keys.Return));
+            });
+        }
+
+        private void Open(ChromeTabItem tab, string url)
+        {
+            Enter(tab, url);
+            MainWindow.Wait(() => Address(tab) == url && w.Run(() => tab.网址框.Text1.Text) == url && !tab.cefBrowser.Browser_WebBrowser.IsLoading);
+        }
+
+        [Fact]
+        public void EnterLoadsAnAddressInTheTabAndSearchesWords()
+        {
+            ChromeTabItem tab = Tab;
+            Open(tab, MainWindow.Page("a"));
+            Assert.Equal(2, Count);
+            Enter(tab, "bank");
+            MainWindow.Wait(() => Count == 3);
+            Assert.Equal("http://www.baidu.com/s?wd=bank", Address(Tab));
+        }
+
+        [Fact]
+        public void EnterOnAnEmptyAddressDoesNothing()
+        {
+            ChromeTabItem tab = Tab;
+            Enter(tab, "  ");
+            Assert.Equal(2, Count);
+            Assert.Equal("about:blank", Address(tab));
+        }
+
+        [Fact]
+        public void TypingDropsDownHistoryAndTheArrowsPickARow()
+        {
+            ChromeTabItem tab = Tab;
+            string page = MainWindow.Page("dropdown");
+            Open(tab, page);
+            // The words match the page's title once its visit is in the history that the dropdown caches.
+            layer_网址下拉 drop = null;
+            int n = 0;
+            MainWindow.Wait(() => w.Run(() =>
+            {
+                tab.网址框.Text1.Focus();
+                tab.网址框.Text1.Text = n++ % 2 == 0 ? "dropdow" : "dropdown";
+                drop = Field<layer_网址下拉>(tab.网址框, "下拉");
+                return drop.Visible && ((listItem2)drop.DSkinListBox3.Items[0]).str == page;
+            }));
+            w.Run(() => w.Call(tab.网址框, "Text1_KeyDown", tab.网址框.Text1, new KeyEventArgs(Keys.Down)));
+            Assert.Equal(page, w.Run(() => tab.网址框.Text1.Text));
+            w.Run(() => MainWindow.Raise(drop.DSkinListBox3.Items[0]));
+            MainWindow.Wait(() => Count == 3);
+            Assert.Equal(page, Address(Tab));
+            Assert.False(w.Run(() => drop.Visible));
+        }
+
+        [Fact]
+        public void ControlBarAndKeysGoBackForwardReloadStopAndHome()
+        {
+            ChromeTabItem tab = Tab;
+            string a = MainWindow.Page("back"), b = MainWindow.Page("forward");
+            Open(tab, a);
+            Open(tab, b);
+            控制栏 bar = tab.控制栏;
+            w.Run(() => w.Call(bar, "按钮5_myClick"));
+            MainWindow.Wait(() => Address(tab) == a && !tab.cefBrowser.Browser_WebBrowser.IsLoading);
+            w.Run(() => w.Call(bar, "Forward_myClick"));
+            MainWindow.Wait(() => Address(tab) == b && !tab.cefBrowser.Browser_WebBrowser.IsLoading);
+            w.Key(Keys.F5);
+            MainWindow.Wait(() => !tab.cefBrowser.Browser_WebBrowser.IsLoading);
+            w.Run(() => w.Call(bar, "tohome_myClick"));
+            w.Key(Keys.Escape);
+            Assert.StartsWith(公共变量.homePage, Address(tab));
+            Assert.False(tab.cefBrowser.Browser_WebBrowser.IsLoading);
+        }
+
+        [Fact]
+        public void SearchBoxSuggestsAndSearchesOnTheChosenEngine()
+        {
+            搜索框 box = w.Form.搜索框1;
+            w.Run(() => w.Call(box, "SearchEngin_MouseClick", box.Text, MainWindow.Mouse(MouseButtons.Left)));
+            layer_搜索选择 picker = Field<layer_搜索选择>(box, "engineSelector");
+            w.Run(() => w.Call(picker, "DSkinButton2_Click", picker, EventArgs.Empty));
+            w.Run(() => { box.Text.Focus(); box.Text.Text = "bank"; });
+            MainWindow.Wait(() => w.Run(() => box.layer_搜索下拉 != null && box.layer_搜索下拉.Visible));
+            Assert.Contains("http://cn.bing.com/search?q=bank of china", w.Run(() => box.layer_搜索下拉.DSkinListBox3.Items.Cast<DuiBaseControl>().Select(i => ((listItem2)i).str).ToArray()));
+            w.Run(() => w.Call(box, "Text_KeyDown", box.Text, new KeyEventArgs(Keys.Return)));
+            MainWindow.Wait(() => Count == 3);
+            Assert.Equal("http://cn.bing.com/search?q=bank", Address(Tab));
+            w.Run(() => { w.Call(picker, "DSkinButton1_Click", picker, EventArgs.Empty); box.layer_搜索下拉.Hide(); w.Form.Focus(); });
+        }
+
+        [Fact]
+        public void AFailedLoadShowsTheErrorPageAndTheSpinnerStops()
+        {
+            ChromeTabItem tab = Tab;
+            Enter(tab, "http://no-such-host.invalid/");
+            MainWindow.Wait(() => Address(tab) == "http://www.vendor-site.example/browser_pc/error.php" && !tab.cefBrowser.Browser_WebBrowser.IsLoading);
+            MainWindow.Wait(() => w.Run(() => w.Form.f.DSkinLabel1.Text) == "加载完成");
+            Assert.False(w.Run(() => tab.IsLoading));
+        }
+    }
+}
