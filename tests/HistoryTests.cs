@@ -74,6 +74,9 @@ namespace velronia.Tests
         [Fact]
         public void ClosedTabIsRecordedAndCtrlShiftTReopensIt()
         {
+            // Tabs that other tests closed are recorded a moment later, by the second: let them settle.
+            Thread.Sleep(1100);
+            mode_sqlite.setSQLite("delete from data_restore");
             ChromeTabItem closed = Open("closed");
             w.Run(() => MainWindow.Raise(closed.CloseButton));
             MainWindow.Wait(() => Rows(mod_恢复记录.恢复get(), "name").SequenceEqual(new[] { "closed" }));
