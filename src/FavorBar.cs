@@ -73,6 +73,8 @@ namespace velronia
 			//自动定位右侧按钮
 			this.SizeChanged += this.FavorBar1_SizeChanged;
 			menuButton1 = this.menuButton;
+			this.打开ToolStripMenuItem.Click += (s1, e1) => favarItem2Defa_barItemClick(this.clickUrl);
+			this.删除ToolStripMenuItem.Click += (s1, e1) => { mod_收藏夹.收藏del(this.clickUrl); 入口函数.主程序.refresh收藏(); };
 		}
 		/// <summary>
 		///导航栏-导航-菜单
@@ -136,6 +138,16 @@ namespace velronia
 		{
 			if (e.Button == MouseButtons.Right)
 			{
+				// On a saved page the item menu 操作 (打开/删除) is for that page; elsewhere the bar's own menu.
+				foreach (DuiBaseControl c in this.DUIControls)
+				{
+					if (c is favarItem2 it && new Rectangle(it.Location, it.Size).Contains(e.Location))
+					{
+						this.clickUrl = it._url;
+						this.操作.Show(System.Windows.Forms.Cursor.Position);
+						return;
+					}
+				}
 				// The right-click menu is built once and reused; later clicks only move it to the
 				// cursor.
 				if ((this.layer_chrome收藏夹菜单 == null))

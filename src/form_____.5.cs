@@ -628,8 +628,8 @@ namespace velronia
 					   mod_收藏夹.收藏del(item.Tag.ToString());
 				   }
 			   }
-			   // The full list is reloaded after the deletes, which also clears any search filter.
-			   this.Invoke(new Action(() => { refreshALL(); }));
+			   // The bar and the full list are reloaded after the deletes, which also clears any search filter.
+			   this.Invoke(new Action(() => { form.refresh收藏(); }));
 		   });
 		}
 

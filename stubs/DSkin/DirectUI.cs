@@ -420,7 +420,14 @@ namespace DSkin.DirectUI
 
         internal override void PaintSelf(Graphics g)
         {
-            base.PaintSelf(g);
+            // The attributes (an opacity) apply to the back colour as well as to the image.
+            if (imageAttribute != null && BackColor.A > 0 && Width > 0 && Height > 0)
+                using (var bmp = new Bitmap(Width, Height))
+                {
+                    using (var bg = Graphics.FromImage(bmp)) base.PaintSelf(bg);
+                    g.DrawImage(bmp, ClientRectangle, 0, 0, Width, Height, GraphicsUnit.Pixel, imageAttribute);
+                }
+            else base.PaintSelf(g);
             var img = Shown;
             if (img == null) return;
             var full = new Rectangle(Point.Empty, img.Size);
