@@ -12,8 +12,15 @@ namespace velronia
         public delegate void mySQLiteHandler(SQLiteDataReader rd);
 
 		// data.db beside the program holds these tables, made on first use when the file is new.
+		// Write-ahead logging lets a write go on while the readers that getSQLite(sql) hands out
+		// are still open.
 		static mode_sqlite()
 		{
+			using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Application.StartupPath + "/data.db"))
+			{
+				connection.Open();
+				new SQLiteCommand("pragma journal_mode=wal", connection).ExecuteNonQuery();
+			}
 			setSQLite("create table if not exists data_favor(id integer primary key autoincrement, name text, url text unique, time integer);" +
 				"create table if not exists data_history(id integer primary key autoincrement, name text, url text unique, time integer);" +
 				"create table if not exists data_restore(id integer primary key autoincrement, name text, url text unique, time integer);" +
