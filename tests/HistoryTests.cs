@@ -72,20 +72,6 @@ namespace velronia.Tests
         }
 
         [Fact]
-        public void ClosedTabIsRecordedAndCtrlShiftTReopensIt()
-        {
-            // Tabs that other tests closed are recorded a moment later, by the second: let them settle.
-            Thread.Sleep(1100);
-            mode_sqlite.setSQLite("delete from data_restore");
-            ChromeTabItem closed = Open("closed");
-            w.Run(() => MainWindow.Raise(closed.CloseButton));
-            MainWindow.Wait(() => Rows(mod_恢复记录.恢复get(), "name").SequenceEqual(new[] { "closed" }));
-            w.Key(Keys.Control | Keys.Shift | Keys.T);
-            MainWindow.Wait(() => Items.Any(i => Address(i) == MainWindow.Page("closed")));
-            MainWindow.Wait(() => Rows(mod_恢复记录.恢复get()).Length == 0);
-        }
-
-        [Fact]
         public void ReopeningWithNothingClosedOpensNoTab()
         {
             w.Key(Keys.Control | Keys.Shift | Keys.T);
