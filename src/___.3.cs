@@ -361,6 +361,7 @@ namespace velronia
 				// try layer_头像窗体 初始化到正确的显示登录状态
 				try 
 				{
+					layer_头像窗体 = new layer_头像窗体(this);
 					入口函数.主程序.layer_头像窗体.logoButton.Left = 0;
 					入口函数.主程序.layer_头像窗体.BtnReg.Visible = false;
 					入口函数.主程序.layer_头像窗体.btnLogin.Visible = false;

@@ -865,8 +865,7 @@ namespace velronia
         {
             Hide();
             mh.Enabled = false;
-            功能函数_新_.CenterShow(主程序.f, My.MyProject.Forms.Form_Login2);
-            My.MyProject.Forms.Form_Login2.showPrompt("请先登录");
+            功能函数_新_.CenterShow(主程序.f, My.MyProject.Forms.Form_Reg);
         }
 
         private void DSkinButton9_Click(object sender, EventArgs e)
