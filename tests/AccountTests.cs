@@ -110,9 +110,9 @@ namespace velronia.Tests
             panel = Panel();
             w.Run(() => w.Call(panel, "DSkinButton2_Click", panel.DSkinButton2, EventArgs.Empty));
             var page = w.Run(() => w.Form.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser);
-            MainWindow.Wait(() => w.Run(() => page.Title) == "云笔记 - " + name);
+            MainWindow.Wait(() => w.Run(() => !page.IsLoading && page.Title == "云笔记 - " + name));
             w.Run(() => page.CefBrowser.GetMainFrame().LoadUrl("about:blank"));
-            MainWindow.Wait(() => w.Run(() => page.Title) == "about:blank");
+            MainWindow.Wait(() => w.Run(() => !page.IsLoading && page.Title == "about:blank"));
         }
     }
 }
