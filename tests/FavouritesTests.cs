@@ -82,9 +82,8 @@ namespace velronia.Tests
             w.Run(() => w.Call(w.Form, "收藏按钮_click"));
             MainWindow.Wait(() => w.Run(() => m.List.Items.Cast<listItem1>().Any(i => (string)i.Tag == url)));
             w.Run(() => m.refreshALL("manager"));
-            MainWindow.Wait(() => w.Run(() => m.List.Items.Count == 1));
-            var li = w.Run(() => (listItem1)m.List.Items[0]);
-            Assert.Equal(url, li.Tag);
+            listItem1 li = null;
+            MainWindow.Wait(() => (li = w.Run(() => m.List.Items.Count == 1 ? m.List.Items.Cast<listItem1>().FirstOrDefault(i => (string)i.Tag == url) : null)) != null);
             w.Run(() => MainWindow.Raise(li));
             MainWindow.Wait(() => TabAddresses.Contains(url));
             // The new tab's load may rebuild the list: select the row that is there now.

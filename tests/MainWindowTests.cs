@@ -107,12 +107,14 @@ namespace velronia.Tests
         }
 
         [Fact]
-        public void CaptionButtonsMaximiseAndMinimise()
+        public void CaptionButtonsAndDoubleClickMinimiseMaximiseAndRestore()
         {
-            // Mono reads a maximised window back as Normal under a window manager, so the test
-            // looks at what the user sees: the window fills the screen.
             w.Run(() => w.Call(w.Form, "按钮2_myClick"));
-            MainWindow.Wait(() => w.Run(() => w.Form.Width >= Screen.PrimaryScreen.WorkingArea.Width), 5);
+            Assert.Equal(FormWindowState.Maximized, w.Run(() => w.Form.WindowState));
+            Assert.Equal(Screen.PrimaryScreen.WorkingArea.Size, w.Run(() => w.Form.Size));
+            w.Run(() => w.Call(w.Form, "主程序_DoubleClick", w.Form, System.EventArgs.Empty));
+            Assert.Equal(FormWindowState.Normal, w.Run(() => w.Form.WindowState));
+            Assert.NotEqual(Screen.PrimaryScreen.WorkingArea.Size, w.Run(() => w.Form.Size));
             w.Run(() => w.Call(w.Form, "按钮3_myClick"));
             MainWindow.Wait(() => w.Run(() => w.Form.WindowState) == FormWindowState.Minimized, 5);
         }
