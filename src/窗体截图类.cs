@@ -36,10 +36,15 @@ namespace velronia.GetFormDemo.Comm
                 return (Image)window.Invoke(new Func<Image>(() => CaptureWindow(handle, rect)));
             }
             Point origin = window.PointToScreen(new Point(rect.Left, rect.Top));
-            Bitmap image = new Bitmap(rect.Right - rect.Left, rect.Bottom - rect.Top);
-            using (Graphics g = Graphics.FromImage(image))
+            Bitmap image = new Bitmap(Math.Max(1, rect.Right - rect.Left), Math.Max(1, rect.Bottom - rect.Top));
+            // Only the part of the window that lies on the screen can be read; the rest stays blank.
+            Rectangle shown = Rectangle.Intersect(new Rectangle(origin, image.Size), Screen.PrimaryScreen.Bounds);
+            if (shown.Width > 0 && shown.Height > 0)
             {
-                g.CopyFromScreen(origin, Point.Empty, image.Size);
+                using (Graphics g = Graphics.FromImage(image))
+                {
+                    g.CopyFromScreen(shown.Location, new Point(shown.X - origin.X, shown.Y - origin.Y), shown.Size);
+                }
             }
             return image;
         }

@@ -87,7 +87,16 @@ namespace velronia.Tests
             w.Run(() => MainWindow.Raise(li));
             MainWindow.Wait(() => TabAddresses.Contains(url));
             // The new tab's load may rebuild the list: select the row that is there now.
-            w.Run(() => { m.List.Items.Cast<listItem1>().First(i => (string)i.Tag == url).isSelected = 1; w.Call(m, "DSkinButton1_Click", m, System.EventArgs.Empty); });
+            MainWindow.Wait(() => w.Run(() =>
+            {
+                listItem1 row = m.List.Items.Cast<listItem1>().FirstOrDefault(i => (string)i.Tag == url);
+                if (row != null)
+                {
+                    row.isSelected = 1;
+                    w.Call(m, "DSkinButton1_Click", m, System.EventArgs.Empty);
+                }
+                return row != null;
+            }));
             MainWindow.Wait(() => Rows(url) == 0);
             w.Run(() => m.Hide());
         }

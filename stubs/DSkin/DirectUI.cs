@@ -300,7 +300,14 @@ namespace DSkin.DirectUI
         }
 
         internal virtual Size PreferredSize => Size;
-        internal void SizeToContent() { if (autoSize) Size = PreferredSize; }
+        // Text is measured on the host's thread: the drawing library is not safe across threads.
+        internal void SizeToContent()
+        {
+            if (!autoSize) return;
+            var c = HostControl;
+            if (c != null && c.IsHandleCreated && c.InvokeRequired) c.BeginInvoke(new Action(SizeToContent));
+            else Size = PreferredSize;
+        }
 
         private void OnTextChanged() { SizeToContent(); TextChanged?.Invoke(this, EventArgs.Empty); Invalidate(); }
         private void OnSizeChanged() => SizeChanged?.Invoke(this, EventArgs.Empty);
