@@ -87,6 +87,33 @@ namespace velronia.Tests
         }
 
         [Fact]
+        public void ManagerListsSearchesAndDeletesRecordsAndClosingHidesIt()
+        {
+            foreach (string name in new[] { "a.zip", "b.pdf" })
+            {
+                mode_sqlite.setSQLite("insert into data_download(fullpath,status) values(@p0,@p1)", folder + "\\" + name, "下载完成");
+            }
+            Form_下载管理 manager = w.Run(() => My.MyProject.Forms.Form_下载管理);
+            下载item[] Rows() => w.Run(() => manager.DSkinListBox1.Items.Cast<DSkin.DirectUI.DuiBaseControl>().OfType<下载item>().ToArray());
+            w.Run(() => manager.Show());
+            MainWindow.Wait(() => Rows().Length == 2);
+            w.Run(() => w.Call(manager, "refreshALL", "b."));
+            下载item row = null;
+            MainWindow.Wait(() => (row = Rows().Length == 1 ? Rows()[0] : null) != null && row.Title.Text == "b.pdf");
+            w.Run(() => MainWindow.Raise(row.CloseBtn));
+            MainWindow.Wait(() => Recorded().Length == 1);
+            Assert.EndsWith("a.zip", Recorded()[0]);
+            // 清空 asks first; OK clears every record.
+            manager.BeginInvoke(new System.Windows.Forms.MethodInvoker(() => w.Call(manager, "DSkinButton1_Click", manager, EventArgs.Empty)));
+            Form_询问框 question = null;
+            MainWindow.Wait(() => (question = w.Run(() => System.Windows.Forms.Application.OpenForms.OfType<Form_询问框>().FirstOrDefault(f => f.Visible))) != null);
+            w.Run(() => question.DialogResult = System.Windows.Forms.DialogResult.OK);
+            MainWindow.Wait(() => Recorded().Length == 0);
+            w.Run(() => manager.Close());
+            Assert.False(w.Run(() => manager.IsDisposed || manager.Visible));
+        }
+
+        [Fact]
         public void FailedDownloadRecordsNothing()
         {
             w.Run(() => My.MyProject.Forms.Form_下载管理.startDownload2(address + "missing.bin", folder, "missing.bin", folder + "\\missing.bin"));
