@@ -239,7 +239,8 @@ namespace DSkin.DirectUI
         /// <summary>Runs the delegate on the host control's thread (directly when there is no host yet).</summary>
         public object Invoke(Delegate method, params object[] args)
         {
-            var c = HostControl;
+            // An element not yet on a control still belongs to the application's UI thread.
+            var c = HostControl ?? (Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null);
             return c != null && c.InvokeRequired ? c.Invoke(method, args) : method.DynamicInvoke(args);
         }
 
