@@ -67,6 +67,10 @@ namespace velronia.Tests
             MainWindow.Wait(() => Recorded().Length == 1);
             Assert.Equal(folder + "\\file.bin", Recorded()[0]);
             Assert.Equal(100000, new FileInfo(Path.Combine(folder, "file.bin")).Length);
+            Form_下载管理 manager = w.Run(() => My.MyProject.Forms.Form_下载管理);
+            w.Run(() => manager.Show());
+            MainWindow.Wait(() => w.Run(() => manager.DSkinListBox1.Items.Cast<DSkin.DirectUI.DuiBaseControl>().OfType<下载item>().Any(i => (string)i.Tag == folder + "\\file.bin")));
+            w.Run(() => manager.Close());
             // The header's download button hides its bar and shows its dot.
             MainWindow.Wait(() => w.Run(() => w.Form.按钮4.picPoint.Visible && !w.Form.按钮4.DuiProgressBar.Visible));
         }
