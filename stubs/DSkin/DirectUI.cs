@@ -245,6 +245,8 @@ namespace DSkin.DirectUI
         }
 
         internal void Invalidate() { if (visible) InvalidateHost(); }
+        // A property that shows: it is stored, then the element is painted again.
+        private protected void Set<T>(ref T field, T value) { field = value; Invalidate(); }
         private void InvalidateHost() { var c = HostControl; if (c != null && !c.IsDisposed) c.Invalidate(); }
 
         public void Dispose() => Dispose(true);
@@ -458,7 +460,6 @@ namespace DSkin.DirectUI
         private RoundStyle roundStyle = RoundStyle.All;
         private DuiBackgroundRender backgroundRender;
 
-        private void Set<T>(ref T field, T value) { field = value; Invalidate(); }
         public Image NormalImage { get => normalImage; set => Set(ref normalImage, value); }
         public Image HoverImage { get => hoverImage; set => Set(ref hoverImage, value); }
         public Image PressedImage { get => pressedImage; set => Set(ref pressedImage, value); }
@@ -716,7 +717,6 @@ namespace DSkin.DirectUI
             arrowNormal = Color.Gray, arrowHover = Color.DimGray, arrowPress = Color.Black;
         private bool fillet, showArrow;
         public DuiScrollBar() { Width = 10; BackColor = Color.FromArgb(240, 240, 240); }
-        private void Set<T>(ref T f, T v) { f = v; Invalidate(); }
         public Color ScrollBarNormalColor { get => normal; set => Set(ref normal, value); }
         public Color ScrollBarHoverColor { get => hover; set => Set(ref hover, value); }
         public Color ScrollBarPressColor { get => press; set => Set(ref press, value); }
