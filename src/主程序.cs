@@ -389,6 +389,10 @@ namespace velronia
             {
                 tabContext.form1.Panel控制栏.Controls.Clear();
                 controlControl.Parent = tabContext.form1.Panel控制栏;
+                // The bar's buttons scale with its font: its panel ends at the restore button, as the restore menu's place assumes.
+                int grow = controlControl.restore.Right - tabContext.form1.Panel控制栏.Width;
+                tabContext.form1.Panel控制栏.Width += grow;
+                tabContext.form1.网址框Panel.Bounds = new Rectangle(tabContext.form1.网址框Panel.Left + grow, tabContext.form1.网址框Panel.Top, tabContext.form1.网址框Panel.Width - grow, tabContext.form1.网址框Panel.Height);
             }
         }
 

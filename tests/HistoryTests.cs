@@ -72,6 +72,54 @@ namespace velronia.Tests
         }
 
         [Fact]
+        public void ClosedTabIsRecordedAndCtrlShiftTReopensIt()
+        {
+            ChromeTabItem closed = Open("closed");
+            w.Run(() => MainWindow.Raise(closed.CloseButton));
+            MainWindow.Wait(() => !Items.Contains(closed));
+            MainWindow.Wait(() => Rows(mod_恢复记录.恢复get(), "name").SequenceEqual(new[] { "closed" }));
+            w.Key(Keys.Control | Keys.Shift | Keys.T);
+            MainWindow.Wait(() => Items.Any(i => Address(i) == MainWindow.Page("closed")));
+            MainWindow.Wait(() => Rows(mod_恢复记录.恢复get()).Length == 0);
+        }
+
+        [Fact]
+        public void ManagerFromTheRestoreMenuListsNewestFirstFiltersOpensDeletesAndClears()
+        {
+            foreach (var (name, time) in new[] { ("Older", 100), ("Newer", 200) })
+                mode_sqlite.setSQLite("insert into data_history(name,url,time) values(@p0,@p1,@p2)", name, MainWindow.Page(name), time);
+            mode_sqlite.setSQLite("insert into data_restore(name,url,time) values(@p0,@p1,@p2)", "Gone", "http://gone.test/", 100);
+            form_历史管理 manager = w.Form.form_历史管理;
+            listItem1[] Listed() => w.Run(() => manager.List.Items.Cast<listItem1>().ToArray());
+            // Pages that earlier tests opened may still be recorded: only these two rows are looked at.
+            string[] Titles() => Listed().Select(i => w.Run(() => i.Text.Text)).Where(t => t == "Newer" || t == "Older").ToArray();
+            listItem1 Row(string title) => Listed().First(i => w.Run(() => i.Text.Text) == title);
+            var filter = (DuiTextBox)typeof(form_历史管理).GetProperty("DuiTextBox1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(manager);
+            // The restore button's dropdown: the closed page, then "查看所有历史记录".
+            w.Run(() => w.Call(w.Form.ChromeTab.SelectedItem.控制栏, "restore_myClick2"));
+            w.Run(() => MainWindow.Raise(w.Form.谷歌菜单2.DSkinListBox3.Items.Cast<DuiBaseControl>().Last()));
+            MainWindow.Wait(() => Titles().SequenceEqual(new[] { "Newer", "Older" }));
+            w.Run(() => filter.Text = "Old");
+            MainWindow.Wait(() => Titles().SequenceEqual(new[] { "Older" }));
+            // A middle click opens the row in a new tab and hides the manager.
+            w.Run(() => w.Call(Row("Older"), "伪装点击", Row("Older"), MainWindow.Mouse(MouseButtons.Middle)));
+            MainWindow.Wait(() => Items.Any(i => Address(i) == MainWindow.Page("Older")));
+            Assert.False(w.Run(() => manager.Visible));
+            // Select mode, tick one row, delete it.
+            w.Run(() => { filter.Text = ""; manager.refreshALL(); });
+            MainWindow.Wait(() => Titles().Length == 2);
+            w.Run(() => { w.Call(manager, "DSkinButton4_Click", manager, System.EventArgs.Empty); Row("Newer").选择框Click(); w.Call(manager, "DSkinButton2_Click", manager, System.EventArgs.Empty); });
+            MainWindow.Wait(() => !Rows(mod_历史记录.历史get(), "name").Contains("Newer") && Titles().SequenceEqual(new[] { "Older" }));
+            // 清空 asks first; OK empties the table and the list.
+            manager.BeginInvoke(new MethodInvoker(() => w.Call(manager, "DSkinButton1_Click", manager, System.EventArgs.Empty)));
+            Form_询问框 question = null;
+            MainWindow.Wait(() => (question = w.Run(() => Application.OpenForms.OfType<Form_询问框>().FirstOrDefault(f => f.Visible))) != null);
+            w.Run(() => question.DialogResult = DialogResult.OK);
+            MainWindow.Wait(() => Rows(mod_历史记录.历史get()).Length == 0 && Listed().Length == 0);
+            w.Run(() => manager.Hide());
+        }
+
+        [Fact]
         public void ReopeningWithNothingClosedOpensNoTab()
         {
             w.Key(Keys.Control | Keys.Shift | Keys.T);

@@ -783,7 +783,8 @@ namespace DSkin.DirectUI
                 Layout();
             };
             control.MouseLeave += (s, e) => UpdateHover(new List<DuiBaseControl>(), Point.Empty);
-            control.PreviewKeyDown += (s, e) => { if (Focused != null) e.IsInputKey = true; };
+            // A focused element takes the arrow, Tab, Enter and Esc keys; Ctrl, Alt and F keys stay the window's shortcuts.
+            control.PreviewKeyDown += (s, e) => { if (Focused != null && (e.Modifiers & (Keys.Control | Keys.Alt)) == 0 && (e.KeyCode < Keys.F1 || e.KeyCode > Keys.F24)) e.IsInputKey = true; };
             control.KeyDown += (s, e) => Focused?.OnKeyDown(e);
             control.KeyPress += (s, e) => Focused?.OnKeyPress(e);
             control.LostFocus += (s, e) => SetFocus(null);
@@ -829,7 +830,9 @@ namespace DSkin.DirectUI
             {
                 // Hosts such as labels and picture boxes are not selectable by default; the focused element needs keys.
                 typeof(Control).GetMethod("SetStyle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Control, new object[] { ControlStyles.Selectable, true });
-                Control.Focus();
+                // The page's events focus the address box from the engine's thread: the control is focused on its own.
+                if (Control.InvokeRequired) Control.BeginInvoke(new Action(() => Control.Focus()));
+                else Control.Focus();
                 Focused = e;
             }
             e.OnFocusedChanged();

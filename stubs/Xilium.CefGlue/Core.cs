@@ -33,6 +33,8 @@ namespace Xilium.CefGlue
             if (args != null && args.Args != null) foreach (var a in args.Args) CommandLine.Arguments.Add(a);
             if (application != null) application.CallBeforeCommandLineProcessing("", CommandLine);
             IsInitialized = true;
+            // CEF fetches on threads of its own; here the fetches share the thread pool with the program's workers.
+            System.Threading.ThreadPool.SetMinThreads(64, 64);
         }
 
         public static void Shutdown() { IsInitialized = false; }
