@@ -30,14 +30,17 @@ namespace velronia.swf_控件组
         public DuiTextBox Text1;
         public WebInfoLabel Webinfo;
         public DuiButton BtnFavor;
-        /// <summary>The "cloud acceleration" notice; nothing creates it here, so it stays null until a caller does.</summary>
+        /// <summary>The "cloud acceleration" notice, shown while the mouse is on the engine mark; a load ends by renewing its text.</summary>
         public Form_加速提示 e;
+        /// <summary>The engine mark (闪电: the fast engine, ie: IE compatibility); a click opens the engine switch.</summary>
+        public DuiPictureBox 内核图标;
+        private layer_内核切换 内核切换;
+        private Form_网站信息 网站信息;
         /// <summary>1 after Backspace or Delete: the address dropdown then does not complete the text.</summary>
         public int backEnable = 0;
         /// <summary>False while a caller puts the page address into Text1: the dropdown ignores that change.</summary>
         public bool RereshKeyEnabled = true;
         private layer_网址下拉 下拉;
-        private ToolTip tip = new ToolTip();
 
         public 网址框(主程序 主程序)
         {
@@ -48,9 +51,15 @@ namespace velronia.swf_控件组
             Webinfo = new WebInfoLabel { ForeColor = Color.Gray, Cursor = Cursors.Hand };
             Text1 = new DuiTextBox { AutoSize = false, SelectionBackColor = Color.DodgerBlue };
             BtnFavor = new DuiButton { Size = new Size(24, 24), Text = "☆", ForeColor = Color.Gray, Cursor = Cursors.Hand };
+            内核图标 = new DuiPictureBox { Size = new Size(20, 20), SizeMode = PictureBoxSizeMode.Zoom, Image = My.Resources.Resources.闪电, Cursor = Cursors.Hand };
+            e = new Form_加速提示();
             DUIControls.Add(Webinfo);
             DUIControls.Add(Text1);
+            DUIControls.Add(内核图标);
             DUIControls.Add(BtnFavor);
+            内核图标.MouseEnter += (s, a) => showUnder(内核图标, e);
+            内核图标.MouseLeave += (s, a) => e.Hide();
+            内核图标.MouseClick += (s, a) => show内核切换();
             Webinfo.MouseClick += (s, a) => showWebInfo();
             Webinfo.SizeChanged += (s, a) => Arrange();
             BtnFavor.MouseClick += BtnFavor_MouseClick;
@@ -65,9 +74,10 @@ namespace velronia.swf_控件组
         {
             Webinfo.Location = new Point(6, (Height - Webinfo.Height) / 2);
             BtnFavor.Location = new Point(Width - BtnFavor.Width - 4, (Height - BtnFavor.Height) / 2);
+            内核图标.Location = new Point(BtnFavor.Left - 内核图标.Width - 4, (Height - 内核图标.Height) / 2);
             int left = Webinfo.Left + Webinfo.Width + 6;
             Text1.Location = new Point(left, 0);
-            Text1.Size = new Size(Math.Max(0, BtnFavor.Left - 4 - left), Height);
+            Text1.Size = new Size(Math.Max(0, 内核图标.Left - 4 - left), Height);
         }
 
         public void setWebInfo(string text, string tag)
@@ -76,17 +86,42 @@ namespace velronia.swf_控件组
             Webinfo.Tag = tag;
         }
 
-        /// <summary>Shows the site details (the chip's Tag, without markup) under the chip.</summary>
+        /// <summary>Shows the site information under the chip: the region the service named, and its description.</summary>
         public void showWebInfo()
         {
-            string info = Regex.Replace(Convert.ToString(Webinfo.Tag), "<[^>]*>", "").Trim();
-            if (info == "")
+            if (Webinfo.Text == "")
             {
-                info = Webinfo.Text;
+                return;
             }
-            if (info != "")
+            网站信息?.Dispose();
+            网站信息 = new Form_网站信息();
+            网站信息.info = Webinfo.Text;
+            网站信息.title = Regex.Replace(Convert.ToString(Webinfo.Tag), "<em>.*?</em>|<[^>]*>", "").Trim();
+            showUnder(Webinfo, 网站信息);
+            网站信息.mh.Enabled = true;
+        }
+
+        /// <summary>The engine switch: its buttons set the mark to the engine chosen.</summary>
+        private void show内核切换()
+        {
+            if (内核切换 == null || 内核切换.IsDisposed)
             {
-                tip.Show(info, this, Webinfo.Left, Height, 3000);
+                内核切换 = new layer_内核切换();
+                内核切换.chromeModeSet += () => 内核图标.Image = My.Resources.Resources.闪电;
+                内核切换.IEModeSet += () => 内核图标.Image = My.Resources.Resources.ie;
+            }
+            showUnder(内核图标, 内核切换);
+            内核切换.mh.Enabled = true;
+        }
+
+        /// <summary>A popup with its arrow in the middle of its top edge, shown under an element of this bar.</summary>
+        private void showUnder(DuiBaseControl element, Form popup)
+        {
+            Point at = PointToScreen(new Point(element.Left + element.Width / 2, element.Top + element.Height));
+            popup.Location = new Point(at.X - popup.Width / 2, at.Y);
+            if (!popup.Visible)
+            {
+                popup.Show(form);
             }
         }
 
@@ -225,7 +260,9 @@ namespace velronia.swf_控件组
                 {
                     下拉.Dispose();
                 }
-                tip.Dispose();
+                e.Dispose();
+                内核切换?.Dispose();
+                网站信息?.Dispose();
             }
             base.Dispose(disposing);
         }

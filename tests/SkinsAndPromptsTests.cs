@@ -1,0 +1,263 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using velronia.DSkinChrome.ChromeTab;
+using WebBrowser = Xilium.CefGlue.Demo.Browser.WebBrowser;
+using JsDialogEventArgs = Xilium.CefGlue.Demo.Browser.JsDialogEventArgs;
+using Xunit;
+
+namespace velronia.Tests
+{
+    // Issue 11: skins, plugin centre, sidebar, site information, the default-browser banner, tips and
+    // prompts, the update check, form filling; each through the handler its button or page reaches.
+    [Collection("window")]
+    public class SkinsAndPromptsTests : IDisposable
+    {
+        private const string Skins = "http://www.skins.example/browser_pc/skin/";
+        private readonly MainWindow w;
+
+        public SkinsAndPromptsTests(MainWindow window)
+        {
+            w = window;
+        }
+
+        // The first tab, on the fixture's about:blank, is selected again and the others closed.
+        public void Dispose()
+        {
+            w.Run(() => MainWindow.Raise(Items[0], "MouseDown"));
+            w.Run(() => w.Form.ChromeTab.CloseAllOther(Items[0]));
+        }
+
+        private ChromeTabItem[] Items => w.Run(() => w.Form.ChromeTab.ChromeTabItems.Cast<ChromeTabItem>().ToArray());
+
+        private ChromeTabItem Selected => w.Run(() => w.Form.ChromeTab.SelectedItem);
+
+        private static string Address(ChromeTabItem item) => item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url;
+
+        private ChromeTabItem Open(string url)
+        {
+            w.Run(() => w.Form.Newtab(url, null, null));
+            MainWindow.Wait(() => Items.Any(i => Address(i) == url && !i.cefBrowser.Browser_WebBrowser.IsLoading));
+            return Items.First(i => Address(i) == url);
+        }
+
+        // What a page's alert(text) raises: the engine's dialog event, on the engine's event thread.
+        private static void Alert(ChromeTabItem item, string text)
+        {
+            WebBrowser browser = item.cefBrowser.Browser_WebBrowser;
+            var handler = (EventHandler<JsDialogEventArgs>)typeof(WebBrowser).GetField("JsDialog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(browser);
+            var post = typeof(WebBrowser).GetMethod("Post", BindingFlags.NonPublic | BindingFlags.Instance);
+            post.Invoke(browser, new object[] { new Action(() => handler(browser, new JsDialogEventArgs { origin_url = browser.Address, message_text = text })) });
+        }
+
+        private T Shown<T>(Func<T, bool> which = null) where T : Form
+        {
+            T form = null;
+            MainWindow.Wait(() => (form = w.Run(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (which == null || which(f))))) != null);
+            return form;
+        }
+
+        private static DSkin.Controls.DSkinButton Button(object form, string name) =>
+            (DSkin.Controls.DSkinButton)form.GetType().GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        private static string Setting(string section, string key) => Interaction.GetSetting("ysbrowser", section, key, "");
+
+        [Fact]
+        public void SkinGalleryAlertsSetAndRemoveTheWindowBackground()
+        {
+            string bkg = Path.Combine(Application.StartupPath, "bkg.png");
+            w.Run(() => w.Call(w.Form, "按钮9_myClick"));
+            MainWindow.Wait(() => Address(Selected) == Skins + "index.php");
+            ChromeTabItem gallery = Selected;
+            // A skin whose picture the server does not have changes nothing.
+            Alert(gallery, "removeBKG[=]");
+            MainWindow.Wait(() => w.Run(() => w.Form.BackgroundImage) == null && Setting("setting", "bkgUrl") == "");
+            Alert(gallery, "usingBKG[=]" + Skins + "img/missing.png");
+            System.Threading.Thread.Sleep(1000);
+            Assert.Null(w.Run(() => w.Form.BackgroundImage));
+            Assert.Equal("", Setting("setting", "bkgUrl"));
+
+            Alert(gallery, "usingBKG[=]" + Skins + "img/sky.png");
+            MainWindow.Wait(() => Setting("setting", "bkgUrl") == Skins + "img/sky.png");
+            Assert.NotNull(w.Run(() => w.Form.BackgroundImage));
+            Assert.Equal(bkg, Setting("setting", "bkgPath"));
+            Assert.Equal(320, System.Drawing.Image.FromFile(bkg).Width);
+
+            Alert(gallery, "removeBKG[=]");
+            MainWindow.Wait(() => w.Run(() => w.Form.BackgroundImage) == null);
+            Assert.Equal("", Setting("setting", "bkgPath"));
+            Assert.False(File.Exists(bkg));
+        }
+
+        [Fact]
+        public void PluginCentreSavesEveryImageOfThePageInTheChosenFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "velronia-images-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            ChromeTabItem gallery = Open(Skins + "index.php");
+            Form_插件中心 centre = w.Run(() => My.MyProject.Forms.Form_插件中心);
+            w.Run(() => w.Call(w.Form, "按钮10_myClick"));
+            Assert.True(w.Run(() => centre.Visible));
+            // 批量下图 runs the page script, whose alert lists the page's images (the stand-in runs no script).
+            w.Run(() => w.Call(centre, "DSkinButton3_Click", centre, EventArgs.Empty));
+            Assert.False(w.Run(() => centre.Visible));
+            Alert(gallery, "downloadImage[=]" + Skins + "img/sky.png," + Skins + "img/night.png");
+            Form dialog = Shown<Form>(f => f.GetType().Name == "DialogForm");
+            w.Run(() =>
+            {
+                object chooser = dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                chooser.GetType().GetField("selectedPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(chooser, folder);
+                dialog.DialogResult = DialogResult.OK;
+            });
+            Form done = Shown<Form>(f => f.GetType().Name == "MessageBoxForm");
+            Assert.Equal("图片保存成功", w.Run(() => done.Text));
+            w.Run(() => done.DialogResult = DialogResult.OK);
+            string[] saved = Directory.GetFiles(folder);
+            Assert.Equal(2, saved.Length);
+            Assert.All(saved, f => Assert.EndsWith(".png", f));
+        }
+
+        [Fact]
+        public void SidebarFromTheFooterOpensItsPageInTheCurrentTab()
+        {
+            ChromeTabItem tab = Open(MainWindow.Page("sidebar"));
+            f footer = w.Form.f;
+            w.Run(() => w.Call(footer, "按钮3_myClick"));
+            Form_侧边栏 bar = footer.c;
+            Assert.True(w.Run(() => bar.Visible));
+            Assert.Equal(w.Run(() => bar.Width), w.Run(() => footer.TabPage.Left));
+            // Hovering the first icon shows its tile; a click on the tile loads the page.
+            w.Run(() => bar.dMouseMove(bar.d1, new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0)));
+            Assert.True(w.Run(() => bar.c.Visible));
+            w.Run(() => w.Call(bar.c, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+            MainWindow.Wait(() => w.Run(() => tab.Title) == "资讯");
+            Assert.Equal("http://www.sidebar-portal.example/browser_pc/left_bar.php?id=1", Address(tab));
+            w.Run(() => w.Call(footer, "按钮3_myClick"));
+            Assert.False(w.Run(() => bar.Visible));
+            Assert.Equal(0, w.Run(() => footer.TabPage.Left));
+        }
+
+        [Fact]
+        public void SiteInformationShowsWhatTheServiceKnowsOfTheSite()
+        {
+            ChromeTabItem known = Open(Skins + "index.php");
+            MainWindow.Wait(() => w.Run(() => known.网址框.Webinfo.Text) == "本机");
+            w.Run(() => w.Call(w.Form.f, "按钮12_myClick"));
+            Form_网站信息 info = Shown<Form_网站信息>();
+            Assert.Equal("本机", w.Run(() => info.DSkinLabel1.Text));
+            Assert.Equal("皮肤中心（本地替身服务器）", w.Run(() => info.DSkinLabel2.Text));
+            w.Run(() => info.Hide());
+            // A site the service does not know.
+            ChromeTabItem unknown = Open("http://www.baidu.com/s?wd=velronia");
+            MainWindow.Wait(() => w.Run(() => unknown.网址框.Webinfo.Text) == "未能正确识别");
+        }
+
+        [Fact]
+        public void DefaultBrowserBannerShowsUntilAnsweredAndItsButtonsDoWhatTheySay()
+        {
+            string before = Setting("browser", "default");
+            try
+            {
+                // The start showed it unless the setting said it was answered.
+                Assert.Equal(before != "1", w.Run(() => w.Form.f.Controls.OfType<usercontrol_设为默认浏览器>().Any()));
+                usercontrol_设为默认浏览器 Banner() => w.Run(() =>
+                {
+                    var b = new usercontrol_设为默认浏览器();
+                    w.Form.f.Controls.Add(b);
+                    return b;
+                });
+                Interaction.SaveSetting("ysbrowser", "browser", "default", "");
+                // 取消 only hides it.
+                var banner = Banner();
+                w.Run(() => w.Call(banner, "DSkinButton3_Click", banner, EventArgs.Empty));
+                Assert.True(banner.IsDisposed);
+                Assert.Equal("", Setting("browser", "default"));
+                // 不再提示 records the answer.
+                banner = Banner();
+                w.Run(() => w.Call(banner, "DSkinButton2_Click", banner, EventArgs.Empty));
+                Assert.Equal("1", Setting("browser", "default"));
+                // 确定 records it and makes this program open web links.
+                Interaction.SaveSetting("ysbrowser", "browser", "default", "");
+                banner = Banner();
+                w.Run(() => w.Call(banner, "DSkinButton1_Click", banner, EventArgs.Empty));
+                Assert.Equal("1", Setting("browser", "default"));
+                using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Classes\https\shell\open\command"))
+                {
+                    Assert.Equal("\"" + Application.ExecutablePath + "\" \"%1\"", key.GetValue(""));
+                }
+                Assert.False(w.Run(() => w.Form.f.Controls.Contains(banner)));
+            }
+            finally
+            {
+                Interaction.SaveSetting("ysbrowser", "browser", "default", before);
+            }
+        }
+
+        [Fact]
+        public void WelcomeTipShowsAtStartUntilDismissedAndOffersTheSkins()
+        {
+            string before = Setting("onload", "promote");
+            try
+            {
+                Interaction.SaveSetting("ysbrowser", "onload", "promote", "");
+                w.Run(() => w.Call(w.Form, "HomePageThread", w.Form, EventArgs.Empty));
+                layer_启动提示 tip = Shown<layer_启动提示>();
+                // 别烦我 closes it for good and opens the skin gallery.
+                w.Run(() => w.Call(tip, "DSkinButton2_Click", tip, EventArgs.Empty));
+                Assert.True(w.Run(() => tip.IsDisposed));
+                Assert.Equal("1", Setting("onload", "promote"));
+                MainWindow.Wait(() => Address(Selected) == "http://www.skinportal.example/browser_pc/skin/index.php");
+                // Once dismissed, the next start shows none.
+                w.Run(() => w.Call(w.Form, "HomePageThread", w.Form, EventArgs.Empty));
+                Assert.Empty(w.Run(() => Application.OpenForms.OfType<layer_启动提示>().ToArray()));
+            }
+            finally
+            {
+                Interaction.SaveSetting("ysbrowser", "onload", "promote", before);
+            }
+        }
+
+        [Fact]
+        public void EngineMarkShowsTheAccelerationNoticeAndSwitchesTheEngine()
+        {
+            ChromeTabItem tab = Open(MainWindow.Page("engine"));
+            var bar = tab.网址框;
+            var mark = bar.内核图标;
+            var enter = (EventHandler<MouseEventArgs>)typeof(DSkin.DirectUI.DuiBaseControl).GetField("MouseEnter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mark);
+            w.Run(() => enter(mark, new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0)));
+            Assert.True(w.Run(() => bar.e.Visible));
+            Assert.StartsWith("已启用智能云端加速", w.Run(() => bar.e.DSkinLabel1.Text));
+            w.Run(() => MainWindow.Raise(mark));
+            layer_内核切换 engine = Shown<layer_内核切换>();
+            System.Drawing.Image fast = w.Run(() => mark.Image);
+            w.Run(() => w.Call(engine, "DSkinButton2_Click", engine, EventArgs.Empty));
+            Assert.NotSame(fast, w.Run(() => mark.Image));
+            Assert.Equal(System.Drawing.Color.DodgerBlue, w.Run(() => Button(engine, "DSkinButton2").BaseColor));
+            w.Run(() => w.Call(engine, "DSkinButton1_Click", engine, EventArgs.Empty));
+            Assert.Equal(System.Drawing.Color.DodgerBlue, w.Run(() => Button(engine, "DSkinButton1").BaseColor));
+            w.Run(() => { engine.Hide(); bar.e.Hide(); });
+        }
+
+        [Fact]
+        public void UpdateCheckStartsTheDownloadedInstallerOnlyForANewerVersion()
+        {
+            // The stand-in server reports the version it was given (1.0.0.0 unless started with
+            // another): not newer than this build, so nothing is fetched.
+            string version = mod_WebPic.getCode2("http://update.example/app_update/exe_version.php");
+            Assert.Equal("1.0.0.0", w.Run(() => w.Form.ProductVersion));
+            w.Call(w.Form, "主程序_Shown", w.Form, EventArgs.Empty);
+            System.Threading.Thread.Sleep(500);
+            Assert.False(File.Exists(Path.Combine(Application.StartupPath, version + ".exe")));
+            // A finished download is started as the installer, with -s (here a harmless script).
+            string marker = Path.Combine(Path.GetTempPath(), "velronia-installed-" + Guid.NewGuid().ToString("N"));
+            string installer = "velronia-test-installer.sh";
+            File.WriteAllText(Path.Combine(Application.StartupPath, installer), "#!/bin/sh\necho \"$@\" > " + marker + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(Application.StartupPath, installer)).WaitForExit();
+            w.Run(() => w.Call(w.Form, "Dl_OnDownloadFinish", installer));
+            MainWindow.Wait(() => File.Exists(marker) && File.ReadAllText(marker).Trim() == "-s");
+        }
+    }
+}
