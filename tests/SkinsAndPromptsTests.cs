@@ -242,6 +242,14 @@ namespace velronia.Tests
         }
 
         [Fact]
+        public void StartRegistersTheStartPagesScriptBridge()
+        {
+            var ys = global::Xilium.CefGlue.CefRuntime.Extensions["YS"];
+            Assert.IsType<TestJsCall.CefJsV8Handler>(ys.Value);
+            Assert.StartsWith("var YS = {", ys.Key);
+        }
+
+        [Fact]
         public void UpdateCheckStartsTheDownloadedInstallerOnlyForANewerVersion()
         {
             // The stand-in server reports the version it was given (1.0.0.0 unless started with

@@ -33,6 +33,9 @@ namespace Xilium.CefGlue
             if (args != null && args.Args != null) foreach (var a in args.Args) CommandLine.Arguments.Add(a);
             if (application != null) application.CallBeforeCommandLineProcessing("", CommandLine);
             IsInitialized = true;
+            // The pages' script context starts in this process: the app's render handler registers its extensions.
+            var render = application == null ? null : application.CallGetRenderProcessHandler();
+            if (render != null) render.CallWebKitInitialized();
         }
 
         public static void Shutdown() { IsInitialized = false; }
@@ -78,12 +81,14 @@ namespace Xilium.CefGlue
         protected virtual void OnBeforeCommandLineProcessing(string processType, CefCommandLine commandLine) { }
         protected virtual CefRenderProcessHandler GetRenderProcessHandler() { return null; }
         internal void CallBeforeCommandLineProcessing(string processType, CefCommandLine commandLine) { OnBeforeCommandLineProcessing(processType, commandLine); }
+        internal CefRenderProcessHandler CallGetRenderProcessHandler() { return GetRenderProcessHandler(); }
     }
 
-    /// <summary>No render process exists, so OnWebKitInitialized is never called by the stand-in.</summary>
+    /// <summary>No render process exists: Initialize calls OnWebKitInitialized once, in this process.</summary>
     public abstract class CefRenderProcessHandler
     {
         protected virtual void OnWebKitInitialized() { }
+        internal void CallWebKitInitialized() { OnWebKitInitialized(); }
     }
 
     public abstract class CefClient { }
