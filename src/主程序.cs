@@ -331,12 +331,13 @@ namespace velronia
 
         private void Dl_OnDownloadFinish(string fileName)
         {
-            // The new version is installed silently, as when it was already downloaded.
+            // The new version is installed silently, as when it was already downloaded: on a worker
+            // of MyThread, which drops a start that fails (the engine calls on its own thread).
             ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.WorkingDirectory = Application.StartupPath;
             startInfo.FileName = Application.StartupPath + "\\" + fileName;
             startInfo.Arguments = " -s";
-            Process.Start(startInfo);
+            功能函数_新_.MyThread(this, (s, e) => Process.Start(startInfo), null);
         }
 
         private void abm(object sender, EventArgs e)
