@@ -260,18 +260,18 @@ namespace velronia
         private void HomePageThread(object sender, EventArgs e)
         {
             主程序_Load();
-            // The welcome tip shows at each start on the home page until one of its buttons
-            // records onload/promote.
-            if (Interaction.GetSetting("ysbrowser", "onload", "promote", "") != "1")
-            {
-                Invoke(new j(启动提示));
-            }
+            Invoke(new j(启动提示));
         }
 
+        // The welcome tip shows at each start on the home page until one of its buttons records
+        // onload/promote.
         private void 启动提示()
         {
-            layer_启动提示.主程序 = this;
-            功能函数_新_.CenterShow(this, new layer_启动提示());
+            if (Interaction.GetSetting("ysbrowser", "onload", "promote", "") != "1")
+            {
+                layer_启动提示.主程序 = this;
+                功能函数_新_.CenterShow(this, new layer_启动提示());
+            }
         }
 
         private void 主程序_MouseMove(object sender, MouseEventArgs e)

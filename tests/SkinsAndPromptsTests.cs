@@ -72,9 +72,9 @@ namespace velronia.Tests
             w.Run(() => w.Call(w.Form, "按钮9_myClick"));
             MainWindow.Wait(() => Address(Selected) == Skins + "index.php");
             ChromeTabItem gallery = Selected;
-            // A skin whose picture the server does not have changes nothing.
             Alert(gallery, "removeBKG[=]");
             MainWindow.Wait(() => w.Run(() => w.Form.BackgroundImage) == null && Setting("setting", "bkgUrl") == "");
+            // A skin whose picture the server does not have changes nothing.
             Alert(gallery, "usingBKG[=]" + Skins + "img/missing.png");
             System.Threading.Thread.Sleep(1000);
             Assert.Null(w.Run(() => w.Form.BackgroundImage));
@@ -207,7 +207,7 @@ namespace velronia.Tests
             try
             {
                 Interaction.SaveSetting("ysbrowser", "onload", "promote", "");
-                w.Run(() => w.Call(w.Form, "HomePageThread", w.Form, EventArgs.Empty));
+                w.Run(() => w.Call(w.Form, "启动提示"));
                 layer_启动提示 tip = Shown<layer_启动提示>();
                 // 别烦我 closes it for good and opens the skin gallery.
                 w.Run(() => w.Call(tip, "DSkinButton2_Click", tip, EventArgs.Empty));
@@ -215,7 +215,7 @@ namespace velronia.Tests
                 Assert.Equal("1", Setting("onload", "promote"));
                 MainWindow.Wait(() => Address(Selected) == "http://www.skinportal.example/browser_pc/skin/index.php");
                 // Once dismissed, the next start shows none.
-                w.Run(() => w.Call(w.Form, "HomePageThread", w.Form, EventArgs.Empty));
+                w.Run(() => w.Call(w.Form, "启动提示"));
                 Assert.Empty(w.Run(() => Application.OpenForms.OfType<layer_启动提示>().ToArray()));
             }
             finally
