@@ -243,7 +243,8 @@ namespace velronia
 
         private void browser_JsDialog(object sender, JsDialogEventArgs e)
         {
-            Browser_JsDialog(sender, e);
+            // The engine calls on its own thread; the page's messages change the window and ask on it.
+            Invoke(new j(() => Browser_JsDialog(sender, e)));
         }
 
         private void Browser_ResourceRedirect(object sender, ResourceRedirectEventArgs e)
@@ -259,6 +260,18 @@ namespace velronia
         private void HomePageThread(object sender, EventArgs e)
         {
             主程序_Load();
+            Invoke(new j(启动提示));
+        }
+
+        // The welcome tip shows at each start on the home page until one of its buttons records
+        // onload/promote.
+        private void 启动提示()
+        {
+            if (Interaction.GetSetting("ysbrowser", "onload", "promote", "") != "1")
+            {
+                layer_启动提示.主程序 = this;
+                功能函数_新_.CenterShow(this, new layer_启动提示());
+            }
         }
 
         private void 主程序_MouseMove(object sender, MouseEventArgs e)
@@ -318,12 +331,13 @@ namespace velronia
 
         private void Dl_OnDownloadFinish(string fileName)
         {
-            // The new version is installed silently, as when it was already downloaded.
+            // The new version is installed silently, as when it was already downloaded: on a worker
+            // of MyThread, which drops a start that fails (the engine calls on its own thread).
             ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.WorkingDirectory = Application.StartupPath;
             startInfo.FileName = Application.StartupPath + "\\" + fileName;
             startInfo.Arguments = " -s";
-            Process.Start(startInfo);
+            功能函数_新_.MyThread(this, (s, e) => Process.Start(startInfo), null);
         }
 
         private void abm(object sender, EventArgs e)

@@ -30,14 +30,14 @@ namespace velronia.swf_控件组
         public DuiTextBox Text1;
         public WebInfoLabel Webinfo;
         public DuiButton BtnFavor;
-        /// <summary>The "cloud acceleration" notice; nothing creates it here, so it stays null until a caller does.</summary>
+        /// <summary>The "cloud acceleration" notice; a load ends by renewing its text. Nothing in the program shows it.</summary>
         public Form_加速提示 e;
+        private Form_网站信息 网站信息;
         /// <summary>1 after Backspace or Delete: the address dropdown then does not complete the text.</summary>
         public int backEnable = 0;
         /// <summary>False while a caller puts the page address into Text1: the dropdown ignores that change.</summary>
         public bool RereshKeyEnabled = true;
         private layer_网址下拉 下拉;
-        private ToolTip tip = new ToolTip();
 
         public 网址框(主程序 主程序)
         {
@@ -48,6 +48,7 @@ namespace velronia.swf_控件组
             Webinfo = new WebInfoLabel { ForeColor = Color.Gray, Cursor = Cursors.Hand };
             Text1 = new DuiTextBox { AutoSize = false, SelectionBackColor = Color.DodgerBlue };
             BtnFavor = new DuiButton { Size = new Size(24, 24), Text = "☆", ForeColor = Color.Gray, Cursor = Cursors.Hand };
+            e = new Form_加速提示();
             DUIControls.Add(Webinfo);
             DUIControls.Add(Text1);
             DUIControls.Add(BtnFavor);
@@ -76,17 +77,29 @@ namespace velronia.swf_控件组
             Webinfo.Tag = tag;
         }
 
-        /// <summary>Shows the site details (the chip's Tag, without markup) under the chip.</summary>
+        /// <summary>Shows the site information under the chip: the region the service named, and its description.</summary>
         public void showWebInfo()
         {
-            string info = Regex.Replace(Convert.ToString(Webinfo.Tag), "<[^>]*>", "").Trim();
-            if (info == "")
+            if (Webinfo.Text == "")
             {
-                info = Webinfo.Text;
+                return;
             }
-            if (info != "")
+            网站信息?.Dispose();
+            网站信息 = new Form_网站信息();
+            网站信息.info = Webinfo.Text;
+            网站信息.title = Regex.Replace(Convert.ToString(Webinfo.Tag), "<em>.*?</em>|<[^>]*>", "").Trim();
+            showUnder(Webinfo, 网站信息);
+            网站信息.mh.Enabled = true;
+        }
+
+        /// <summary>A popup with its arrow in the middle of its top edge, shown under an element of this bar.</summary>
+        private void showUnder(DuiBaseControl element, Form popup)
+        {
+            Point at = PointToScreen(new Point(element.Left + element.Width / 2, element.Top + element.Height));
+            popup.Location = new Point(at.X - popup.Width / 2, at.Y);
+            if (!popup.Visible)
             {
-                tip.Show(info, this, Webinfo.Left, Height, 3000);
+                popup.Show(form);
             }
         }
 
@@ -225,7 +238,8 @@ namespace velronia.swf_控件组
                 {
                     下拉.Dispose();
                 }
-                tip.Dispose();
+                e.Dispose();
+                网站信息?.Dispose();
             }
             base.Dispose(disposing);
         }
