@@ -14,7 +14,8 @@ namespace velronia
                 Format = BarcodeFormat.QR_CODE,
                 Options = new QrCodeEncodingOptions { Height = height, Width = width, Margin = 1, CharacterSet = "UTF-8" }
             };
-            return writer.Write(text);
+            // A copy: the writer's own picture (resolution 0) is not drawn by Mono's picture box.
+            return new Bitmap(writer.Write(text));
         }
     }
 }

@@ -402,13 +402,8 @@ namespace velronia
 					Directory.CreateDirectory(名称.downloadSetting.downloadPath);
 				}
 				string text = System.Windows.Forms.Application.StartupPath + "\\QR.exe";
-				string pathName = string.Concat(new string[]
-				{
-					名称.downloadSetting.downloadPath,
-					"\\",
-					name,
-					".png"
-				});
+				// Path.Combine: a path joined with a backslash is not found by the image reader under Mono.
+				string pathName = Path.Combine(名称.downloadSetting.downloadPath, name + ".png");
 				bool flag3 = File.Exists(pathName);
 				if (flag3)
 				{

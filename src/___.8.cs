@@ -101,6 +101,41 @@ namespace velronia
                 {
                     return;
                 }
+                // A link, a picture or selected text gets the second menu, of the handlers made for it.
+                string SelectionText = e1.state.SelectionText;
+                if (Strings.Len(LinkUrl) > 0 || Strings.Len(SourceUrl) > 0 || Strings.Len(SelectionText) > 0)
+                {
+                    this.Invoke((EventHandler)delegate
+                    {
+                        if (谷歌菜单2 == null)
+                        {
+                            谷歌菜单2 = new layer_chrome菜单2(this);
+                        }
+                        谷歌菜单2.Width = 310;
+                        谷歌菜单2.DSkinListBox3.Items.Clear();
+                        if (Strings.Len(LinkUrl) > 0)
+                        {
+                            谷歌菜单2._add菜单项目("在新标签页中打开链接", this.Menu2_OpenLink, LinkUrl);
+                            谷歌菜单2._add菜单项目("复制链接地址", this.Menu2_CopyLink, LinkUrl);
+                        }
+                        if (Strings.Len(SourceUrl) > 0)
+                        {
+                            谷歌菜单2._add菜单项目("在新标签页中打开图片", this.Menu2_OpenImage, SourceUrl);
+                            谷歌菜单2._add菜单项目("图片另存为", this.Menu2_SaveImage, SourceUrl);
+                            谷歌菜单2._add菜单项目("复制图片地址", this.Menu2_CopyImageUrl, SourceUrl);
+                            谷歌菜单2._add菜单项目("识别图中二维码", this.Menu2_ScanQRCode, SourceUrl);
+                        }
+                        if (Strings.Len(SelectionText) > 0)
+                        {
+                            谷歌菜单2._add菜单项目("复制", this.Menu2_CopyText, SelectionText);
+                            谷歌菜单2._add菜单项目("百度搜索", this.Menu2_SearchText, SelectionText);
+                        }
+                        谷歌菜单2.Location = System.Windows.Forms.Control.MousePosition;
+                        谷歌菜单2.Show(this);
+                        谷歌菜单2.mh.Enabled = true;
+                    });
+                    return;
+                }
                 if (谷歌菜单 == null)
                 {
                     谷歌菜单 = new layer_chrome菜单(this);

@@ -1,7 +1,6 @@
 /*
- * A borderless, topmost window that maximizes itself on load. On Escape or F11 it hides, moves its
- * first child control into the TabPage of MyProject.Forms.f, resizes that page and shows that
- * form.
+ * A borderless, topmost window that maximizes itself on load. On Escape or F11 the main window
+ * takes its first child control back and hides it.
  */
 using velronia.My;
 using Microsoft.VisualBasic.CompilerServices;
@@ -66,13 +65,9 @@ namespace velronia
             bool ret;
             if (keyData == Keys.Escape || keyData == Keys.F11)
             {
-                Hide();
-                // Controls[0] must exist when Escape or F11 arrives; otherwise the indexer throws
-                // before the other form is shown.
-                base.Controls[0].Parent = MyProject.Forms.f.TabPage;
-                MyProject.Forms.f.TabPage.Location = new Point(0, 350);
-                MyProject.Forms.f.TabPage.Size = new Size(853, 421);
-                MyProject.Forms.f.Show();
+                // The main window takes the page back into its tab and leaves full screen (hiding this
+                // form); moving it into a new default f's tab control, as before, threw.
+                入口函数.主程序.取消全屏();
                 Cursor.Show();
             }
             // The keys are never consumed here; even after the hand-back, the result of

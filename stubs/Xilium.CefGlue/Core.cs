@@ -209,6 +209,7 @@ namespace Xilium.CefGlue
         public CefContextMenuTypeFlags ContextMenuType { get; set; }
         public string LinkUrl { get; set; }
         public string SourceUrl { get; set; }
+        public string SelectionText { get; set; }
         public string PageUrl { get; set; }
     }
 
@@ -240,6 +241,7 @@ namespace Xilium.CefGlue
         private readonly CefBrowserHost _host;
         private readonly CefFrame _frame;
         internal CefBrowser(WebBrowser owner) { _owner = owner; _host = new CefBrowserHost(this); _frame = new CefFrame(owner); }
+        internal WebBrowser Owner { get { return _owner; } }
         public CefBrowserHost GetHost() { return _host; }
         public CefFrame GetMainFrame() { return _frame; }
         public bool IsLoading { get { return _owner.IsLoading; } }
@@ -252,7 +254,8 @@ namespace Xilium.CefGlue
         public void StopLoad() { _owner.Stop(); }
     }
 
-    /// <summary>Zoom is kept; find, print, focus and devtools requests are recorded, nothing is shown.</summary>
+    /// <summary>Zoom is kept and the page drawn at its scale; find counts the matches in the page's text;
+    /// print, focus and devtools requests are recorded, nothing is shown.</summary>
     public sealed class CefBrowserHost
     {
         private readonly CefBrowser _browser;
@@ -260,19 +263,28 @@ namespace Xilium.CefGlue
         internal CefBrowserHost(CefBrowser browser) { _browser = browser; }
         public CefBrowser GetBrowser() { return _browser; }
         public double GetZoomLevel() { return _zoom; }
-        public void SetZoomLevel(double value) { _zoom = value; }
+        public void SetZoomLevel(double value) { _zoom = value; _browser.Owner.Repaint(); }
         public string LastFindText { get; private set; }
         public bool LastFindForward { get; private set; }
+        /// <summary>How many times the last find text stands in the page's text (case as asked).</summary>
+        public int FindCount { get; private set; }
         public int PrintCount { get; private set; }
         public bool HasFocus { get; private set; }
         public CefWindowInfo DevToolsWindowInfo { get; private set; }
-        public void Find(int identifier, string searchText, bool forward, bool matchCase, bool findNext) { LastFindText = searchText; LastFindForward = forward; }
+        public void Find(int identifier, string searchText, bool forward, bool matchCase, bool findNext)
+        {
+            LastFindText = searchText; LastFindForward = forward;
+            string text = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(_browser.Owner.Html, "<[^>]*>", " "));
+            FindCount = string.IsNullOrEmpty(searchText) ? 0 : System.Text.RegularExpressions.Regex.Matches(text, System.Text.RegularExpressions.Regex.Escape(searchText), matchCase ? System.Text.RegularExpressions.RegexOptions.None : System.Text.RegularExpressions.RegexOptions.IgnoreCase).Count;
+            _browser.Owner.Repaint();
+        }
         public void Print() { PrintCount++; }
         public void SetFocus(bool focus) { HasFocus = focus; }
         public void ShowDevTools(CefWindowInfo windowInfo, CefClient client, CefBrowserSettings browserSettings, CefPoint inspectElementAt) { DevToolsWindowInfo = windowInfo; }
     }
 
-    /// <summary>The main frame. Url is the address last loaded; edit commands are accepted and do nothing.</summary>
+    /// <summary>The main frame. Url is the address last loaded. SelectAll selects the page's text and Copy puts
+    /// the selection on the clipboard; Cut and Paste do nothing on a page, which has no field to edit.</summary>
     public sealed class CefFrame
     {
         private readonly WebBrowser _owner;
@@ -284,11 +296,19 @@ namespace Xilium.CefGlue
         public void LoadUrl(string url) { _owner.Navigate(url, null, true); }
         public void LoadString(string stringVal, string url) { _owner.Navigate(url, stringVal ?? "", true); }
         public void ExecuteJavaScript(string code, string url, int line) { LastScript = code; }
-        public void Copy() { }
+        public void Copy() { if (_owner.Selection.Length > 0) System.Windows.Forms.Clipboard.SetText(_owner.Selection); }
         public void Cut() { }
         public void Paste() { }
-        public void SelectAll() { }
-        public void ViewSource() { }
+        public void SelectAll() { _owner.SelectAll(); }
+        /// <summary>The file ViewSource last wrote, or null.</summary>
+        public string SourceFile { get; private set; }
+        /// <summary>As CEF: saves the page's HTML to a temporary file and opens it in the default text viewer.</summary>
+        public void ViewSource()
+        {
+            SourceFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "source-" + Guid.NewGuid().ToString("N") + ".txt");
+            System.IO.File.WriteAllText(SourceFile, _owner.Html);
+            try { System.Diagnostics.Process.Start(SourceFile); } catch (Exception) { }
+        }
         /// <summary>Gives the kept HTML of the current page to the visitor, on the event thread.</summary>
         public void GetSource(CefStringVisitor visitor) { string html = _owner.Html; _owner.Post(() => visitor.CallVisit(html)); }
         public void VisitDom(CefDomVisitor visitor) { string html = _owner.Html; _owner.Post(() => visitor.CallVisit(new CefDomDocument(html))); }
