@@ -327,7 +327,7 @@ namespace DSkin.Controls
         public DSkinListBox()
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
-            host = new DuiListHost(this) { ScrollBarWidth = () => showScrollBar && scrollBar.Visible ? scrollBar.Width : 0 };
+            host = new DuiListHost(this) { ScrollBarWidth = () => showScrollBar && scrollBar.Visible ? scrollBar.Width : 0, Flow = () => Ulmul };
             scrollBar = new DuiScrollBar { OwnerControl = this };
             scrollBar.SizeChanged += (s, e) => host.Layout();
             scrollBar.VisibleChanged += (s, e) => host.Layout();
@@ -343,6 +343,7 @@ namespace DSkin.Controls
         /// <summary>Focus the list when the mouse enters it, so the wheel reaches it.</summary>
         public bool AutoFocus { get; set; }
         public bool EnabledFloat { get; set; }
+        /// <summary>Items side by side at their own size and margins, wrapping into rows (else one a row, full width).</summary>
         public bool Ulmul { get; set; }
         public double Value { get => host.Value; set { host.Value = value; host.Layout(); } }
 

@@ -936,10 +936,12 @@ namespace DSkin.DirectUI
     {
         internal double Value;
         internal Func<int> ScrollBarWidth = () => 0;
+        internal Func<bool> Flow = () => false;
         private bool busy;
+        private int flowHeight;
         internal DuiListHost(Control control) : base(control) { }
         internal int BarWidth => ContentHeight > Control.ClientSize.Height ? ScrollBarWidth() : 0;
-        internal int ContentHeight => Items.List.Where(i => i.Visible).Sum(i => i.Height);
+        internal int ContentHeight => Flow() ? flowHeight : Items.List.Where(i => i.Visible).Sum(i => i.Height);
         internal int MaxValue => Math.Max(0, ContentHeight - Control.ClientSize.Height);
         internal override Point Origin => new Point(0, -(int)Value);
         internal override void ChildResized(DuiBaseControl child) => Layout();
@@ -949,13 +951,16 @@ namespace DSkin.DirectUI
             if (busy) return;
             busy = true;
             Value = Math.Max(0, Math.Min(MaxValue, Value));
-            int y = 0, w = Control.ClientSize.Width - BarWidth;
+            int y = 0, w = Control.ClientSize.Width - BarWidth, x = 0, row = 0;
             foreach (var i in Items.List.ToList())
             {
                 if (!i.Visible) continue;
-                i.SetBounds(0, y, w, i.Height);
-                y += i.Height;
+                if (!Flow()) { i.SetBounds(0, y, w, i.Height); y += i.Height; continue; }
+                if (x > 0 && x + i.Margin.Horizontal + i.Width > w) { y += row; x = 0; row = 0; }
+                i.SetBounds(x + i.Margin.Left, y + i.Margin.Top, i.Width, i.Height);
+                x += i.Margin.Horizontal + i.Width; row = Math.Max(row, i.Margin.Vertical + i.Height);
             }
+            flowHeight = y + row;
             busy = false;
             Control.Invalidate();
         }

@@ -116,8 +116,8 @@ namespace velronia.DSkinChrome.ChromeTab
         /// </summary>
         private layer_draglink c = new layer_draglink();
         /// <summary>
-        /// Last http link read in ChromeTab_DragEnter. While it is non-empty, ChromeTab_DragDrop
-        /// opens it instead of any dropped files.
+        /// Last http link read in ChromeTab_DragEnter (cleared when files are dragged in). While it is
+        /// non-empty, ChromeTab_DragDrop opens it instead of any dropped files.
         /// </summary>
         private string DragUrl = "";
 
@@ -1683,6 +1683,8 @@ namespace velronia.DSkinChrome.ChromeTab
         {
             if (e.Data.GetDataPresent(DataFormats.FileDrop, false))
             {
+                // Files dragged in drop the link kept from an earlier drag, which would open instead.
+                this.DragUrl = "";
                 e.Effect = DragDropEffects.Scroll | DragDropEffects.Copy | DragDropEffects.Move;
                 try
                 {
