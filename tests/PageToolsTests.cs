@@ -319,7 +319,10 @@ namespace velronia.Tests
             Assert.Equal(3, tiles.Length);
             Assert.NotNull(tiles[1].BackgroundImage);
             Assert.True(w.Run(() => tiles[1].Left > tiles[0].Left));
-            w.Run(() => MainWindow.Raise(tiles[0]));
+            // A click in the middle of the first tile, as the list receives it.
+            var list = w.Run(() => overview.DSkinListBox1);
+            var click = w.Run(() => new MouseEventArgs(MouseButtons.Left, 1, tiles[0].Left + tiles[0].Width / 2, tiles[0].Top + tiles[0].Height / 2, 0));
+            foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) w.Run(() => w.Call(list, step, click));
             Assert.Same(first, Selected);
             Assert.False(w.Run(() => overview.Visible));
             w.Run(() => w.Call(w.Form, "按钮6_myClick"));
