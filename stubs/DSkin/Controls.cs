@@ -107,7 +107,7 @@ namespace DSkin.Controls
             pressed = false; Invalidate();
             if (dui == null || dui.MouseUp(e)) base.OnMouseUp(e);
         }
-        protected override void OnClick(EventArgs e) { if (dui == null || dui.PressBubbles) base.OnClick(e); }
+        protected override void OnClick(EventArgs e) { dui?.Clicked(e); if (dui == null || dui.PressBubbles) base.OnClick(e); }
         protected override void OnMouseClick(MouseEventArgs e) { if (dui == null || dui.PressBubbles) base.OnMouseClick(e); }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -191,7 +191,7 @@ namespace DSkin.Controls
         protected override void OnMouseMove(MouseEventArgs e) { if (dui == null || dui.MouseMove(e)) base.OnMouseMove(e); }
         protected override void OnMouseDown(MouseEventArgs e) { if (dui == null || dui.MouseDown(e)) base.OnMouseDown(e); }
         protected override void OnMouseUp(MouseEventArgs e) { if (dui == null || dui.MouseUp(e)) base.OnMouseUp(e); }
-        protected override void OnClick(EventArgs e) { if (dui == null || dui.PressBubbles) base.OnClick(e); }
+        protected override void OnClick(EventArgs e) { dui?.Clicked(e); if (dui == null || dui.PressBubbles) base.OnClick(e); }
         protected override void OnMouseClick(MouseEventArgs e) { if (dui == null || dui.PressBubbles) base.OnMouseClick(e); }
 
         protected override void OnPaintBackground(PaintEventArgs e)
@@ -231,7 +231,7 @@ namespace DSkin.Controls
         protected override void OnMouseMove(MouseEventArgs e) { if (dui == null || dui.MouseMove(e)) base.OnMouseMove(e); }
         protected override void OnMouseDown(MouseEventArgs e) { if (dui == null || dui.MouseDown(e)) base.OnMouseDown(e); }
         protected override void OnMouseUp(MouseEventArgs e) { if (dui == null || dui.MouseUp(e)) base.OnMouseUp(e); }
-        protected override void OnClick(EventArgs e) { if (dui == null || dui.PressBubbles) base.OnClick(e); }
+        protected override void OnClick(EventArgs e) { dui?.Clicked(e); if (dui == null || dui.PressBubbles) base.OnClick(e); }
         protected override void OnMouseClick(MouseEventArgs e) { if (dui == null || dui.PressBubbles) base.OnMouseClick(e); }
         protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); Skin.PaintExtras(e.Graphics, ClientRectangle, render, dui, null); }
     }
@@ -263,7 +263,7 @@ namespace DSkin.Controls
         protected override void OnMouseMove(MouseEventArgs e) { if (dui == null || dui.MouseMove(e)) base.OnMouseMove(e); }
         protected override void OnMouseDown(MouseEventArgs e) { if (dui == null || dui.MouseDown(e)) base.OnMouseDown(e); }
         protected override void OnMouseUp(MouseEventArgs e) { if (dui == null || dui.MouseUp(e)) base.OnMouseUp(e); }
-        protected override void OnClick(EventArgs e) { if (dui == null || dui.PressBubbles) base.OnClick(e); }
+        protected override void OnClick(EventArgs e) { dui?.Clicked(e); if (dui == null || dui.PressBubbles) base.OnClick(e); }
         protected override void OnMouseClick(MouseEventArgs e) { if (dui == null || dui.PressBubbles) base.OnMouseClick(e); }
 
         protected override void OnPaintBackground(PaintEventArgs e)
@@ -308,7 +308,7 @@ namespace DSkin.Controls
         protected override void OnMouseMove(MouseEventArgs e) { if (dui == null || dui.MouseMove(e)) base.OnMouseMove(e); }
         protected override void OnMouseDown(MouseEventArgs e) { if (dui == null || dui.MouseDown(e)) base.OnMouseDown(e); }
         protected override void OnMouseUp(MouseEventArgs e) { if (dui == null || dui.MouseUp(e)) base.OnMouseUp(e); }
-        protected override void OnClick(EventArgs e) { if (dui == null || dui.PressBubbles) base.OnClick(e); }
+        protected override void OnClick(EventArgs e) { dui?.Clicked(e); if (dui == null || dui.PressBubbles) base.OnClick(e); }
         protected override void OnMouseClick(MouseEventArgs e) { if (dui == null || dui.PressBubbles) base.OnMouseClick(e); }
         protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); Skin.PaintExtras(e.Graphics, ClientRectangle, null, dui, borders); }
     }
@@ -383,7 +383,7 @@ namespace DSkin.Controls
         }
 
         protected override void OnMouseLeave(EventArgs e) { base.OnMouseLeave(e); barHot = false; Invalidate(); }
-        protected override void OnClick(EventArgs e) { if (host.PressBubbles) base.OnClick(e); }
+        protected override void OnClick(EventArgs e) { host.Clicked(e); if (host.PressBubbles) base.OnClick(e); }
         protected override void OnMouseClick(MouseEventArgs e) { if (host.PressBubbles) base.OnMouseClick(e); }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -923,12 +923,16 @@ namespace DSkin.DirectUI
         internal bool MouseUp(MouseEventArgs m)
         {
             var target = pressed;
-            if (target == null) return true;
+            if (target == null) return pressBubbles;
             Bubble(target, m, (e, a) => e.OnMouseUp(a));
             if (ChainAt(m.Location).Contains(target)) Bubble(target, m, (e, a) => e.OnMouseClick(a));
             pressed = null;
             return pressBubbles;
         }
+
+        /// <summary>WinForms raises the host's click before its mouse-up: the element's up and click come first, so
+        /// that a click handler of the host that hides or rebuilds the elements does not swallow them.</summary>
+        internal void Clicked(EventArgs e) { if (pressed != null && e is MouseEventArgs m) MouseUp(m); }
 
         /// <summary>Whether the last press reached the host control (used for its click events).</summary>
         internal bool PressBubbles => pressBubbles;
