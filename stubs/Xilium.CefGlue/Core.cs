@@ -281,7 +281,7 @@ namespace Xilium.CefGlue
         public void Find(int identifier, string searchText, bool forward, bool matchCase, bool findNext)
         {
             LastFindText = searchText; LastFindForward = forward;
-            string text = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(_browser.Owner.Html, "<[^>]*>", " "));
+            string text = WebBrowser.PageText(_browser.Owner.Html);
             FindCount = string.IsNullOrEmpty(searchText) ? 0 : System.Text.RegularExpressions.Regex.Matches(text, System.Text.RegularExpressions.Regex.Escape(searchText), matchCase ? System.Text.RegularExpressions.RegexOptions.None : System.Text.RegularExpressions.RegexOptions.IgnoreCase).Count;
             _browser.Owner.Repaint();
         }
