@@ -88,19 +88,11 @@ namespace velronia.swf_控件组
             网站信息 = new Form_网站信息();
             网站信息.info = Webinfo.Text;
             网站信息.title = Regex.Replace(Convert.ToString(Webinfo.Tag), "<em>.*?</em>|<[^>]*>", "").Trim();
-            showUnder(Webinfo, 网站信息);
+            // The box's arrow sits in the middle of its top edge, under the chip.
+            Point at = PointToScreen(new Point(Webinfo.Left + Webinfo.Width / 2, Webinfo.Top + Webinfo.Height));
+            网站信息.Location = new Point(at.X - 网站信息.Width / 2, at.Y);
+            网站信息.Show(form);
             网站信息.mh.Enabled = true;
-        }
-
-        /// <summary>A popup with its arrow in the middle of its top edge, shown under an element of this bar.</summary>
-        private void showUnder(DuiBaseControl element, Form popup)
-        {
-            Point at = PointToScreen(new Point(element.Left + element.Width / 2, element.Top + element.Height));
-            popup.Location = new Point(at.X - popup.Width / 2, at.Y);
-            if (!popup.Visible)
-            {
-                popup.Show(form);
-            }
         }
 
         /// <summary>The star: removes the page from the favourites when it is there, adds it otherwise.</summary>
