@@ -15,11 +15,16 @@ namespace velronia.Tests
         public FavouritesTests(MainWindow window)
         {
             w = window;
+            w.Settle();
             w.Run(() => w.Form.ChromeTab.CloseAllOther(w.Form.ChromeTab.SelectedItem));
         }
 
         // Closes the tabs a test opened, back to the first one.
-        public void Dispose() => w.Run(() => w.Form.ChromeTab.CloseAllOther((ChromeTabItem)w.Form.ChromeTab.ChromeTabItems[0]));
+        public void Dispose()
+        {
+            w.Settle();
+            w.Run(() => w.Form.ChromeTab.CloseAllOther((ChromeTabItem)w.Form.ChromeTab.ChromeTabItems[0]));
+        }
 
         private static int Rows(string url)
         {

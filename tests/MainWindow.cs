@@ -1,8 +1,10 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DSkin.DirectUI;
+using velronia.DSkinChrome.ChromeTab;
 using Xunit;
 
 // The tests share data.db, the settings and one window: they run one at a time.
@@ -54,6 +56,21 @@ namespace velronia.Tests
         {
             var msg = new Message();
             return Run(() => (bool)Form.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { msg, keys }));
+        }
+
+        // A tab that closes with the shrink animation keeps its item until the animation ends, while its
+        // page is already gone, and CloseAllOther needs the two to match: closing tabs are waited for, and
+        // one that a failed test left never ending is taken out, so that the next test finds the window usable.
+        public void Settle()
+        {
+            Func<ChromeTabItem[]> closing = () => Run(() => Form.ChromeTab.ChromeTabItems.Where(i => i.goClosing == 1).ToArray());
+            for (var end = DateTime.Now.AddSeconds(5); closing().Length > 0 && DateTime.Now < end;)
+                Thread.Sleep(50);
+            Run(() =>
+            {
+                foreach (ChromeTabItem item in closing())
+                    Form.ChromeTab.ChromeTabItems.Remove(item);
+            });
         }
 
         public static void Wait(Func<bool> done, int seconds = 20)

@@ -17,6 +17,7 @@ namespace velronia.Tests
         {
             w = window;
             // Each test starts from one tab on about:blank, in a normal window.
+            w.Settle();
             w.Run(() =>
             {
                 w.Form.ChromeTab.CloseAllOther(w.Form.ChromeTab.SelectedItem);
@@ -75,6 +76,22 @@ namespace velronia.Tests
             MainWindow.Wait(() => Count == 1);
             w.Key(Keys.Control | Keys.W);
             Assert.Equal(1, Count);
+        }
+
+        [Fact]
+        public void TabClosedWhileItStillGrowsLeavesTheStrip()
+        {
+            w.Run(() => w.Form.Newtab(MainWindow.Page("2"), null, null));
+            ChromeTabItem added = Items[1];
+            // The close button is clicked once the tab has begun to grow.
+            MainWindow.Wait(() => w.Run(() =>
+            {
+                if (added.Width > 1)
+                    MainWindow.Raise(added.CloseButton);
+                return added.Width > 1;
+            }));
+            MainWindow.Wait(() => Count == 1, 5);
+            Assert.Equal(0, w.Run(() => Tabs.isSetPosition));
         }
 
         [Fact]

@@ -23,6 +23,7 @@ namespace velronia.Tests
         {
             w = window;
             Directory.CreateDirectory(dir);
+            w.Settle();
             w.Run(() => w.Form.ChromeTab.CloseAllOther(w.Form.ChromeTab.SelectedItem));
         }
 
@@ -30,6 +31,7 @@ namespace velronia.Tests
         // focus leaves it first, as Mono's tab control cannot pass it on from a page that is removed.
         public void Dispose()
         {
+            w.Settle();
             w.Run(() =>
             {
                 w.Form.f.ActiveControl = w.Form.f.ChromeTab();

@@ -27,6 +27,7 @@ namespace velronia.Tests
         // The first tab, on the fixture's about:blank, is selected again and the others closed.
         public void Dispose()
         {
+            w.Settle();
             w.Run(() => MainWindow.Raise(Items[0], "MouseDown"));
             w.Run(() => w.Form.ChromeTab.CloseAllOther(Items[0]));
         }

@@ -641,6 +641,12 @@ namespace velronia.DSkinChrome.ChromeTab
                 this.isSetPosition = 1;
                 item[0].DoEffect((Func<bool>)(() =>
                 {
+                    // A tab closed while it grows stops growing, so that its shrink animation ends.
+                    if (item[0].goClosing == 1)
+                    {
+                        this.isSetPosition = 0;
+                        return false;
+                    }
                     if (item[0].Width < num)
                     {
                         // With only one tab, the width jumps straight to the target on the first
