@@ -11,8 +11,7 @@ namespace velronia
         public static object 加载下拉缓存(object obj)
         {
             object 加载下拉缓存 = default;
-            // Loads only once. Once sourceArr is set, later calls do nothing, even with no rows,
-            // because splitting an empty string still gives one element.
+            // Loads only once. Once sourceArr is set, later calls do nothing, even with no rows.
             if (sourceArr == null) { 
             
             
@@ -60,7 +59,8 @@ namespace velronia
                            data = data + "[=]" + url + "[]" + title;
                        }
                    }
-                   sourceArr = Strings.Split(data, "[=]");
+                   // No rows give no entries: splitting an empty string would give one, with no "[]".
+                   sourceArr = data == "" ? new string[0] : Strings.Split(data, "[=]");
                    isLoading = 0;
                });
             

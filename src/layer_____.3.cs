@@ -146,9 +146,8 @@ namespace velronia
 
             try
             {
-                // This clears the list only when it holds more than one row. The fallback path
-                // below always clears it.
-                if (DSkinListBox3.Items.Count > 1)
+                // Each refresh lists the rows anew.
+                if (DSkinListBox3.Items.Count > 0)
                 {
                     DSkinListBox3.Items.Clear();
                 }
@@ -172,8 +171,7 @@ namespace velronia
                     }
 
                     {
-                        // Each cached entry is "url[]title", with the url first. An entry without
-                        // "[]" has no element 1 to read.
+                        // Each cached entry is "url[]title", with the url first.
                         var withBlock = Strings.Split(Conversions.ToString(sourceArr.GetValue(i)), "[]", -1, CompareMethod.Binary);
                         url = withBlock[0];
                         title = withBlock[1];

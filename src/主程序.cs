@@ -259,6 +259,10 @@ namespace velronia
 
         private void HomePageThread(object sender, EventArgs e)
         {
+            // Form1_Load starts this thread. While the window loads, Mono runs another thread's Invoke on that
+            // thread: the work waits until Invoke reaches the window's own thread.
+            while (!InvokeRequired)
+                System.Threading.Thread.Sleep(50);
             主程序_Load();
             Invoke(new j(启动提示));
         }

@@ -23,12 +23,16 @@ namespace velronia.Tests
             MainWindow.Wait(() => Count == 2);
         }
 
-        public void Dispose() => w.Run(() =>
+        public void Dispose()
         {
-            var first = (ChromeTabItem)w.Form.ChromeTab.ChromeTabItems[0];
-            MainWindow.Raise(first, "MouseDown");
-            w.Form.ChromeTab.CloseAllOther(first);
-        });
+            w.Settle();
+            w.Run(() =>
+            {
+                var first = (ChromeTabItem)w.Form.ChromeTab.ChromeTabItems[0];
+                MainWindow.Raise(first, "MouseDown");
+                w.Form.ChromeTab.CloseAllOther(first);
+            });
+        }
 
         private ChromeTabItem Tab => w.Run(() => w.Form.ChromeTab.SelectedItem);
 
@@ -80,6 +84,7 @@ namespace velronia.Tests
             string page = MainWindow.Page("dropdown");
             Open(tab, page);
             // The words match the page's title once its visit is in the history that the dropdown caches.
+            MainWindow.Wait(() => DataLayerTests.Column(mod_历史记录.历史get(), "url").Contains(page));
             layer_网址下拉 drop = null;
             int n = 0;
             MainWindow.Wait(() => w.Run(() =>
@@ -89,12 +94,38 @@ namespace velronia.Tests
                 drop = Field<layer_网址下拉>(tab.网址框, "下拉");
                 return drop.Visible && ((listItem2)drop.DSkinListBox3.Items[0]).str == page;
             }));
+            // The next key lists the rows anew: the page once.
+            w.Run(() => tab.网址框.Text1.Text = "dropdo");
+            Assert.Single(w.Run(() => drop.DSkinListBox3.Items.Cast<DuiBaseControl>().ToArray()));
             w.Run(() => w.Call(tab.网址框, "Text1_KeyDown", tab.网址框.Text1, new KeyEventArgs(Keys.Down)));
             Assert.Equal(page, w.Run(() => tab.网址框.Text1.Text));
             w.Run(() => MainWindow.Raise(drop.DSkinListBox3.Items[0]));
             MainWindow.Wait(() => Count == 3);
             Assert.Equal(page, Address(Tab));
             Assert.False(w.Run(() => drop.Visible));
+        }
+
+        [Fact]
+        public void TypingWithNoHistoryOrFavouritesOffersASearch()
+        {
+            ChromeTabItem tab = Tab;
+            string page = MainWindow.Page("recorded");
+            mode_sqlite.setSQLite("delete from data_history");
+            Open(tab, page);
+            // The visit is recorded on a worker: the rows go once it is.
+            MainWindow.Wait(() => DataLayerTests.Column(mod_历史记录.历史get(), "url").Contains(page));
+            mode_sqlite.setSQLite("delete from data_history");
+            mode_sqlite.setSQLite("delete from data_favor");
+            mod_缓存数据.sourceArr = null;
+            mod_缓存数据.加载下拉缓存(w.Form);
+            MainWindow.Wait(() => mod_缓存数据.sourceArr != null);
+            w.Run(() =>
+            {
+                tab.网址框.Text1.Focus();
+                tab.网址框.Text1.Text = "bank";
+            });
+            var drop = Field<layer_网址下拉>(tab.网址框, "下拉");
+            Assert.Equal(new[] { "搜索 bank" }, w.Run(() => drop.DSkinListBox3.Items.Cast<listItem2>().Select(i => i.Text.Text).ToArray()));
         }
 
         [Fact]

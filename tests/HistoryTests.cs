@@ -18,6 +18,7 @@ namespace velronia.Tests
         {
             w = window;
             // Tabs closed here are recorded on worker threads, by the second: they settle before the rows go.
+            w.Settle();
             if (Items.Length > 1)
             {
                 w.Run(() => w.Form.ChromeTab.CloseAllOther(w.Form.ChromeTab.SelectedItem));
@@ -30,6 +31,7 @@ namespace velronia.Tests
         // The first tab, on the fixture's about:blank, is left alone and selected again.
         public void Dispose()
         {
+            w.Settle();
             w.Run(() => MainWindow.Raise(Items[0], "MouseDown"));
             w.Run(() => w.Form.ChromeTab.CloseAllOther(Items[0]));
         }
@@ -127,14 +129,35 @@ namespace velronia.Tests
             Assert.Single(Items);
         }
 
+        // A start on the home page: Form1_Load starts HomePageThread while the window still loads, which Mono
+        // tells by the window's creator thread, not yet set.
         [Fact]
-        public void LastSessionsTabsAreReopenedAndOpenTabsAreKeptAsPagesLoad()
+        public void StartReopensTheLastSessionsTabsShowsTheWelcomeTipAndKeepsOpenTabsAsPagesLoad()
         {
+            string promote = Interaction.GetSetting("ysbrowser", "onload", "promote", "");
+            Interaction.SaveSetting("ysbrowser", "onload", "promote", "");
             Interaction.SaveSetting("ysbrowser", "restore_list", "restore_list", MainWindow.Page("s1") + "," + MainWindow.Page("s2"));
-            w.Call(w.Form, "主程序_Load");
-            MainWindow.Wait(() => Items.Skip(1).Select(Address).SequenceEqual(new[] { MainWindow.Page("s1"), MainWindow.Page("s2") }));
-            Open("s3");
-            MainWindow.Wait(() => Interaction.GetSetting("ysbrowser", "restore_list", "restore_list", "") == string.Join(",", Items.Select(Address)));
+            var creator = typeof(Control).GetField("creator_thread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            object thread = creator.GetValue(w.Form);
+            creator.SetValue(w.Form, null);
+            功能函数_新_.MyThread(w.Form, (s, e) => w.Call(w.Form, "HomePageThread", s, e));
+            Thread.Sleep(1500);
+            creator.SetValue(w.Form, thread);
+            try
+            {
+                MainWindow.Wait(() => Items.Skip(1).Select(Address).SequenceEqual(new[] { MainWindow.Page("s1"), MainWindow.Page("s2") }));
+                MainWindow.Wait(() => w.Run(() => w.Form.ChromeTab.isSetPosition == 0 && Items.All(i => i.Width > 1)));
+                layer_启动提示 tip = null;
+                MainWindow.Wait(() => (tip = w.Run(() => Application.OpenForms.OfType<layer_启动提示>().FirstOrDefault())) != null);
+                Assert.False(w.Run(() => tip.InvokeRequired));
+                w.Run(() => tip.Close());
+                Open("s3");
+                MainWindow.Wait(() => Interaction.GetSetting("ysbrowser", "restore_list", "restore_list", "") == string.Join(",", Items.Select(Address)));
+            }
+            finally
+            {
+                Interaction.SaveSetting("ysbrowser", "onload", "promote", promote);
+            }
         }
     }
 }
