@@ -17,8 +17,8 @@ namespace velronia.Tests
         public HistoryTests(MainWindow window)
         {
             w = window;
-            // Tabs closed here are recorded on worker threads, by the second: they settle before the rows go.
             w.Settle();
+            // Tabs closed here are recorded on worker threads, by the second: they settle before the rows go.
             if (Items.Length > 1)
             {
                 w.Run(() => w.Form.ChromeTab.CloseAllOther(w.Form.ChromeTab.SelectedItem));
