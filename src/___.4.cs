@@ -199,10 +199,8 @@ namespace velronia
         public void 全屏()
         {
             Control r_Control = ChromeTab.SelectedItem.cefBrowser;
-            // The form is made borderless and maximized before the browser control is reparented
-            // and sized to it.
+            // The form is made borderless before the browser control is reparented and sized to it.
             My.MyProject.Forms.fullscreen.FormBorderStyle = FormBorderStyle.None;
-            My.MyProject.Forms.fullscreen.WindowState = FormWindowState.Maximized;
             r_Control.Parent = My.MyProject.Forms.fullscreen;
             r_Control.Size = My.MyProject.Forms.fullscreen.Size;
             r_Control.Left = 0;
@@ -212,6 +210,8 @@ namespace velronia
             My.MyProject.Forms.fullscreen.TopMost = true;
 
             My.MyProject.Forms.fullscreen.Show();
+            // Maximized once shown: a hidden form keeps its restored size when shown again.
+            My.MyProject.Forms.fullscreen.WindowState = FormWindowState.Maximized;
             isFullScreen = 1;
 
             My.MyProject.Forms.tip_Full_Screen.Show(this);

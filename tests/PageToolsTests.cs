@@ -280,6 +280,10 @@ namespace velronia.Tests
             Assert.Same(w.Run(() => w.Form.f.ChromeTab().SelectedTab), w.Run(() => page.Parent));
             Assert.False(w.Run(() => My.MyProject.Forms.fullscreen.Visible));
             Assert.Equal(0, w.Form.isFullScreen);
+            // A second time the page fills the screen again.
+            w.Key(Keys.F11);
+            MainWindow.Wait(() => w.Run(() => page.Size) == Screen.PrimaryScreen.Bounds.Size, 5);
+            w.Run(() => CmdKey(My.MyProject.Forms.fullscreen, Keys.Escape));
         }
 
         [Fact]
