@@ -421,6 +421,7 @@ namespace velronia
 			ChromeTab.MouseDown += ChromeTab_MouseDown;
 			ChromeTab.MouseMove += ChromeTab_MouseMove;
 			ChromeTab.MouseUp += ChromeTab_MouseUp;
+			ChromeTab.MouseUp += ChromeTab_TabMouseUp;
 			ChromeTab.TabDoubleClick += ChromeTab_TabDoubleClick;
 			// f is a separate form owned by this window and laid over BrowserPanel in screen
 			// coordinates (panel offset plus window position). Because it is owned, it stays above

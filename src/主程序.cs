@@ -92,6 +92,7 @@ namespace velronia
             this.ChromeTab.Location = new Point(34, 0);
             this.ChromeTab.Size = new Size(850, 36);
             this.ChromeTab.BackColor = Color.Transparent;
+            this.ChromeTab.ChromeTheme = velronia.DSkinChrome.ChromeTab.ChromeTheme.QQWebbrowser;
             this.按钮9.Location = new Point(930, 0);
             this.按钮9.Size = new Size(30, 28);
             this.按钮9._pic = My.Resources.Resources.pic;

@@ -43,7 +43,9 @@ namespace velronia.Tests
         [Fact]
         public void PlusButtonAndCtrlTOpenTheHomePageInANewTab()
         {
-            w.Run(() => w.Call(Tabs, "btnAdd_MouseClick", Tabs.BtnAdd, MainWindow.Mouse(MouseButtons.Left)));
+            // A press and release at the middle of the + button, as the strip receives them.
+            var click = w.Run(() => new MouseEventArgs(MouseButtons.Left, 1, Tabs.BtnAdd.Left + Tabs.BtnAdd.Width / 2, Tabs.BtnAdd.Top + Tabs.BtnAdd.Height / 2, 0));
+            foreach (string step in new[] { "OnMouseDown", "OnMouseUp" }) w.Run(() => w.Call(Tabs, step, click));
             MainWindow.Wait(() => Count == 2);
             w.Key(Keys.Control | Keys.T);
             MainWindow.Wait(() => Count == 3);
@@ -110,6 +112,25 @@ namespace velronia.Tests
             Assert.Equal(new[] { "about:blank", MainWindow.Page("2"), MainWindow.Page("3") }, Items.Select(Address));
             w.Run(() => MainWindow.Raise(MenuItem("关闭左侧所有标签")));
             Assert.Equal(new[] { MainWindow.Page("3") }, Items.Select(Address));
+        }
+
+        [Fact]
+        public void PressOnTheEmptyStripDragsTheWindowUntilTheRelease()
+        {
+            var start = w.Run(() => w.Form.Location);
+            var empty = w.Run(() => new MouseEventArgs(MouseButtons.Left, 1, Tabs.Width - 10, 5, 0));
+            var moved = w.Run(() => new System.Drawing.Point(300 - empty.X - Tabs.Left, 300 - empty.Y - Tabs.Top));
+            w.Run(() => Cursor.Position = new System.Drawing.Point(300, 300));
+            w.Run(() => w.Call(Tabs, "OnMouseDown", empty));
+            w.Run(() => w.Call(Tabs, "OnMouseMove", empty));
+            MainWindow.Wait(() => w.Run(() => w.Form.Location) == moved, 5);
+            // Released, the pointer moves on alone.
+            w.Run(() => w.Call(Tabs, "OnMouseUp", empty));
+            w.Run(() => Cursor.Position = new System.Drawing.Point(400, 350));
+            w.Run(() => w.Call(Tabs, "OnMouseMove", empty));
+            System.Threading.Thread.Sleep(300);
+            Assert.Equal(moved, w.Run(() => w.Form.Location));
+            w.Run(() => w.Form.Location = start);
         }
 
         [Fact]
