@@ -30,6 +30,7 @@ namespace velronia.Tests
             {
                 var first = (ChromeTabItem)w.Form.ChromeTab.ChromeTabItems[0];
                 MainWindow.Raise(first, "MouseDown");
+                MainWindow.Raise(first, "MouseUp");
                 w.Form.ChromeTab.CloseAllOther(first);
             });
         }

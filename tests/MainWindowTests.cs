@@ -60,6 +60,7 @@ namespace velronia.Tests
             MainWindow.Wait(() => Count == 2);
             ChromeTabItem first = Items[0];
             w.Run(() => MainWindow.Raise(first, "MouseDown"));
+            w.Run(() => MainWindow.Raise(first, "MouseUp"));
             Assert.Same(first, w.Run(() => Tabs.SelectedItem));
             Assert.Same(first.网址框, w.Run(() => w.Form.网址框Panel.Controls[0]));
         }
@@ -106,6 +107,7 @@ namespace velronia.Tests
             MainWindow.Wait(() => Count == 4);
             ChromeTabItem third = Items[2];
             w.Run(() => MainWindow.Raise(third, "MouseDown"));
+            w.Run(() => MainWindow.Raise(third, "MouseUp"));
             w.Run(() => w.Call(w.Form, "主程序_MouseDown", w.Form, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
             listItem2 MenuItem(string title) => w.Run(() => w.Form.layer_chrome标题菜单.DSkinListBox3.Items.Cast<DuiBaseControl>().OfType<listItem2>().First(i => i.Text.Text == title));
             w.Run(() => MainWindow.Raise(MenuItem("关闭右侧所有标签")));
