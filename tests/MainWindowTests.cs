@@ -75,6 +75,7 @@ namespace velronia.Tests
             w.Run(() => MainWindow.Raise(second.CloseButton));
             MainWindow.Wait(() => Count == 2);
             Assert.DoesNotContain(second, Items);
+            Assert.Equal("2", w.Run(() => w.Form.大图按钮.button.Text));
             w.Key(Keys.Control | Keys.W);
             MainWindow.Wait(() => Count == 1);
             w.Key(Keys.Control | Keys.W);

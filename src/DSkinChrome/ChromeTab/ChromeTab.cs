@@ -1090,7 +1090,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 }
                 item.Dispose();
             }
-            入口函数.主程序.大图按钮.button.Text = Conversions.ToString(checked(this.ChromeTabItems.Count - 1));
+            入口函数.主程序.大图按钮.button.Text = Conversions.ToString(checked(this.ChromeTabItems.Count - (this.ChromeTabItems.Contains(item) ? 1 : 0)));
         }
 
         /// <summary>
