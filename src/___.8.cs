@@ -371,6 +371,7 @@ namespace velronia
             {
                 this.Invoke((EventHandler)delegate
                 {
+                    进度器1._stop();
                     f.DSkinLabel1.Text = "加载完成";
                     f.DSkinLabel1.Width = f.按钮1.Left - 15 - this.f.按钮3.Width;
                     f.DSkinLabel1.Left = f.按钮3.Width + 3;

@@ -38,6 +38,8 @@ namespace velronia.Tests
         {
             Assert.Equal(1, Count);
             Assert.Equal("about:blank", Address(Items[0]));
+            // The progress line runs until the page has loaded.
+            MainWindow.Wait(() => !w.Run(() => w.Form.进度器1.Visible), 5);
         }
 
         [Fact]
