@@ -154,6 +154,7 @@ namespace velronia
             {
                 c = new Form_侧边栏();
                 c.MouseLeave += OnSidebarMouseLeave;
+                c.SizeChanged += OnFormSizeChanged;
                 Move += OnFormMove;
                 SizeChanged += OnFormSizeChangedForSidebar;
                 LocationChanged += OnFormLocationChanged;

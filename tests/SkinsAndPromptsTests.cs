@@ -132,8 +132,9 @@ namespace velronia.Tests
             w.Run(() => w.Call(footer, "按钮3_myClick"));
             Form_侧边栏 bar = footer.c;
             Assert.True(w.Run(() => bar.Visible));
-            // The tabs give up the sidebar's width on the left.
-            Assert.True(w.Run(() => footer.TabPage.Left) > 0);
+            // The tabs give up the sidebar's width on the left, once it has its final size too.
+            System.Threading.Thread.Sleep(500);
+            MainWindow.Wait(() => w.Run(() => footer.TabPage.Left == bar.Width), 5);
             // Hovering the first icon shows its tile; a click on the tile loads the page.
             w.Run(() => bar.dMouseMove(bar.d1, new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0)));
             Assert.True(w.Run(() => bar.c.Visible));
