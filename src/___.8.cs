@@ -147,7 +147,7 @@ namespace velronia
                     谷歌菜单._add菜单项目("在桌面生成网页快捷方式(S)", delegate ()
                     {
 
-                        if (Strings.InStr(webbrowser.ChromeTabItem.Title, "新标签页", CompareMethod.Binary) > 0)
+                        if (Strings.InStr(this.ChromeTab.SelectedItem.Title, "新标签页", CompareMethod.Binary) > 0)
                         {
                             谷歌菜单.Hide();
                             this.谷歌菜单.mh.Enabled = false;
@@ -155,9 +155,9 @@ namespace velronia
                         }
                         try
                         {
-                            var sw = System.IO.File.CreateText(Convert.ToString(Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop) + Convert.ToString(@"\")) + 功能函数_新_.FilterSpecial(webbrowser.ChromeTabItem.Title) + ".url");
+                            var sw = System.IO.File.CreateText(Convert.ToString(Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop) + Convert.ToString(@"\")) + 功能函数_新_.FilterSpecial(this.ChromeTab.SelectedItem.Title) + ".url");
                             sw.WriteLine("[InternetShortcut]");
-                            sw.WriteLine(Convert.ToString("URL=") + webbrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url);
+                            sw.WriteLine(Convert.ToString("URL=") + this.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url);
                             sw.Close();
                         }
                         catch (Exception ex)
@@ -178,7 +178,7 @@ namespace velronia
                         谷歌菜单.Hide();
                         this.谷歌菜单.mh.Enabled = false;
                         string url = this.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url;
-                        if (功能函数_新_.instrArray(公共变量.newTabStringArr, browserName) > 0)
+                        if (功能函数_新_.instrArray(公共变量.newTabStringArr, this.ChromeTab.SelectedItem.Title) > 0)
                         {
                             return;
                         }

@@ -182,20 +182,25 @@ namespace velronia.Tests
             Assert.Equal(new Size(100, 50), w.Run(() => ((CSharpWin_JD.CaptureImage.CaptureImageTool)tool).Image.Size));
         }
 
+        // The page menu is made at the first right click; its items act on the tab shown when they are chosen.
         [Fact]
-        public void ShortcutGoesOnTheDesktopButNotForANewTabPage()
+        public void ShortcutOfTheShownTabGoesOnTheDesktopButNotForANewTabPage()
         {
             string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             Directory.CreateDirectory(desktop);
-            string url = Site(), file = Path.Combine(desktop, "tools.url");
-            File.Delete(file);
+            string url = Site(), next = new Uri(Path.Combine(dir, "next.html")).AbsoluteUri;
+            string[] files = { Path.Combine(desktop, "tools.url"), Path.Combine(desktop, "next.url"), Path.Combine(desktop, "新标签页.url") };
+            Array.ForEach(files, File.Delete);
             Open(url, "tools");
             PageMenu("在桌面生成网页快捷方式(S)");
-            Assert.Equal(new[] { "[InternetShortcut]", "URL=" + url }, File.ReadAllLines(file));
-            File.Delete(file);
+            Assert.Equal(new[] { "[InternetShortcut]", "URL=" + url }, File.ReadAllLines(files[0]));
+            Open(next, "next");
+            PageMenu("在桌面生成网页快捷方式(S)");
+            Assert.Equal(new[] { "[InternetShortcut]", "URL=" + next }, File.ReadAllLines(files[1]));
+            Array.ForEach(files, File.Delete);
             Open(公共变量.homePage, "新标签页");
             PageMenu("在桌面生成网页快捷方式(S)");
-            Assert.False(File.Exists(Path.Combine(desktop, "新标签页.url")));
+            Assert.DoesNotContain(files, File.Exists);
         }
 
         [Fact]
@@ -221,6 +226,10 @@ namespace velronia.Tests
                 Assert.Equal(url, Decode(saved));
             }
             w.Run(() => form.Close());
+            // A new-tab page in a second tab gets none.
+            Open(公共变量.homePage, "新标签页");
+            PageMenu("生成网址二维码");
+            Assert.DoesNotContain(w.Run(() => Application.OpenForms.OfType<Form_qrcode>().ToArray()), f => w.Run(() => f.Visible));
         }
 
         [Fact]
