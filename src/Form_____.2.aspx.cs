@@ -285,6 +285,10 @@ namespace velronia
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 VBMath.Randomize();
+                // The screen is copied: the first DoEvents sends the closed dialog away, the wait lets the window manager take it off the screen, the second draws the page again.
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+                Application.DoEvents();
                 入口函数.主程序.getWebImage().Save(saveFileDialog.FileName);
             }
         }

@@ -511,6 +511,10 @@ namespace velronia
             {
                 if (!(fileDialog.FileName == ""))
                 {
+                    // The screen is copied: the first DoEvents sends the closed dialog away, the wait lets the window manager take it off the screen, the second draws the page again.
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                    Application.DoEvents();
                     RECT rect = new RECT();
                     GetFormDemo.Comm.窗体截图类 capture = new GetFormDemo.Comm.窗体截图类();
                     GetFormDemo.Comm.窗体截图类 窗体截图类1 = capture;

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DSkin.DirectUI;
 using velronia.DSkinChrome.ChromeTab;
@@ -168,7 +169,18 @@ namespace velronia.Tests
             SaveAs(Path.Combine(dir, "page"));
             MainWindow.Wait(() => File.Exists(Path.Combine(dir, "page.png")));
             w.Run(() => { });
-            using (var saved = Image.FromFile(Path.Combine(dir, "page.png"))) Assert.Equal(panel, saved.Size);
+            // The saved picture is the page, as the screen shows it once the dialog has gone, not the dialog over it.
+            Thread.Sleep(1000);
+            using (var saved = new Bitmap(Path.Combine(dir, "page.png")))
+            using (var page = (Bitmap)w.Run(() => w.Form.getWebImage()))
+            {
+                Assert.Equal(panel, saved.Size);
+                int differ = 0;
+                for (int x = 0; x < Math.Min(saved.Width, page.Width); x += 4)
+                    for (int y = 0; y < Math.Min(saved.Height, page.Height); y += 4)
+                        if (saved.GetPixel(x, y).ToArgb() != page.GetPixel(x, y).ToArgb()) differ++;
+                Assert.True(differ < 100, differ + " points differ from the page");
+            }
             // The region tool: a drag of 100 x 50 that ends where the mouse pointer is keeps that part of the screen.
             w.Form.BeginInvoke(new Action(() => CmdKey(w.Form, Keys.Control | Keys.Alt | Keys.A)));
             Form tool = null;
