@@ -139,6 +139,7 @@ namespace velronia
             Controls.Add(DSkinButton2);
             Controls.Add(DSkinPictureBox1);
             Controls.Add(DSkinLabel1);
+            Controls.Add(关闭按钮2);
             Name = "Form_提示框";
             StartPosition = FormStartPosition.CenterParent;
             Tag = "187, 130";

@@ -117,6 +117,31 @@ namespace velronia.Tests
             Assert.False(w.Run(() => manager.IsDisposed || manager.Visible));
         }
 
+        // The manager's row of a finished download of file.bin.
+        private 下载item Row()
+        {
+            File.WriteAllBytes(Path.Combine(folder, "file.bin"), new byte[10]);
+            mode_sqlite.setSQLite("insert into data_download(fullpath,status) values(@p0,@p1)", folder + "\\file.bin", "下载完成");
+            Form_下载管理 manager = w.Run(() => My.MyProject.Forms.Form_下载管理);
+            w.Run(() => manager.Show());
+            下载item row = null;
+            MainWindow.Wait(() => (row = w.Run(() => manager.DSkinListBox1.Items.Cast<DSkin.DirectUI.DuiBaseControl>().OfType<下载item>().FirstOrDefault())) != null);
+            return row;
+        }
+
+        [Fact]
+        public void OpenThatFailsShowsTheNotice()
+        {
+            下载item row = Row();
+            // Mono opens no .bin file here (no program takes it): the notice shows, and 确定 closes it.
+            w.Form.BeginInvoke(new Action(() => MainWindow.Raise(row.openBtn)));
+            Form_提示框 notice = null;
+            MainWindow.Wait(() => (notice = w.Run(() => System.Windows.Forms.Application.OpenForms.OfType<Form_提示框>().FirstOrDefault(f => f.Visible))) != null);
+            w.Run(() => w.Call(notice, "DSkinButton2_Click", notice, EventArgs.Empty));
+            MainWindow.Wait(() => !w.Run(() => notice.Visible));
+            w.Run(() => My.MyProject.Forms.Form_下载管理.Close());
+        }
+
         [Fact]
         public void FailedDownloadRecordsNothing()
         {
