@@ -143,6 +143,19 @@ namespace velronia.Tests
         }
 
         [Fact]
+        public void OpenFolderShowsTheFileInExplorer()
+        {
+            下载item row = Row();
+            w.Run(() => MainWindow.Raise(row.openDir));
+            // The stand-in runs as a process of its own, on the folder and the file (its window stays open).
+            string Command(string pid) { try { return File.ReadAllText("/proc/" + pid + "/cmdline").Replace('\0', ' '); } catch (IOException) { return ""; } }
+            string found = null;
+            MainWindow.Wait(() => (found = Directory.GetDirectories("/proc").Select(Path.GetFileName).FirstOrDefault(p => Command(p).Contains("explorer.exe /select," + folder))) != null);
+            System.Diagnostics.Process.GetProcessById(int.Parse(found)).Kill();
+            w.Run(() => My.MyProject.Forms.Form_下载管理.Close());
+        }
+
+        [Fact]
         public void FailedDownloadRecordsNothing()
         {
             w.Run(() => My.MyProject.Forms.Form_下载管理.startDownload2(address + "missing.bin", folder, "missing.bin", folder + "\\missing.bin"));
