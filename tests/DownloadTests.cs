@@ -91,6 +91,24 @@ namespace velronia.Tests
         }
 
         [Fact]
+        public void ClickOnALinkToAFileOffersItInTheNewDownloadDialog()
+        {
+            string page = Path.Combine(folder, "links.html");
+            File.WriteAllText(page, "<title>links</title><a href=\"" + address + "file.bin\">file</a>");
+            var browser = w.Run(() => w.Form.ChromeTab.SelectedItem.cefBrowser);
+            w.Run(() => browser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(new Uri(page).AbsoluteUri));
+            System.Drawing.RectangleF link = System.Drawing.RectangleF.Empty;
+            MainWindow.Wait(() => !(link = browser.Browser_WebBrowser.BoundsOf(address + "file.bin")).IsEmpty);
+            w.Run(() => w.Call(browser, "OnMouseDown", new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, (int)link.X + 2, (int)link.Y + 2, 0)));
+            form_新建下载 dialog = null;
+            MainWindow.Wait(() => (dialog = w.Run(() => System.Windows.Forms.Application.OpenForms.OfType<form_新建下载>().FirstOrDefault(f => f.Visible))) != null);
+            Assert.Equal(address + "file.bin", w.Run(() => dialog.DuiTextBox1.Text));
+            Assert.Equal(new Uri(page).AbsoluteUri, browser.Browser_WebBrowser.Address);
+            w.Run(() => dialog.Close());
+            w.Run(() => browser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl("about:blank"));
+        }
+
+        [Fact]
         public void ManagerListsSearchesAndDeletesRecordsAndClosingHidesIt()
         {
             foreach (string name in new[] { "a.zip", "b.pdf" })

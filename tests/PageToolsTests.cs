@@ -328,10 +328,31 @@ namespace velronia.Tests
             Gesture(new Point(500, 500), new Point(420, 500), new Point(420, 500));
             MainWindow.Wait(() => w.Run(() => Selected.Title) == "tools");
             Assert.Equal("手势：后退 ← ", w.Run(() => My.MyProject.Forms.tip_Full_Screen.DSkinHtmlLabel1.Text));
+            // Down and up run their scripts on the page, which scroll it by 150 pixels and back.
+            File.WriteAllText(Path.Combine(dir, "long.html"), "<title>long</title><a href=\"next.html\">next</a>" + string.Concat(Enumerable.Repeat("<p>line</p>", 80)));
+            w.Run(() => Browser.CefBrowser.GetMainFrame().LoadUrl(new Uri(Path.Combine(dir, "long.html")).AbsoluteUri));
+            MainWindow.Wait(() => w.Run(() => Selected.Title) == "long");
+            string next = new Uri(Path.Combine(dir, "next.html")).AbsoluteUri;
+            float top = Target(next).Y;
             Gesture(new Point(500, 400), new Point(500, 480), new Point(500, 480));
-            Assert.Contains("window.scrollTo(0,t  +   150)", Browser.CefBrowser.GetMainFrame().LastScript);
+            MainWindow.Wait(() => Target(next).Y == top - 150);
+            Gesture(new Point(500, 480), new Point(500, 400), new Point(500, 400));
+            MainWindow.Wait(() => Target(next).Y == top);
             Gesture(new Point(500, 400), new Point(500, 480), new Point(500, 400));
-            Assert.Equal("手势：向下 ↓ ", w.Run(() => My.MyProject.Forms.tip_Full_Screen.DSkinHtmlLabel1.Text));
+            Assert.Equal("手势：向上 ↑ ", w.Run(() => My.MyProject.Forms.tip_Full_Screen.DSkinHtmlLabel1.Text));
+        }
+
+        [Fact]
+        public void StatusBarShowsTheLinkUnderThePointer()
+        {
+            Open(Site(), "tools");
+            string next = new Uri(Path.Combine(dir, "next.html")).AbsoluteUri;
+            PointF at = Target(next);
+            var page = Selected.cefBrowser;
+            w.Run(() => w.Call(page, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, (int)at.X + 2, (int)at.Y + 2, 0)));
+            MainWindow.Wait(() => w.Run(() => w.Form.f.DSkinLabel1.Text) == next);
+            w.Run(() => w.Call(page, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 600, 400, 0)));
+            MainWindow.Wait(() => w.Run(() => w.Form.f.DSkinLabel1.Text) == "");
         }
 
         [Fact]

@@ -81,8 +81,12 @@ namespace velronia.Tests
             Assert.Null(w.Run(() => w.Form.BackgroundImage));
             Assert.Equal("", Setting("setting", "bkgUrl"));
 
-            Alert(gallery, "usingBKG[=]" + Skins + "img/sky.png");
+            // A click on the first skin runs its onclick, whose alert names the picture; its return false keeps the page.
+            System.Drawing.RectangleF sky = System.Drawing.RectangleF.Empty;
+            MainWindow.Wait(() => !(sky = gallery.cefBrowser.Browser_WebBrowser.BoundsOf(Skins + "index.php#")).IsEmpty);
+            w.Run(() => w.Call(gallery.cefBrowser, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, (int)sky.X + 2, (int)sky.Y + 2, 0)));
             MainWindow.Wait(() => Setting("setting", "bkgUrl") == Skins + "img/sky.png");
+            Assert.Equal(Skins + "index.php", Address(gallery));
             Assert.NotNull(w.Run(() => w.Form.BackgroundImage));
             Assert.Equal(bkg, Setting("setting", "bkgPath"));
             using (var saved = System.Drawing.Image.FromFile(bkg))
@@ -105,10 +109,9 @@ namespace velronia.Tests
             Form_插件中心 centre = w.Run(() => My.MyProject.Forms.Form_插件中心);
             w.Run(() => w.Call(w.Form, "按钮10_myClick"));
             Assert.True(w.Run(() => centre.Visible));
-            // 批量下图 runs the page script, whose alert lists the page's images (the stand-in runs no script).
+            // 批量下图 runs the page script, whose alert lists the page's four skin pictures.
             w.Run(() => w.Call(centre, "DSkinButton3_Click", centre, EventArgs.Empty));
             Assert.False(w.Run(() => centre.Visible));
-            Alert(gallery, "downloadImage[=]" + Skins + "img/sky.png," + Skins + "img/night.png");
             Form dialog = Shown<Form>(f => f.GetType().Name == "DialogForm");
             w.Run(() =>
             {
@@ -120,7 +123,7 @@ namespace velronia.Tests
             Assert.Equal("图片保存成功", w.Run(() => done.Text));
             w.Run(() => done.DialogResult = DialogResult.OK);
             string[] saved = Directory.GetFiles(folder);
-            Assert.Equal(2, saved.Length);
+            Assert.Equal(4, saved.Length);
             Assert.All(saved, f => Assert.EndsWith(".png", f));
         }
 

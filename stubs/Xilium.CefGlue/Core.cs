@@ -95,7 +95,7 @@ namespace Xilium.CefGlue
 
     public abstract class CefClient { }
 
-    /// <summary>Base of the JavaScript handlers; no script runs, so it has no members here.</summary>
+    /// <summary>Base of the JavaScript handlers; no script calls an extension, so it has no members here.</summary>
     public abstract class CefV8Handler { }
 
     public abstract class CefStringVisitor
@@ -291,18 +291,17 @@ namespace Xilium.CefGlue
     }
 
     /// <summary>The main frame. Url is the address last loaded. SelectAll selects the page's text and Copy puts
-    /// the selection on the clipboard; Cut and Paste do nothing on a page, which has no field to edit.</summary>
+    /// the selection on the clipboard; Cut and Paste do nothing on a page, which has no field to edit.
+    /// ExecuteJavaScript runs the script on the page, after the events already raised (WebBrowser.RunScript).</summary>
     public sealed class CefFrame
     {
         private readonly WebBrowser _owner;
         internal CefFrame(WebBrowser owner) { _owner = owner; }
         public bool IsMain { get { return true; } }
         public string Url { get; internal set; }
-        /// <summary>The last script given to ExecuteJavaScript; it is not run.</summary>
-        public string LastScript { get; private set; }
         public void LoadUrl(string url) { _owner.Navigate(url, null, true); }
         public void LoadString(string stringVal, string url) { _owner.Navigate(url, stringVal ?? "", true); }
-        public void ExecuteJavaScript(string code, string url, int line) { LastScript = code; }
+        public void ExecuteJavaScript(string code, string url, int line) { _owner.Post(() => _owner.RunScript(code)); }
         public void Copy() { if (_owner.Selection.Length > 0) System.Windows.Forms.Clipboard.SetText(_owner.Selection); }
         public void Cut() { }
         public void Paste() { }
