@@ -45,7 +45,9 @@ namespace velronia.Tests
         [Fact]
         public void PlusButtonAndCtrlTOpenTheHomePageInANewTab()
         {
-            // A press and release at the middle of the + button, as the strip receives them.
+            // A press and release at the middle of the + button, as the strip receives them, once the button is
+            // back on the strip (it slides while the tabs that the set-up closed go).
+            MainWindow.Wait(() => w.Run(() => Tabs.BtnAdd.Left + Tabs.BtnAdd.Width <= Tabs.Width), 5);
             var click = w.Run(() => new MouseEventArgs(MouseButtons.Left, 1, Tabs.BtnAdd.Left + Tabs.BtnAdd.Width / 2, Tabs.BtnAdd.Top + Tabs.BtnAdd.Height / 2, 0));
             foreach (string step in new[] { "OnMouseDown", "OnMouseUp" }) w.Run(() => w.Call(Tabs, step, click));
             MainWindow.Wait(() => Count == 2);

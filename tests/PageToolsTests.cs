@@ -313,6 +313,8 @@ namespace velronia.Tests
             Open(Site(), "tools");
             w.Run(() => Browser.CefBrowser.GetMainFrame().LoadUrl(new Uri(Path.Combine(dir, "next.html")).AbsoluteUri));
             MainWindow.Wait(() => w.Run(() => Selected.Title) == "next");
+            // The gesture tip closes two seconds after it is made: it stays for the test, to be read.
+            w.Run(() => My.MyProject.Forms.tip_Full_Screen.消失间隔 = 60000);
             void Gesture(params Point[] path)
             {
                 var recogniser = (IMessageFilter)typeof(主程序).GetField("识别器", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(w.Form);
@@ -340,6 +342,7 @@ namespace velronia.Tests
             MainWindow.Wait(() => Target(next).Y == top);
             Gesture(new Point(500, 400), new Point(500, 480), new Point(500, 400));
             Assert.Equal("手势：向上 ↑ ", w.Run(() => My.MyProject.Forms.tip_Full_Screen.DSkinHtmlLabel1.Text));
+            w.Run(() => My.MyProject.Forms.tip_Full_Screen.消失间隔 = 2000);
         }
 
         [Fact]
