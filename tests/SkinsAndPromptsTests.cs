@@ -105,11 +105,15 @@ namespace velronia.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), "velronia-images-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            ChromeTabItem gallery = Open(Skins + "index.php");
+            // A page with more links before its four pictures than the engine stand-in draws.
+            string page = Path.Combine(Path.GetTempPath(), "velronia-pictures.html");
+            File.WriteAllText(page, string.Concat(Enumerable.Range(0, 25).Select(i => "<a href=\"" + i + ".html\">" + i + "</a>"))
+                + string.Concat(new[] { "sky", "sunset", "forest", "night" }.Select(n => "<img src=\"" + Skins + "img/" + n + ".png\">")));
+            Open(new Uri(page).AbsoluteUri);
             Form_插件中心 centre = w.Run(() => My.MyProject.Forms.Form_插件中心);
             w.Run(() => w.Call(w.Form, "按钮10_myClick"));
             Assert.True(w.Run(() => centre.Visible));
-            // 批量下图 runs the page script, whose alert lists the page's four skin pictures.
+            // 批量下图 runs the page script, whose alert lists the page's four pictures.
             w.Run(() => w.Call(centre, "DSkinButton3_Click", centre, EventArgs.Empty));
             Assert.False(w.Run(() => centre.Visible));
             Form dialog = Shown<Form>(f => f.GetType().Name == "DialogForm");
