@@ -234,11 +234,27 @@ namespace velronia.Tests
         }
 
         [Fact]
-        public void StartRegistersTheStartPagesScriptBridge()
+        public void PageScriptsReachJsEventThroughTheExtensionThatTheStartRegisters()
         {
-            var ys = global::Xilium.CefGlue.CefRuntime.Extensions["YS"];
-            Assert.IsType<TestJsCall.CefJsV8Handler>(ys.Value);
-            Assert.StartsWith("var YS = {", ys.Key);
+            WebBrowser browser = Selected.cefBrowser.Browser_WebBrowser;
+            string said = null;
+            EventHandler<JsDialogEventArgs> heard = (s, e) => said = e.message_text;
+            browser.JsDialog += heard;
+            try
+            {
+                browser.CefBrowser.GetMainFrame().ExecuteJavaScript("alert(YS.getMenuList().split('[=]')[1] + YS.UrlEncode('中A'))", "", 0);
+                MainWindow.Wait(() => said != null);
+                Assert.Equal("1[]收藏夹%e4%b8%ad%41", said);
+                // What the method throws comes back as the script's exception: no MyParam is set.
+                said = null;
+                browser.CefBrowser.GetMainFrame().ExecuteJavaScript("try { YS.GetMyParam(); } catch (e) { alert(e.message); }", "", 0);
+                MainWindow.Wait(() => said != null);
+                Assert.Equal(Assert.Throws<NullReferenceException>(() => new TestJsCall.JsEvent().GetMyParam()).Message, said);
+            }
+            finally
+            {
+                browser.JsDialog -= heard;
+            }
         }
 
         [Fact]

@@ -1,3 +1,5 @@
+using System;
+using System.Reflection;
 using Xilium.CefGlue;
 
 namespace velronia.TestJsCall
@@ -10,6 +12,32 @@ namespace velronia.TestJsCall
         public CefJsV8Handler(JsEvent jsEvent)
         {
             this.jsEvent = jsEvent;
+        }
+
+        // A call of YS.name(...) runs the JsEvent method of that name with the call's arguments and gives back its
+        // value; what the method throws comes back as the script's exception.
+        protected override bool Execute(string name, CefV8Value obj, CefV8Value[] arguments, out CefV8Value returnValue, out string exception)
+        {
+            returnValue = null;
+            exception = null;
+            MethodInfo method = typeof(JsEvent).GetMethod(name);
+            if (method == null)
+            {
+                return false;
+            }
+            try
+            {
+                object value = method.Invoke(jsEvent, Array.ConvertAll(arguments, a => (object)a.GetStringValue()));
+                if (value != null)
+                {
+                    returnValue = CefV8Value.CreateString(value.ToString());
+                }
+            }
+            catch (TargetInvocationException ex)
+            {
+                exception = ex.InnerException.Message;
+            }
+            return true;
         }
     }
 }

@@ -95,8 +95,22 @@ namespace Xilium.CefGlue
 
     public abstract class CefClient { }
 
-    /// <summary>Base of the JavaScript handlers; no script calls an extension, so it has no members here.</summary>
-    public abstract class CefV8Handler { }
+    /// <summary>Base of the JavaScript handlers: a page script's call of a native function of an extension's code
+    /// comes to Execute, with the function's name and the call's arguments (WebBrowser.RunScript).</summary>
+    public abstract class CefV8Handler
+    {
+        protected abstract bool Execute(string name, CefV8Value obj, CefV8Value[] arguments, out CefV8Value returnValue, out string exception);
+        internal bool CallExecute(string name, CefV8Value[] arguments, out CefV8Value returnValue, out string exception) { return Execute(name, null, arguments, out returnValue, out exception); }
+    }
+
+    /// <summary>A script value handed to or from a handler: only strings are made; other values are given as text.</summary>
+    public sealed class CefV8Value
+    {
+        internal CefV8Value(object value) { Value = value; }
+        internal object Value { get; private set; }
+        public static CefV8Value CreateString(string value) { return new CefV8Value(value); }
+        public string GetStringValue() { return Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture); }
+    }
 
     public abstract class CefStringVisitor
     {

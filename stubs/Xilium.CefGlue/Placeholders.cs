@@ -41,13 +41,22 @@ namespace Xilium.CefGlue
         /// <summary>
         /// "var name = {...};" where the object literal holds obj's public fields and readable
         /// properties, as JSON-like values (strings quoted and escaped, numbers invariant, lists as
-        /// arrays, other objects nested up to a few levels, null as null).
+        /// arrays, other objects nested up to a few levels, null as null); then each public method of obj's own
+        /// class, as a member of it that calls a native function of that name, which the extension's handler answers.
         /// </summary>
         public static string CreateJsCodeByObject(object obj, string name)
         {
             var sb = new StringBuilder("var ").Append(name).Append(" = ");
             Write(sb, obj, 0);
-            return sb.Append(";").ToString();
+            sb.Append(";");
+            foreach (var m in obj.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly))
+            {
+                if (m.IsSpecialName) continue;
+                string args = string.Join(", ", Array.ConvertAll(m.GetParameters(), p => p.Name));
+                sb.Append('\n').Append(name).Append('.').Append(m.Name).Append(" = function (").Append(args).Append(") { native function ")
+                    .Append(m.Name).Append("(); return ").Append(m.Name).Append('(').Append(args).Append("); };");
+            }
+            return sb.ToString();
         }
 
         private static void Write(StringBuilder sb, object v, int depth)
