@@ -130,6 +130,19 @@ namespace velronia.Tests
         }
 
         [Fact]
+        public void TheDropdownOpensWithoutTakingTheFocusFromTheAddressBox()
+        {
+            ChromeTabItem tab = Tab;
+            // Issue 25: the key typed next goes to the box at once, not after the dropdown gives the focus back.
+            Assert.True(w.Run(() =>
+            {
+                tab.网址框.Text1.Focus();
+                tab.网址框.Text1.Text = "f";
+                return Field<layer_网址下拉>(tab.网址框, "下拉").Visible && tab.网址框.Focused && tab.网址框.Text1.Focused;
+            }));
+        }
+
+        [Fact]
         public void ControlBarAndKeysGoBackForwardReloadStopAndHome()
         {
             ChromeTabItem tab = Tab;
