@@ -279,13 +279,16 @@ namespace velronia.Tests
         {
             Open(Site(), "tools");
             w.Key(Keys.Control | Keys.F);
-            Assert.True(w.Run(() => w.Form.Form_搜索框.Visible));
+            // Issue 30: the bar holds the keyboard focus, on its box, so that the word typed next goes into it.
+            Assert.True(w.Run(() => w.Form.Form_搜索框.Visible && w.Form.Form_搜索框.ContainsFocus && w.Form.Form_搜索框.DSkinTextBox1.Focused));
             w.Run(() => w.Form.Form_搜索框.DSkinTextBox1.Text = "hello");
             w.Run(() => w.Call(w.Form.Form_搜索框, "DSkinTextBox1_KeyDown", w.Form.Form_搜索框.DSkinTextBox1, new KeyEventArgs(Keys.Enter)));
             var host = Browser.CefBrowser.GetHost();
             Assert.Equal("hello", host.LastFindText);
             Assert.Equal(2, host.FindCount);
-            w.Run(() => w.Form.Form_搜索框.Hide());
+            // Its close button gives the focus back to the window, whose keys (Ctrl+F again) work.
+            w.Run(() => w.Call(w.Form.Form_搜索框, "DSkinButton3_Click", w.Form.Form_搜索框, EventArgs.Empty));
+            Assert.True(w.Run(() => !w.Form.Form_搜索框.Visible && w.Form.ContainsFocus));
         }
 
         [Fact]
@@ -313,23 +316,24 @@ namespace velronia.Tests
             Open(Site(), "tools");
             w.Run(() => Browser.CefBrowser.GetMainFrame().LoadUrl(new Uri(Path.Combine(dir, "next.html")).AbsoluteUri));
             MainWindow.Wait(() => w.Run(() => Selected.Title) == "next");
-            // The gesture tip closes two seconds after it is made: it stays for the test, to be read.
-            w.Run(() => My.MyProject.Forms.tip_Full_Screen.消失间隔 = 60000);
-            void Gesture(params Point[] path)
+            // The gesture tip's text before and after a gesture, read in the same call as the gesture: the tip
+            // closes soon after it is shown (500 ms after the down gesture).
+            (string Before, string After) Gesture(params Point[] path)
             {
                 var recogniser = (IMessageFilter)typeof(主程序).GetField("识别器", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(w.Form);
-                w.Run(() =>
+                return w.Run(() =>
                 {
+                    string before = My.MyProject.Forms.tip_Full_Screen.DSkinHtmlLabel1.Text;
                     for (int i = 0; i < path.Length; i++)
                     {
                         var m = Message.Create(IntPtr.Zero, i == 0 ? 0x204 : i == path.Length - 1 ? 0x205 : 0x200, IntPtr.Zero, (IntPtr)((path[i].Y << 16) | path[i].X));
                         recogniser.PreFilterMessage(ref m);
                     }
+                    return (before, My.MyProject.Forms.tip_Full_Screen.DSkinHtmlLabel1.Text);
                 });
             }
-            Gesture(new Point(500, 500), new Point(420, 500), new Point(420, 500));
+            Assert.Equal("手势：后退 ← ", Gesture(new Point(500, 500), new Point(420, 500), new Point(420, 500)).After);
             MainWindow.Wait(() => w.Run(() => Selected.Title) == "tools");
-            Assert.Equal("手势：后退 ← ", w.Run(() => My.MyProject.Forms.tip_Full_Screen.DSkinHtmlLabel1.Text));
             // Down and up run their scripts on the page, which scroll it by 150 pixels and back.
             File.WriteAllText(Path.Combine(dir, "long.html"), "<title>long</title><a href=\"next.html\">next</a>" + string.Concat(Enumerable.Repeat("<p>line</p>", 80)));
             w.Run(() => Browser.CefBrowser.GetMainFrame().LoadUrl(new Uri(Path.Combine(dir, "long.html")).AbsoluteUri));
@@ -338,11 +342,11 @@ namespace velronia.Tests
             float top = Target(next).Y;
             Gesture(new Point(500, 400), new Point(500, 480), new Point(500, 480));
             MainWindow.Wait(() => Target(next).Y == top - 150);
-            Gesture(new Point(500, 480), new Point(500, 400), new Point(500, 400));
+            Assert.Equal("手势：向上 ↑ ", Gesture(new Point(500, 480), new Point(500, 400), new Point(500, 400)).After);
             MainWindow.Wait(() => Target(next).Y == top);
-            Gesture(new Point(500, 400), new Point(500, 480), new Point(500, 400));
-            Assert.Equal("手势：向上 ↑ ", w.Run(() => My.MyProject.Forms.tip_Full_Screen.DSkinHtmlLabel1.Text));
-            w.Run(() => My.MyProject.Forms.tip_Full_Screen.消失间隔 = 2000);
+            // An unknown gesture shows no tip: the tip keeps the text it had.
+            var unknown = Gesture(new Point(500, 400), new Point(500, 480), new Point(500, 400));
+            Assert.Equal(unknown.Before, unknown.After);
         }
 
         [Fact]
