@@ -169,10 +169,23 @@ namespace velronia.Tests
             w.Run(() => w.Call(box, "SearchEngin_MouseClick", box.Text, MainWindow.Mouse(MouseButtons.Left)));
             layer_搜索选择 picker = Field<layer_搜索选择>(box, "engineSelector");
             w.Run(() => w.Call(picker, "DSkinButton2_Click", picker, EventArgs.Empty));
-            w.Run(() => { box.Text.Focus(); box.Text.Text = "bank"; });
+            // One click in the box; its window loses the focus and gets it back (the driver's messages: the focus
+            // stays the box's, and the activated window passes it through the box's parent); the keys then typed
+            // reach the box, whose focus changed once.
+            int changes = 0;
+            w.Run(() =>
+            {
+                box.Text.FocusedChanged += (s, e) => changes++;
+                MainWindow.Send(box.TextBG, 0x201, 1, 100 | 16 << 16);
+                MainWindow.Send(box.TextBG, 0x202, 0, 100 | 16 << 16);
+                MainWindow.Send(box.TextBG, 0x8, 0, 0);
+                MainWindow.Send(w.Form, 0x6, 1, 0);
+                foreach (char c in "bank") MainWindow.Send(box.TextBG, 0x102, c, 0);
+            });
+            Assert.Equal(1, changes);
             MainWindow.Wait(() => w.Run(() => box.layer_搜索下拉 != null && box.layer_搜索下拉.Visible));
             Assert.Contains("http://cn.bing.com/search?q=bank of china", w.Run(() => box.layer_搜索下拉.DSkinListBox3.Items.Cast<DuiBaseControl>().Select(i => ((listItem2)i).str).ToArray()));
-            w.Run(() => w.Call(box, "Text_KeyDown", box.Text, new KeyEventArgs(Keys.Return)));
+            w.Run(() => MainWindow.Send(box.TextBG, 0x100, (int)Keys.Return, 0));
             MainWindow.Wait(() => Count == 3);
             Assert.Equal("http://cn.bing.com/search?q=bank", Address(Tab));
             w.Run(() => { w.Call(picker, "DSkinButton1_Click", picker, EventArgs.Empty); box.layer_搜索下拉.Hide(); w.Form.Focus(); });

@@ -52,6 +52,10 @@ namespace velronia.Tests
         public static DuiMouseEventArgs Mouse(MouseButtons button) =>
             (DuiMouseEventArgs)Activator.CreateInstance(typeof(DuiMouseEventArgs), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { button, 1, 0, 0, 0 }, null);
 
+        // A window message as the driver delivers it to a control (mouse, keys, focus, activation).
+        public static void Send(Control control, int msg, int wParam, int lParam) =>
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { Message.Create(control.Handle, msg, (IntPtr)wParam, (IntPtr)lParam) });
+
         public bool Key(Keys keys)
         {
             var msg = new Message();

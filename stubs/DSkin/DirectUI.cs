@@ -787,7 +787,21 @@ namespace DSkin.DirectUI
             control.PreviewKeyDown += (s, e) => { if (Focused != null && (e.Modifiers & (Keys.Control | Keys.Alt)) == 0 && (e.KeyCode < Keys.F1 || e.KeyCode > Keys.F24)) e.IsInputKey = true; };
             control.KeyDown += (s, e) => Focused?.OnKeyDown(e);
             control.KeyPress += (s, e) => Focused?.OnKeyPress(e);
-            control.LostFocus += (s, e) => SetFocus(null);
+            control.LostFocus += (s, e) => { if (!FocusComesBack()) SetFocus(null); };
+        }
+
+        /// <summary>Whether the control lost the focus with its window alone (Mono still counts it as the program's
+        /// focused control then) or to a parent that passes it back on (a container focuses its active control):
+        /// the focused element stays then. Another control of the program, a child too, takes it.</summary>
+        private bool FocusComesBack()
+        {
+            for (var c = Control; c != null; c = c.Parent)
+                if (c.ContainsFocus && !c.Controls.Cast<Control>().Any(x => x.ContainsFocus))
+                {
+                    while (c != Control && c is ContainerControl container) c = container.ActiveControl;
+                    return c == Control;
+                }
+            return false;
         }
 
         /// <summary>Where the elements' coordinate origin sits in the control (moves when a list scrolls).</summary>
