@@ -796,12 +796,15 @@ namespace DSkin.DirectUI
         private bool FocusComesBack()
         {
             for (var c = Control; c != null; c = c.Parent)
-                if (c.ContainsFocus && !c.Controls.Cast<Control>().Any(x => x.ContainsFocus))
-                {
-                    while (c != Control && c is ContainerControl container) c = container.ActiveControl;
-                    return c == Control;
-                }
+                if (c.ContainsFocus && !c.Controls.Cast<Control>().Any(x => x.ContainsFocus)) return FocusTarget(c) == Control;
             return false;
+        }
+
+        /// <summary>The control that ends up with the focus that c gets: a container hands it on to its active control.</summary>
+        internal static Control FocusTarget(Control c)
+        {
+            while (c is ContainerControl container && container.ActiveControl != null) c = container.ActiveControl;
+            return c;
         }
 
         /// <summary>Where the elements' coordinate origin sits in the control (moves when a list scrolls).</summary>
