@@ -169,15 +169,15 @@ namespace velronia.Tests
             w.Run(() => w.Call(box, "SearchEngin_MouseClick", box.Text, MainWindow.Mouse(MouseButtons.Left)));
             layer_搜索选择 picker = Field<layer_搜索选择>(box, "engineSelector");
             w.Run(() => w.Call(picker, "DSkinButton2_Click", picker, EventArgs.Empty));
-            // One click in the box; its window loses the focus and gets it back (the driver's messages: the focus
+            // One click in the box, at the left end of its text; its window loses the focus and gets it back (the driver's messages: the focus
             // stays the box's, and the activated window passes it through the box's parent); the keys then typed
             // reach the box, whose focus changed once.
             int changes = 0;
             w.Run(() =>
             {
                 box.Text.FocusedChanged += (s, e) => changes++;
-                MainWindow.Send(box.TextBG, 0x201, 1, 100 | 16 << 16);
-                MainWindow.Send(box.TextBG, 0x202, 0, 100 | 16 << 16);
+                MainWindow.Send(box.TextBG, 0x201, 1, 34 | 10 << 16);
+                MainWindow.Send(box.TextBG, 0x202, 0, 34 | 10 << 16);
                 MainWindow.Send(box.TextBG, 0x8, 0, 0);
                 MainWindow.Send(w.Form, 0x6, 1, 0);
                 foreach (char c in "bank") MainWindow.Send(box.TextBG, 0x102, c, 0);

@@ -286,9 +286,12 @@ namespace velronia.Tests
             var host = Browser.CefBrowser.GetHost();
             Assert.Equal("hello", host.LastFindText);
             Assert.Equal(2, host.FindCount);
-            // Its close button gives the focus back to the window, whose keys (Ctrl+F again) work.
-            w.Run(() => w.Call(w.Form.Form_搜索框, "DSkinButton3_Click", w.Form.Form_搜索框, EventArgs.Empty));
+            // A click on its close button gives the focus back to the window, whose Ctrl+F shows the bar again with its box focused.
+            var close = w.Run(() => w.Form.Form_搜索框.DSkinButton3);
+            w.Run(() => { MainWindow.Send(close, 0x0201, 1, 0x00050005); MainWindow.Send(close, 0x0202, 0, 0x00050005); });
             Assert.True(w.Run(() => !w.Form.Form_搜索框.Visible && w.Form.ContainsFocus));
+            w.Key(Keys.Control | Keys.F);
+            Assert.True(w.Run(() => w.Form.Form_搜索框.Visible && w.Form.Form_搜索框.ContainsFocus && w.Form.Form_搜索框.DSkinTextBox1.Focused));
         }
 
         [Fact]

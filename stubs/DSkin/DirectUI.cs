@@ -587,7 +587,8 @@ namespace DSkin.DirectUI
         public DuiTextBox() { Cursor = Cursors.IBeam; BackColor = Color.White; }
 
         public List<KeywordsStyle> KeywordsStyles { get; } = new List<KeywordsStyle>();
-        public DuiScrollBar InnerScrollBar => scrollBar ?? (scrollBar = new DuiScrollBar());
+        /// <summary>A single-line box shows no scroll bar: its bar is hidden, so it covers none of the text.</summary>
+        public DuiScrollBar InnerScrollBar => scrollBar ?? (scrollBar = new DuiScrollBar { Visible = false });
         public char PasswordChar { get => passwordChar; set { passwordChar = value; Invalidate(); } }
         public Color SelectionBackColor { get => selectionBackColor; set { selectionBackColor = value; Invalidate(); } }
         public int SelectionStart { get => selStart; set { selStart = Math.Max(0, Math.Min(Text.Length, value)); SelectionLength = selLength; } }
@@ -838,10 +839,11 @@ namespace DSkin.DirectUI
 
         internal void SetFocus(DuiBaseControl e)
         {
-            if (Focused == e) return;
+            // An element focused again while its host lacks the focus (it was focused while its window hid) focuses the host.
+            if (Focused == e && (e == null || Control.Focused)) return;
             var old = Focused;
             Focused = e;
-            old?.OnFocusedChanged();
+            if (old != e) old?.OnFocusedChanged();
             if (e == null) return;
             if (!Control.Focused)
             {
@@ -852,7 +854,7 @@ namespace DSkin.DirectUI
                 else Control.Focus();
                 Focused = e;
             }
-            e.OnFocusedChanged();
+            if (old != e) e.OnFocusedChanged();
         }
 
         /// <summary>Drops hover, press and focus state held by e or its children (e leaves the host).</summary>
