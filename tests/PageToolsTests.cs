@@ -288,7 +288,7 @@ namespace velronia.Tests
             Assert.Equal(2, host.FindCount);
             // A click on its close button gives the focus back to the window, whose Ctrl+F shows the bar again with its box focused.
             var close = w.Run(() => w.Form.Form_搜索框.DSkinButton3);
-            w.Run(() => { MainWindow.Send(close, 0x0201, 1, 0x00050005); MainWindow.Send(close, 0x0202, 0, 0x00050005); });
+            w.Run(() => { MainWindow.Send(close, 0x201, 1, 5 | 5 << 16); MainWindow.Send(close, 0x202, 0, 5 | 5 << 16); });
             Assert.True(w.Run(() => !w.Form.Form_搜索框.Visible && w.Form.ContainsFocus));
             w.Key(Keys.Control | Keys.F);
             Assert.True(w.Run(() => w.Form.Form_搜索框.Visible && w.Form.Form_搜索框.ContainsFocus && w.Form.Form_搜索框.DSkinTextBox1.Focused));
