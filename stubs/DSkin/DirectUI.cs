@@ -247,7 +247,14 @@ namespace DSkin.DirectUI
         internal void Invalidate() { if (visible) InvalidateHost(); }
         // A property that shows: it is stored, then the element is painted again.
         private protected void Set<T>(ref T field, T value) { field = value; Invalidate(); }
-        private void InvalidateHost() { var c = HostControl; if (c != null && !c.IsDisposed) c.Invalidate(); }
+        // Mono's controls are not safe across threads: an element changed on the engine's thread paints its host on the host's thread.
+        private void InvalidateHost()
+        {
+            var c = HostControl;
+            if (c == null || c.IsDisposed) return;
+            if (c.IsHandleCreated && c.InvokeRequired) c.BeginInvoke(new Action(InvalidateHost));
+            else c.Invalidate();
+        }
 
         public void Dispose() => Dispose(true);
 
@@ -839,6 +846,8 @@ namespace DSkin.DirectUI
 
         internal void SetFocus(DuiBaseControl e)
         {
+            // The page's events focus the address box from the engine's thread: the host's own thread focuses it.
+            if (Control.IsHandleCreated && Control.InvokeRequired) { Control.BeginInvoke(new Action(() => SetFocus(e))); return; }
             // An element focused again while its host lacks the focus (it was focused while its window hid) focuses the host.
             if (Focused == e && (e == null || Control.Focused)) return;
             var old = Focused;
@@ -849,9 +858,7 @@ namespace DSkin.DirectUI
             {
                 // Hosts such as labels and picture boxes are not selectable by default; the focused element needs keys.
                 typeof(Control).GetMethod("SetStyle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Control, new object[] { ControlStyles.Selectable, true });
-                // The page's events focus the address box from the engine's thread: the control is focused on its own.
-                if (Control.InvokeRequired) Control.BeginInvoke(new Action(() => Control.Focus()));
-                else Control.Focus();
+                Control.Focus();
                 Focused = e;
             }
             if (old != e) e.OnFocusedChanged();
