@@ -251,9 +251,7 @@ namespace DSkin.DirectUI
         private void InvalidateHost()
         {
             var c = HostControl;
-            if (c == null || c.IsDisposed) return;
-            if (c.IsHandleCreated && c.InvokeRequired) c.BeginInvoke(new Action(InvalidateHost));
-            else c.Invalidate();
+            if (c != null && !c.IsDisposed && DuiHost.OnOwnThread(c, InvalidateHost)) c.Invalidate();
         }
 
         public void Dispose() => Dispose(true);
@@ -314,9 +312,7 @@ namespace DSkin.DirectUI
         internal void SizeToContent()
         {
             if (!autoSize) return;
-            var c = HostControl;
-            if (c != null && c.IsHandleCreated && c.InvokeRequired) c.BeginInvoke(new Action(SizeToContent));
-            else Size = PreferredSize;
+            if (DuiHost.OnOwnThread(HostControl, SizeToContent)) Size = PreferredSize;
         }
 
         private void OnTextChanged() { SizeToContent(); TextChanged?.Invoke(this, EventArgs.Empty); Invalidate(); }
@@ -808,6 +804,14 @@ namespace DSkin.DirectUI
             return false;
         }
 
+        /// <summary>Whether a call may go on on this thread; called on another thread than c's, again is queued on c's own thread instead.</summary>
+        internal static bool OnOwnThread(Control c, Action again)
+        {
+            if (c == null || !c.IsHandleCreated || !c.InvokeRequired) return true;
+            c.BeginInvoke(again);
+            return false;
+        }
+
         /// <summary>The control that ends up with the focus that c gets: a container hands it on to its active control.</summary>
         internal static Control FocusTarget(Control c)
         {
@@ -847,7 +851,7 @@ namespace DSkin.DirectUI
         internal void SetFocus(DuiBaseControl e)
         {
             // The page's events focus the address box from the engine's thread: the host's own thread focuses it.
-            if (Control.IsHandleCreated && Control.InvokeRequired) { Control.BeginInvoke(new Action(() => SetFocus(e))); return; }
+            if (!OnOwnThread(Control, () => SetFocus(e))) return;
             // An element focused again while its host lacks the focus (it was focused while its window hid) focuses the host.
             if (Focused == e && (e == null || Control.Focused)) return;
             var old = Focused;
