@@ -334,6 +334,8 @@ namespace velronia.DSkinChrome.ChromeTab
 
         public int 延迟排列Off;
 
+        private int 延迟排列版本;
+
         #endregion [ FIELDS ]
 
 
@@ -542,9 +544,8 @@ namespace velronia.DSkinChrome.ChromeTab
 
         public object _修改颜色()
         {
-            // The cast assumes every DUI control is a ChromeTabItem. BtnAdd is in the same list,
-            // so it would fail the cast.
-            foreach (ChromeTabItem current in this.DUIControls)
+            // Only the tab items are walked. BtnAdd shares DUIControls but is not a ChromeTabItem.
+            foreach (ChromeTabItem current in this.ChromeTabItems)
             {
                 current.BackColor = (current._isSelected ? ((DSkinForm)入口函数.主程序).BackColor : Color.Transparent);
             }
@@ -971,7 +972,7 @@ namespace velronia.DSkinChrome.ChromeTab
         {
             // When the closing tab is selected, selection moves to the tab with the highest slot
             // other than itself. If it is the only tab, FindLastItem(item) returns it, so
-            // selection stays on the dying item.
+            // the selection is cleared.
             if (SelectedItem == item)
             {
                 ChromeTabItem tabitem = FindLastItem(item);
@@ -980,10 +981,18 @@ namespace velronia.DSkinChrome.ChromeTab
                     SelectedItem.IsSelected = false;
 
                 }
-                SelectedItem = tabitem;
-                tabitem.IsSelected = true;
+                if (tabitem == item)
+                {
+                    tabitem = null;
+                    _selectedtem = null;
+                }
+                else
+                {
+                    SelectedItem = tabitem;
+                    tabitem.IsSelected = true;
+                }
 
-                if (公共变量.TabPageMode == TabPage模式.新窗口模式)
+                if (tabitem != null && 公共变量.TabPageMode == TabPage模式.新窗口模式)
                 {
                     NowBrowserForm = tabitem.BrowserForm;
                     NowBrowserForm.Visible = false;
@@ -1119,9 +1128,10 @@ namespace velronia.DSkinChrome.ChromeTab
                 return;
             }
 
-            // Setting this to 1 cancels any 延迟画出控件 loop still waiting from an earlier delayed
-            // call.
+            // Setting this to 1 and moving the layout version on cancels any 延迟画出控件 loop
+            // still waiting from an earlier delayed call.
             延迟排列Off = 1;
+            int 排列版本 = Interlocked.Increment(ref 延迟排列版本);
             try
             {
                 if (ChromeTabItems.Count > 0)
@@ -1208,14 +1218,14 @@ namespace velronia.DSkinChrome.ChromeTab
                     this.BtnAdd.Left = allLeft + this._overlapWidth2;
 
                     // In delayed mode the flag is cleared before the watcher thread starts. Any
-                    // later SetPositions call sets it to 1 again, and that cancels the waiting
-                    // watcher.
+                    // later SetPositions call sets it to 1 again and moves the layout version on,
+                    // and that cancels the waiting watcher.
                     if (延迟排列 == 1)
                     {
                         延迟排列Off = 0;
                         功能函数_新_.MyThread(this, new EventHandler(delegate
                         {
-                            this.延迟画出控件();
+                            this.延迟画出控件(排列版本);
                         }));
                     }
                 }
@@ -1352,10 +1362,11 @@ namespace velronia.DSkinChrome.ChromeTab
                 }
             }
 
+            index = item.NewTabPageIndex;
             for (int i = 0; i <= ChromeTabItems.Count - 1; i++)
             {
-                // The kept item's slot is subtracted from every slot, so the leftmost survivor
-                // becomes slot 0. For example, closing left of slot 3 leaves slots 3,4 as 0,1.
+                // The kept item's current slot is subtracted from every slot, so the leftmost
+                // survivor becomes slot 0. For example, unshifted slots 3,4 would become 0,1.
                 ChromeTabItems[i].NewTabPageIndex -= index;
             }
             if (SelectedItem != item)
@@ -1382,7 +1393,7 @@ namespace velronia.DSkinChrome.ChromeTab
             int index = item.NewTabPageIndex;
             for (int i = 0; i < this.ChromeTabItems.Count; i++)
             {
-                if (this.ChromeTabItems[i].NewTabPageIndex > item.NewTabPageIndex)
+                if (this.ChromeTabItems[i].NewTabPageIndex > item.NewTabPageIndex && this.ChromeTabItems[i].goClosing != 1)
                 {
                     if (this.ChromeTabControl != null)
                     {
@@ -1425,7 +1436,7 @@ namespace velronia.DSkinChrome.ChromeTab
             }
             for (int i = 0; i < this.ChromeTabItems.Count; i++)
             {
-                if (this.ChromeTabItems[i].NewTabPageIndex != item.NewTabPageIndex)
+                if (this.ChromeTabItems[i].NewTabPageIndex != item.NewTabPageIndex && this.ChromeTabItems[i].goClosing != 1)
                 {
                     if (this.ChromeTabControl != null)
                     {
@@ -1474,11 +1485,11 @@ namespace velronia.DSkinChrome.ChromeTab
                 }
             }
 
-            // Later tabs are shifted down here as well. DelItem already shifts them when it
-            // removes immediately, so this can shift them twice.
+            // Later tabs are shifted down here only when the item was not handed to DelItem,
+            // which shifts them itself.
             for (int i = 0; i <= ChromeTabItems.Count - 1; i++)
             {
-                if (ChromeTabItems[i].NewTabPageIndex > index)
+                if (ChromeTabItems[i].NewTabPageIndex > index && item.goClosing != 1)
                 {
                     ChromeTabItems[i].NewTabPageIndex--;
                 }
@@ -1684,8 +1695,8 @@ namespace velronia.DSkinChrome.ChromeTab
         private void 用于实现控件双击最大化(object sender, EventArgs e)
         {
             // A double-click counts only to the right of the tabs, so a double-click on a tab does
-            // not maximise the window. With no tabs, reading item 0 throws.
-            if (Cursor.Position.X > this.Left + 入口函数.主程序.Left + this.ChromeTabItems.Count * this.ChromeTabItems[0].Width)
+            // not maximise the window. With no tabs, any double-click counts.
+            if (this.ChromeTabItems.Count == 0 || Cursor.Position.X > this.Left + 入口函数.主程序.Left + this.ChromeTabItems.Count * this.ChromeTabItems[0].Width)
             {
                 if (this._mouseDoubleClickEvent != null)
                 {
@@ -1717,23 +1728,26 @@ namespace velronia.DSkinChrome.ChromeTab
 
 
 
-        private void 延迟画出控件()
+        private void 延迟画出控件(int 版本)
         {
             // Spins on this thread while the cursor stays in a band from the window top to three
             // tab-strip heights below it; the delayed rearrange runs only once the pointer leaves
-            // that band. If another SetPositions call sets 延迟排列Off back to 1 meanwhile, the loop
-            // exits and drops this rearrange.
+            // that band. If another SetPositions call moves the layout version on meanwhile, the
+            // loop exits and drops this rearrange.
             while (Cursor.Position.Y < this.Height * 3 + 入口函数.主程序.Top && Cursor.Position.Y > 入口函数.主程序.Top)
             {
-                if (延迟排列Off == 1)
+                if (Thread.VolatileRead(ref 延迟排列版本) != 版本)
                 {
-                    延迟排列Off = 0;
                     return;
                 }
             }
-            // This body runs on the thread started by 功能函数_新_.MyThread, so the rearrange is
-            // marshalled back to the control's thread with Invoke.
-            this.Invoke(new MethodInvoker(延迟画出控件2));
+            this.Invoke(new MethodInvoker(delegate
+            {
+                if (延迟排列版本 == 版本)
+                {
+                    延迟画出控件2();
+                }
+            }));
         }
 
         private void 延迟画出控件2()
