@@ -120,7 +120,7 @@ namespace velronia.DSkinChrome.ChromeTab
             // control moves until the list is rebuilt.
             location.Append((Component as Control).Location);
 
-            items.Add(new DesignerActionTextItem(location.ToString(), "Information"));
+            items.Add(new DesignerActionTextItem(location.ToString(), "控件信息"));
 
             return items;
         }
