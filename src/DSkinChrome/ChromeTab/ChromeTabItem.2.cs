@@ -180,7 +180,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 {
                     LblTitle.Text = value;
                 }
-                this.ToolTip = string.Format(value);
+                this.ToolTip = value;
                 bool flag2 = IsSelected;
                 if (flag2)
                 {
@@ -387,9 +387,6 @@ namespace velronia.DSkinChrome.ChromeTab
 
         public void TabItemMouseDown(object sender, DuiMouseEventArgs e)
         {
-            // canMoveMode is set through HostChromeTab before the null check below, so a mouse
-            // press on a tab that has no host throws here.
-            HostChromeTab.canMoveMode = 0;
             ChromeTab chromeTab = HostChromeTab;
             bool flag = chromeTab == null;
             if (flag)
@@ -398,6 +395,7 @@ namespace velronia.DSkinChrome.ChromeTab
             }
             else
             {
+                chromeTab.canMoveMode = 0;
                 bool flag2 = e.Button == MouseButtons.Left;
                 if (flag2)
                 {
@@ -545,9 +543,10 @@ namespace velronia.DSkinChrome.ChromeTab
 
         private void TabItemMouseUp(object sender, DuiMouseEventArgs e)
         {
-            // This also goes through HostChromeTab before any null check and throws when the tab
-            // has no host.
-            HostChromeTab.canMoveMode = 1;
+            if (HostChromeTab != null)
+            {
+                HostChromeTab.canMoveMode = 1;
+            }
             bool flag = e.Button == MouseButtons.Left;
             if (flag)
             {
@@ -614,12 +613,12 @@ namespace velronia.DSkinChrome.ChromeTab
                 // IsLoading turns false, which happens when a non-null Icon is assigned. Every
                 // image update is marshalled back with Invoke because the picture boxes belong to
                 // the UI thread.
+                // IsLoading is set before the worker starts, so a later call to startLoading fails
+                // the guard and no second loop is started.
+                IsLoading = true;
                 MyThread(this, delegate (object s, EventArgs e)
                 {
-                    // IsLoading is set inside the worker rather than before starting it, so a call
-                    // to startLoading that arrives before the thread begins can pass the guard and
-                    // start a second loop.
-                    IsLoading = true;
+                    Image lastFrame = null;
                     while (IsLoading)
                     {
                         System.Threading.Thread.Sleep(22);
@@ -636,7 +635,13 @@ namespace velronia.DSkinChrome.ChromeTab
                         }
                         this.Invoke(new MethodInvoker(delegate ()
                         {
-                            LoadingPictureBox2.Image = ImageEffects.RotateImage(loadingTempImage, loadingTempAngel, loadingTempSize);
+                            Image frame = ImageEffects.RotateImage(loadingTempImage, loadingTempAngel, loadingTempSize);
+                            LoadingPictureBox2.Image = frame;
+                            if (lastFrame != null && lastFrame != frame)
+                            {
+                                lastFrame.Dispose();
+                            }
+                            lastFrame = frame;
                         }));
                     }
                     // After the loop ends, the rotated frame is cleared on the UI thread so the
@@ -644,6 +649,11 @@ namespace velronia.DSkinChrome.ChromeTab
                     this.Invoke(new MethodInvoker(delegate ()
                     {
                         LoadingPictureBox2.Image = null;
+                        if (lastFrame != null)
+                        {
+                            lastFrame.Dispose();
+                            lastFrame = null;
+                        }
                     }));
                 });
                 result = null;
@@ -807,11 +817,17 @@ namespace velronia.DSkinChrome.ChromeTab
                     _closeButton.PressedImage = Resources.ChromeClosePress;
                     _closeButton.MouseDown += delegate (object s1, DuiMouseEventArgs e1)
                     {
-                        HostChromeTab.canMoveMode = 0;
+                        if (HostChromeTab != null)
+                        {
+                            HostChromeTab.canMoveMode = 0;
+                        }
                     };
                     _closeButton.MouseUp += delegate (object s1, DuiMouseEventArgs e1)
                     {
-                        HostChromeTab.canMoveMode = 1;
+                        if (HostChromeTab != null)
+                        {
+                            HostChromeTab.canMoveMode = 1;
+                        }
                     };
                     _closeButton.MouseClick += delegate (object s, DuiMouseEventArgs e)
                     {
