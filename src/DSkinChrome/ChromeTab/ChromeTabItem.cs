@@ -238,7 +238,7 @@ namespace velronia.DSkinChrome.ChromeTab
 			set {
 				if (!string.IsNullOrEmpty(value))
 					this.LblTitle.Text = value;
-				this.ToolTip = string.Format(value);
+				this.ToolTip = value;
 				if (this.IsSelected) {
 					if (this.HostChromeTab != null)
 						this.HostChromeTab.SelectedItemCaptionChanged(this);
@@ -514,10 +514,12 @@ namespace velronia.DSkinChrome.ChromeTab
 					this._closeButton.HoverImage = Resources.ChromeCloseHover;
 					this._closeButton.PressedImage = Resources.ChromeClosePress;
 					this._closeButton.MouseDown += (s1, e1) => {
-						this.HostChromeTab.canMoveMode = 0;
+						if (this.HostChromeTab != null)
+							this.HostChromeTab.canMoveMode = 0;
 					};
 					this._closeButton.MouseUp += (s1, e1) => {
-						this.HostChromeTab.canMoveMode = 1;
+						if (this.HostChromeTab != null)
+							this.HostChromeTab.canMoveMode = 1;
 					};
 					this._closeButton.MouseClick += (s, e) => {
 						ChromeTab chromeTab = this.HostChromeTab;
@@ -539,10 +541,10 @@ namespace velronia.DSkinChrome.ChromeTab
 		/// at the click point on screen. Both cases then raise myitemmousedown.
 		/// </summary>
 		public void TabItemMouseDown(object sender, DuiMouseEventArgs e) {
-			this.HostChromeTab.canMoveMode = 0;
 			ChromeTab chromeTab = this.HostChromeTab;
 			if (chromeTab == null)
 				return;
+			chromeTab.canMoveMode = 0;
 
 			if (e.Button == MouseButtons.Left) {
 				this.isleftdown = true;
@@ -658,7 +660,8 @@ namespace velronia.DSkinChrome.ChromeTab
 		/// animates Left to the X stored in Tag.
 		/// </summary>
 		private void TabItemMouseUp(object sender, DuiMouseEventArgs e) {
-			this.HostChromeTab.canMoveMode = 1;
+			if (this.HostChromeTab != null)
+				this.HostChromeTab.canMoveMode = 1;
 			if (e.Button == MouseButtons.Left) {
 
 				this.isleftdown = false;
@@ -704,9 +707,9 @@ namespace velronia.DSkinChrome.ChromeTab
 			if (this.loadingTempImage == null)
 				this.loadingTempImage = new Bitmap(this.loadingImage);
 
+			// 设置线程状态
+			this.IsLoading = true;
 			功能函数_新_.MyThread(this, (s, e) => {
-				// 设置线程状态
-				this.IsLoading = true;
 				while (this.IsLoading) {
 					// 休眠一数ms
 					Thread.Sleep(22);
@@ -718,7 +721,10 @@ namespace velronia.DSkinChrome.ChromeTab
 						this.loadingTempAngel = 12f;
 					}
 					this.Invoke(new MethodInvoker(() => {
+						Image oldImage = this.LoadingPictureBox2.Image;
 						this.LoadingPictureBox2.Image = ImageEffects.RotateImage(this.loadingTempImage, this.loadingTempAngel, this.loadingTempSize);
+						if (oldImage != null)
+							oldImage.Dispose();
 					}));
 				}
 				// Runs once the loop exits, so a tab that has stopped loading shows no spinner
