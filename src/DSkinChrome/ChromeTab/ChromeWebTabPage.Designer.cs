@@ -129,6 +129,7 @@ namespace velronia.DSkinChrome.ChromeTab
             }
             if (公共变量.TabPageMode == 1)//分离模式1001
             {
+                this.TabItem = tabItem;
                 tabItem.ParentForm = this;
                 if (tabItem.HostChromeTab.NowBrowserForm != null)
                 {
