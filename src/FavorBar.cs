@@ -120,12 +120,13 @@ namespace velronia
 					}, url, picimg, "");
 				}
 			}
+			dr.Close();
 
 			//----定位下拉菜单
 			var newp = new Size(0, 5);
 			// Right-aligns the drop-down under the bar's right edge, 12 pixels further right, and
-			// 5 pixels below the bar; newp.Width is reused for the vertical gap.
-			入口函数.主程序.谷歌菜单2.Location = new Point(入口函数.主程序.Left + 入口函数.主程序.FavorBar1.Left + 入口函数.主程序.FavorBar1.Width - 入口函数.主程序.谷歌菜单2.Width + newp.Width + 12, 入口函数.主程序.Top + 入口函数.主程序.FavorBar1.Top + 入口函数.主程序.FavorBar1.Height + newp.Width);
+			// 5 pixels below the bar; newp.Height gives the vertical gap.
+			入口函数.主程序.谷歌菜单2.Location = new Point(入口函数.主程序.Left + 入口函数.主程序.FavorBar1.Left + 入口函数.主程序.FavorBar1.Width - 入口函数.主程序.谷歌菜单2.Width + newp.Width + 12, 入口函数.主程序.Top + 入口函数.主程序.FavorBar1.Top + 入口函数.主程序.FavorBar1.Height + newp.Height);
 			入口函数.主程序.谷歌菜单2.Show(入口函数.主程序);
 			if ((入口函数.主程序.谷歌菜单2.mh != null))
 			{
@@ -226,7 +227,7 @@ namespace velronia
 		private void refresh()
 		{
 			//导航栏-刷新标志
-			if ((this.refreshing == 1))
+			if (System.Threading.Interlocked.CompareExchange(ref this.refreshing, 1, 0) == 1)
 			{
 			}
 			else
@@ -297,6 +298,7 @@ namespace velronia
 						}
 					}
 				}
+				dr.Close();
 				try
 				{
 					// Runs whether or not the loop broke, so the button is always moved to the
