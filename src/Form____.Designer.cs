@@ -19,6 +19,8 @@ namespace velronia
 
         private Form_侧边栏_item.myClickEventHandler clickHandler;
 
+        private DSkinPictureBox lastHovered;
+
         [DebuggerNonUserCode()]
         protected override void Dispose(bool disposing)
         {
@@ -189,6 +191,11 @@ namespace velronia
                 {
                     this.c = new Form_侧边栏_item();
                 }
+                if (this.c.Visible && this.lastHovered == @d)
+                {
+                    return;
+                }
+                this.lastHovered = @d;
                 this.c.Show(this);
                 this.c.Left = this.Left + 1;
                 this.c.Top = base.PointToScreen(@d.Location).Y;
