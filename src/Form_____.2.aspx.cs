@@ -265,6 +265,7 @@ namespace velronia
                 Image image = captureImageTool.Image;
                 Clipboard.SetImage(image);
             }
+            captureImageTool.Dispose();
         }
 
         private void DSkinButton2_Click(object sender, EventArgs e)
