@@ -4,8 +4,8 @@
  * WebClient, the other through ThunterDownload. A finished transfer inserts its path into the
  * data_download table, and refreshALL then rebuilds the history rows from that table on a worker,
  * sending every control change back through Invoke. In-progress and history rows share
- * DSkinListBox1. The plain refresh keeps in-progress rows, while the search refresh clears
- * everything and rebuilds only the matching history. Closing only hides the form, so the instance,
+ * DSkinListBox1. Both refreshes keep in-progress rows, while the search refresh rebuilds
+ * only the matching history. Closing only hides the form, so the instance,
  * its counters and its live rows survive between showings.
  */
 using System;
@@ -56,7 +56,7 @@ namespace velronia
 
         /// <summary>
         /// Goes up by one when either start method begins a download. It goes down by one only in
-        /// the finish callbacks.
+        /// the finish and error callbacks.
         /// </summary>
         public int DownloadingCount;
 
@@ -679,6 +679,8 @@ namespace velronia
             // The failed row is removed and the flag cleared. No database row is written for it.
             download.OnDownloadError += delegate ()
             {
+                velronia.入口函数.主程序.按钮4.stop闪烁();
+                this.DownloadingCount--;
                 this.DSkinListBox1.Items.Remove(item);
                 this.refreshALL();
                 velronia.公共变量.isDownloading = 0;
@@ -880,7 +882,7 @@ namespace velronia
                 string text = this.getFileDirectory(localPath);
                 string text2 = "\\";
                 int num = velronia.功能函数_新_.toUnix(DateAndTime.Now);
-                localPath = Conversions.ToString(Operators.ConcatenateObject(text + text2 + num.ToString() + "_", this.getFileName(url)));
+                localPath = Conversions.ToString(Operators.ConcatenateObject(text + text2 + num.ToString() + "_", this.getFileName(url.Replace("/", "\\"))));
             }
             WebClient client = new WebClient();
             // Setting Proxy to null makes this WebClient connect directly, without the system
@@ -957,13 +959,16 @@ namespace velronia
                 item.sizeLabel.Text = Conversions.ToString(e.BytesReceived);
             };
             // The completed handler sends the main button to 100 and calls setPoint(1). It then
-            // stores item.Tag, which holds the possibly renamed target path, before reloading the
-            // history.
+            // stores item.Tag, which holds the possibly renamed target path, when the transfer
+            // succeeded, before reloading the history.
             client.DownloadFileCompleted += delegate (System.Object sender, System.ComponentModel.AsyncCompletedEventArgs e)
             {
                 velronia.入口函数.主程序.按钮4.setProgress(100);
                 velronia.入口函数.主程序.按钮4.setPoint(1);
-                velronia.mode_sqlite.setSQLite("insert into data_download(fullpath,status) values('" + Conversions.ToString(item.Tag).Replace("'", "''") + "','下载完成')");
+                if (e.Error == null && !e.Cancelled)
+                {
+                    velronia.mode_sqlite.setSQLite("insert into data_download(fullpath,status) values('" + Conversions.ToString(item.Tag).Replace("'", "''") + "','下载完成')");
+                }
                 this.DownloadingCount--;
                 this.DSkinListBox1.Items.Remove(item);
                 this.refreshALL();
@@ -1021,7 +1026,10 @@ namespace velronia
             System.Drawing.Image result;
             try
             {
-                result = System.Drawing.Icon.ExtractAssociatedIcon(localPath).ToBitmap();
+                using (System.Drawing.Icon icon = System.Drawing.Icon.ExtractAssociatedIcon(localPath))
+                {
+                    result = icon.ToBitmap();
+                }
             }
             catch (System.Exception ex)
             {
@@ -1110,7 +1118,7 @@ namespace velronia
         }
 
         /// <summary>
-        /// Filtered rebuild. It clears every row, including running transfers, and re-adds only
+        /// Filtered rebuild. It clears the history rows, keeping running transfers, and re-adds only
         /// history entries whose file name contains text, case-sensitively. An empty text shows
         /// everything, because InStr returns 1 for an empty search string.
         /// </summary>
@@ -1122,7 +1130,10 @@ namespace velronia
                 {
                     for (int i = this.DSkinListBox1.Items.Count - 1; i >= 0; i--)
                     {
-                        this.DSkinListBox1.Items.Remove(this.DSkinListBox1.Items[i]);
+                        if (this.DSkinListBox1.Items[i] is velronia.下载item)
+                        {
+                            this.DSkinListBox1.Items.Remove(this.DSkinListBox1.Items[i]);
+                        }
                     }
                 }));
                 base.Invoke(new velronia.ProcessCallback(delegate ()
