@@ -234,7 +234,7 @@ namespace velronia
             // that itself contains a comma cannot be told apart from two entries.
             入口函数.主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame()
                 .ExecuteJavaScript(
-                @"var imgScrs=""" + @""";var imgs = document.getElementsByTagName(""img"");for(var i=0;i<imgs.length;i++){    imgScrs+=imgs [i].src;    if(i+1<imgs.length)imgScrs+=""" + @","""
+                @"var imgScrs=""" + @""";var imgs = document.getElementsByTagName(""img"");for(var i=0;i<imgs.length;i++){    imgScrs+=imgs [i].src;    if(i+1<imgs.length)imgScrs+=""" + @","
  + @""";} alert('downloadImage[=]' + imgScrs);", Urldata, 0);
         }
 
@@ -251,6 +251,7 @@ namespace velronia
                 Image bimp = c.Image;
                 Clipboard.SetImage(bimp);
             }
+            c.Dispose();
         }
 
         private void DSkinButton2_Click(object sender, EventArgs e)
