@@ -172,6 +172,7 @@ namespace velronia
             this.Controls.Add(this.DSkinLabel2);
             this.Controls.Add(this.DSkinLabel3);
             this.Controls.Add(this.DSkinLabel1);
+            this.Controls.Add(this.关闭按钮2);
             this.Name = "Form_启动提示";
             this.Text = "Form_启动提示";
             this.Controls.SetChildIndex(this.关闭按钮2, 0);
