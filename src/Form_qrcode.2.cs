@@ -225,15 +225,18 @@ namespace velronia
             // saving.
             if (qrcode is object)
             {
-                var SaveDlg = new SaveFileDialog();
-                // Both an OK result and a non-empty file name are needed before anything is
-                // written.
-                bool success = SaveDlg.ShowDialog() == DialogResult.OK && Operators.CompareString(SaveDlg.FileName, "", false) != 0;
-                if (success)
+                using (qrcode)
+                using (var SaveDlg = new SaveFileDialog())
                 {
-                    // ".png" is always appended to the chosen name, so "qr" is written as
-                    // "qr.png".
-                    qrcode.Save(SaveDlg.FileName + ".png");
+                    // Both an OK result and a non-empty file name are needed before anything is
+                    // written.
+                    bool success = SaveDlg.ShowDialog() == DialogResult.OK && Operators.CompareString(SaveDlg.FileName, "", false) != 0;
+                    if (success)
+                    {
+                        // ".png" is appended unless the chosen name already ends with it, so "qr"
+                        // and "qr.png" are both written as "qr.png".
+                        qrcode.Save(SaveDlg.FileName.EndsWith(".png", StringComparison.OrdinalIgnoreCase) ? SaveDlg.FileName : SaveDlg.FileName + ".png");
+                    }
                 }
             }
         }
