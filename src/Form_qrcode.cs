@@ -42,10 +42,13 @@ namespace velronia
             // If making the image failed, it is still null, so no dialog opens.
             if ((object)image != null)
             {
-                System.Windows.Forms.SaveFileDialog saveFileDialog = new System.Windows.Forms.SaveFileDialog();
-                if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK & Operators.CompareString(saveFileDialog.FileName, "", false) != 0)
+                using (image)
+                using (System.Windows.Forms.SaveFileDialog saveFileDialog = new System.Windows.Forms.SaveFileDialog())
                 {
-                    image.Save(saveFileDialog.FileName + ".png");
+                    if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK & Operators.CompareString(saveFileDialog.FileName, "", false) != 0)
+                    {
+                        image.Save(saveFileDialog.FileName.EndsWith(".png", StringComparison.OrdinalIgnoreCase) ? saveFileDialog.FileName : saveFileDialog.FileName + ".png");
+                    }
                 }
             }
         }
