@@ -25,6 +25,7 @@ public class ListItem : DSkin.Controls.DSkinUserControl
     public ListItem()
     {
         InitializeComponent();
+        this.DSkinButton2.MouseUp += DSkinButton1_MouseUp;
     }
 
     [System.Diagnostics.DebuggerNonUserCode]
