@@ -116,19 +116,19 @@ namespace velronia
             switch (nowEngine)
             {
                 case "baidu":
-                    form.Newtab("http://www.baidu.com/s?wd=" + Text.Text);
+                    form.Newtab("http://www.baidu.com/s?wd=" + Uri.EscapeDataString(Text.Text));
                     break;
 
                 case "google":
-                    form.Newtab("https://google.com/search?site=&source=hp&q=" + Text.Text);
+                    form.Newtab("https://google.com/search?site=&source=hp&q=" + Uri.EscapeDataString(Text.Text));
                     break;
 
                 case "biying":
-                    form.Newtab("http://cn.bing.com/search?q=" + Text.Text);
+                    form.Newtab("http://cn.bing.com/search?q=" + Uri.EscapeDataString(Text.Text));
                     break;
 
                 case "taobao":
-                    form.Newtab("https://s.taobao.com/search?q=" + Text.Text);
+                    form.Newtab("https://s.taobao.com/search?q=" + Uri.EscapeDataString(Text.Text));
                     break;
             }
             return a;
@@ -255,7 +255,7 @@ namespace velronia
 
         private void 删除ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Text.Text = Strings.Replace(Text.Text, Text.SelectedText, "");
+            Text.Text = Text.Text.Remove(Text.SelectionStart, Text.SelectionLength);
         }
 
         //检查地址栏是否处于焦点的计时器
@@ -285,19 +285,19 @@ namespace velronia
                 // failed request leaves url empty, which leads to the single-item list below.
                 switch (form.搜索框1.nowEngine) {
                     case "baidu":
-                        url = 功能函数_新_.getCode2("http://suggestion.baidu.com/su?wd=" + input);
+                        url = 功能函数_新_.getCode2("http://suggestion.baidu.com/su?wd=" + Uri.EscapeDataString(input));
                         img = My.Resources.Resources.baidu;
                         break;
                     case "biying":
-                        url = 功能函数_新_.getCode2("http://suggestion.baidu.com/su?wd=" + input);
+                        url = 功能函数_新_.getCode2("http://suggestion.baidu.com/su?wd=" + Uri.EscapeDataString(input));
                         img = My.Resources.Resources.bing;
                         break;
                     case "google":
-                        url = 功能函数_新_.getCode2("http://suggestion.baidu.com/su?wd=" + input);
+                        url = 功能函数_新_.getCode2("http://suggestion.baidu.com/su?wd=" + Uri.EscapeDataString(input));
                         img = My.Resources.Resources.google;
                         break;
                     case "taobao":
-                        url = 功能函数_新_.getCode2("http://suggestion.baidu.com/su?wd=" + input);
+                        url = 功能函数_新_.getCode2("http://suggestion.baidu.com/su?wd=" + Uri.EscapeDataString(input));
                         img = My.Resources.Resources.taobao;
                         break;
                 }
@@ -468,13 +468,13 @@ namespace velronia
         }
         private void DeleteItem_MouseClick(object s1, DuiMouseEventArgs e1)
         {
-            Text.Text = Strings.Replace(Text.Text, Text.SelectedText, "");
+            Text.Text = Text.Text.Remove(Text.SelectionStart, Text.SelectionLength);
             form.谷歌菜单2.Hide();
             form.谷歌菜单2.mh.Enabled = false;
         }
         /// <summary>
-        /// Every suggestion handler opens the string stored on the clicked item, then hides the
-        /// drop-down and turns off its mh.
+        /// Every suggestion handler opens the string stored on the clicked item (the typed-text
+        /// entry searches it instead), then hides the drop-down and turns off its mh.
         /// </summary>
         private void VisitInput_MouseClick(object s1, DuiMouseEventArgs e1)
         {
@@ -486,7 +486,8 @@ namespace velronia
         private void SearchInput_MouseClick(object s1, DuiMouseEventArgs e1)
         {
             string url = ((listItem2)s1).str;
-            form.Newtab(url);
+            Text.Text = url;
+            goSearch();
             this.layer_搜索下拉.Hide();
             this.layer_搜索下拉.mh.Enabled = false;
         }
