@@ -22,6 +22,7 @@ namespace velronia.WindowsApplication1
                 // pixel past its width and height.
                 Rectangle bounds = new Rectangle(0, 0, e.AffectedBounds.Width - 1, e.AffectedBounds.Height - 1);
                 g.DrawRectangle(blackPen, bounds);
+                blackPen.Dispose();
             }
             else
             {
