@@ -50,11 +50,14 @@ namespace velronia
             }
             catch (Exception ex)
             {
-                // A missing or unparsable file is overwritten with an empty skeleton, so its
-                // previous text is lost.
+                // A missing file is created as an empty skeleton; an unreadable existing file
+                // is left untouched and read as empty.
                 xmlDoc.LoadXml(@"<content><" + XMLname + @"></" + XMLname + @"></content>");
-                xmlDoc.Save(XMLfile);
-                xmlDoc.LoadXml(File.ReadAllText(XMLfile));
+                if (!File.Exists(XMLfile))
+                {
+                    xmlDoc.Save(XMLfile);
+                    xmlDoc.LoadXml(File.ReadAllText(XMLfile));
+                }
             }
             XmlNode nodesRes = xmlDoc.SelectSingleNode("content/"+ XMLname);
             // An empty list yields null rather than an empty array.
@@ -81,10 +84,10 @@ namespace velronia
             string XMLname = getXMLName(XMLfile);
             if (content != null)
             {
-                content = "<item>" + content + "</item>";
+                content = "<item>" + content.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") + "</item>";
                 string getres = File.ReadAllText(XMLfile);
                 // Removes every exact, case-sensitive occurrence of the item markup from the raw
-                // file, so content must be given in its escaped stored form.
+                // file; content is escaped the way the stored form is.
                 getres = Strings.Replace(getres, content, "", 1, -1, Constants.vbBinaryCompare);
                 File.WriteAllText(XMLfile, getres);
             }
@@ -116,10 +119,9 @@ namespace velronia
             XMLfile = mixFullPath(XMLfile);
             object changeXML = default;
             string XMLname = getXMLName(XMLfile);
-            content = "<item>" + content + "</item>";
+            content = "<item>" + content.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") + "</item>";
             string getres = File.ReadAllText(XMLfile);
-            // newContent is written verbatim, so it needs its own item tags to stay a list entry.
-            getres = Strings.Replace(getres, content, newContent, 1, -1, Constants.vbBinaryCompare);
+            getres = Strings.Replace(getres, content, "<item>" + newContent.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") + "</item>", 1, -1, Constants.vbBinaryCompare);
             File.WriteAllText(XMLfile, getres);
             return changeXML;
         }
@@ -143,9 +145,8 @@ namespace velronia
             }
 
             string getres = File.ReadAllText(XMLfile);
-            // Skips adding when content appears anywhere in the raw file text, including inside
-            // another entry or a tag.
-            if (Strings.InStr(getres, content, Constants.vbBinaryCompare) > 0)
+            // Skips adding when an existing entry has exactly the same text.
+            if (xmlConfig.SelectSingleNode("content/" + XMLname).ChildNodes.Cast<XmlNode>().Any(n => n.InnerText == content))
             {
             }
             else
