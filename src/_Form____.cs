@@ -38,6 +38,8 @@ namespace velronia
 		/// Slide-out panel, created on first hover and reused for every icon after that.
 		/// </summary>
 		public Form_侧边栏_item c;
+		private Action _clickAction;
+		private DSkin.Controls.DSkinPictureBox lastHovered;
 		[DebuggerNonUserCode]
 		protected override void Dispose(bool disposing)
 		{
@@ -208,7 +210,18 @@ namespace velronia
 			if (this.c == null)
 			{
 				this.c = new Form_侧边栏_item();
+				this.c.myClick += delegate {
+					if (this._clickAction != null)
+					{
+						this._clickAction();
+					}
+				};
 			}
+			if (this.c.Visible && this.lastHovered == dSkinPictureBox)
+			{
+				return;
+			}
+			this.lastHovered = dSkinPictureBox;
 			this.c.Show(this);
 			// The panel is placed one pixel inside the bar's left edge, over the icons.
 			this.c.Left = base.Left + 1;
@@ -227,7 +240,7 @@ namespace velronia
 			if (Operators.ConditionalCompareObjectEqual(tag, "1", false))
 			{
 				this.c._image = Resources._1;
-                this.c.myClick += delegate {
+                this._clickAction = delegate {
                    // The selected tab is looked up when the click happens, not when the icon is
                    // hovered.
                    velronia.入口函数.主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl("http://www.portal.example/browser_pc/left_bar.php?id=1");
@@ -236,21 +249,21 @@ namespace velronia
 			else if (Operators.ConditionalCompareObjectEqual(tag, "2", false))
 			{
 				this.c._image = Resources._2;
-                this.c.myClick += delegate {
+                this._clickAction = delegate {
                    velronia.入口函数.主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl("http://www.portal.example/browser_pc/left_bar.php?id=2");
                 };
 			}
 			else if (Operators.ConditionalCompareObjectEqual(tag, "3", false))
 			{
 				this.c._image = Resources._3;
-                this.c.myClick += delegate {
+                this._clickAction = delegate {
                    velronia.入口函数.主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl("http://www.portal.example/browser_pc/left_bar.php?id=3");
                 };
 			}
 			else if (Operators.ConditionalCompareObjectEqual(tag, "4", false))
 			{
 				this.c._image = Resources._4;
-                this.c.myClick += delegate {
+                this._clickAction = delegate {
                    velronia.入口函数.主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl("http://www.portal.example/browser_pc/left_bar.php?id=4");
                 };
 			}
