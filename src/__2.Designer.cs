@@ -336,11 +336,11 @@ namespace velronia
             }
             if (!b)
             {
-                button.Image = ImageTool.ImageTool.颜色叠加(button.Image, Color.Gray, 255);
+                button.Image = imageDisabled;
             }
             else
             {
-                button.Image = ImageTool.ImageTool.颜色叠加(button.Image, Color.Black, 255);
+                button.Image = imageEnabled;
             }
             return result;
         }
@@ -442,7 +442,10 @@ namespace velronia
         }
         private void qq()
         {
-            button.Image = imageNormal;
+            if (imageNormal != null)
+            {
+                button.Image = imageNormal;
+            }
             button2.BaseColor = button.BaseColor;
         }
 
