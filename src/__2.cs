@@ -275,9 +275,8 @@ namespace velronia
         /// <summary>
         /// Always returns null. The first call caches the current _pic in imageEnabled and a
         /// version run through ImageTool.颜色叠加 with Color.Gray in imageDisabled; later calls keep
-        /// those cached images. The displayed image is then passed through the same routine with
-        /// Gray when disabling or Black when enabling. The result is built from whatever image is
-        /// showing at that moment, which may be the hover image.
+        /// those cached images. The displayed image is then set to imageDisabled when disabling or
+        /// imageEnabled when enabling.
         /// </summary>
         public object setEnable(bool b)
         {
@@ -292,11 +291,11 @@ namespace velronia
 
             if (!b)
             {
-                button.Image = (Image)ImageTool.ImageTool.颜色叠加(button.Image, Color.Gray, 255);
+                button.Image = imageDisabled;
             }
             else
             {
-                button.Image = (Image)ImageTool.ImageTool.颜色叠加(button.Image, Color.Black, 255);
+                button.Image = imageEnabled;
             }
 
             return answer;
@@ -513,7 +512,10 @@ namespace velronia
         /// </summary>
         private void button_MouseLeave(object sender, EventArgs e)
         {
-            button.Image = imageNormal;
+            if (imageNormal != null)
+            {
+                button.Image = imageNormal;
+            }
             button2.BaseColor = button.BaseColor;
         }
 
