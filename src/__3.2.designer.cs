@@ -120,11 +120,11 @@ namespace velronia
 
             if (!b)
             {
-                this.button.Image = ImageTool.ImageTool.颜色叠加(this.button.Image, Color.Gray, 255); // 图20,灰度图
+                this.button.Image = this.imageDisabled; // 图20,灰度图
             }
             else
             {
-                this.button.Image = ImageTool.ImageTool.颜色叠加(this.button.Image, Color.Black, 255); // 图20,灰度图
+                this.button.Image = this.imageEnabled;
             }
 
             object a = null;
@@ -269,7 +269,10 @@ namespace velronia
         private void Btn_Leave(object a0, System.EventArgs a1)
         {
             // 鼠标移出按钮
-            button.Image = imageNormal;
+            if (imageNormal != null)
+            {
+                button.Image = imageNormal;
+            }
         }
 
         private void Btn_Click(object a0, System.Windows.Forms.MouseEventArgs a1)
