@@ -214,11 +214,11 @@ namespace velronia
 
             if (!b)
             {
-                button.Image = ImageTool.ImageTool.颜色叠加(button.Image, Color.Gray, 255);
+                button.Image = imageDisabled;
             }
             else
             {
-                button.Image = ImageTool.ImageTool.颜色叠加(button.Image, Color.Black, 255);
+                button.Image = imageEnabled;
             }
 
             return null;
@@ -367,7 +367,10 @@ namespace velronia
 
         private void ShowNormalImage()
         {
-            button.Image = imageNormal;
+            if (imageNormal != null)
+            {
+                button.Image = imageNormal;
+            }
         }
 
         [DebuggerHidden()]
