@@ -161,10 +161,15 @@ namespace velronia
 								Image capturedImage = captureTool.Image;
 								Clipboard.SetImage(capturedImage);
 							}
+							captureTool.Dispose();
 							break;
 						}
+						default:
+						{
+							return base.ProcessCmdKey(ref msg, keyData);
+						}
 					}
-					hotKey = false;
+					hotKey = true;
 				}
 				return hotKey;
 			}
@@ -493,7 +498,7 @@ namespace velronia
 		public void ToolStripMenuItem3_Click(object sender, EventArgs e)
 		{
 			SaveFileDialog dlg = new SaveFileDialog();
-			dlg.Filter = "图片文件(*.png)|";
+			dlg.Filter = "图片文件(*.png)|*.png";
 			bool Done = dlg.ShowDialog() == DialogResult.OK;
 			checked
 			{
@@ -506,11 +511,13 @@ namespace velronia
 						窗体截图类 cls_ScreenCapture = new 窗体截图类();
 						cls_ScreenCapture.SetRECT(ref tee, this.BrowserPanel.ClientRectangle.Left, this.BrowserPanel.ClientRectangle.Bottom, this.BrowserPanel.ClientRectangle.Right, this.BrowserPanel.ClientRectangle.Top);
 						Image bmp = cls_ScreenCapture.CaptureWindow(this.f.Handle, tee);
-						bmp.Save(dlg.FileName + ".png");
+						bmp.Save(dlg.FileName);
+						bmp.Dispose();
 						GC.Collect();
 					}
 				}
 			}
+			dlg.Dispose();
 		}
 		
 		public void ToolStripMenuItem5_Click_1(object sender, EventArgs e)
