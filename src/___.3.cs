@@ -63,7 +63,7 @@ namespace velronia
 						}
 						else
 						{
-							tabContext.url = 公共变量.homePage + "&bkg=" + setting;
+							tabContext.url = 公共变量.homePage + "&bkg=" + Uri.EscapeDataString(setting);
 						}
 					}
 					bool flag6 = browser1 != null;
@@ -129,6 +129,7 @@ namespace velronia
 					// was built.
 					newTabOK = 0;
 				}
+				newTabOK = 0;
 				// All tabs are added in one AddItem call. If every URL was skipped or failed, an
 				// empty array is passed.
 				Array array = (velronia.DSkinChrome.ChromeTab.ChromeTabItem[])arrayList.ToArray(typeof(velronia.DSkinChrome.ChromeTab.ChromeTabItem));
@@ -329,7 +330,7 @@ namespace velronia
 				}
 				else
 				{
-					Newtab(公共变量.homePage + "&bkg=" + setting2, null, null);
+					Newtab(公共变量.homePage + "&bkg=" + Uri.EscapeDataString(setting2), null, null);
 				}
 			}
 			功能函数_新_.MyThread(this, new EventHandler(launchInfo.SendLaunchInfo), null);
