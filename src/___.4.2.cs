@@ -212,6 +212,7 @@ namespace velronia
                         setChromeTabPosition("top");
                         f.Activate();
                         layer_chrome标题菜单.Dispose();
+                        layer_chrome标题菜单 = null;
                     }, 0, null,
                         "Ctrl + Alt + T");
                     layer_chrome标题菜单._add菜单项目("居中标签", (s, args) =>
@@ -219,23 +220,25 @@ namespace velronia
                         setChromeTabPosition("middle");
                         f.Activate();
                         layer_chrome标题菜单.Dispose();
+                        layer_chrome标题菜单 = null;
                     }, 0, null, "Ctrl + Alt + C");
                     layer_chrome标题菜单._add菜单项目("关闭左侧所有标签", (s, args) =>
                     {
-                        // The upper bound is taken once, before any tab is closed.
-                        var fromTo_temp34 = ChromeTab.Items.Count - 1;
-                        for (int i = 0; i <= fromTo_temp34; ++i)
+                        var selIndex34 = SelectedTabIndex();
+                        for (int i = selIndex34 - 1; i >= 0; --i)
                             ChromeTab.Items[i].Close();
                         layer_chrome标题菜单.Dispose();
+                        layer_chrome标题菜单 = null;
                     }, 0, null, "-");
                     layer_chrome标题菜单._add菜单项目("关闭右侧所有标签", (s, args) =>
                     {
-                        // Each pass closes whichever tab is last at that moment. The loop runs
-                        // once for every tab counted before it started.
+                        // Tabs after the selected one are closed, from the last one backwards.
                         var fromTo_temp35 = ChromeTab.Items.Count - 1;
-                        for (int i = 0; i <= fromTo_temp35; ++i)
-                            ChromeTab.Items[ChromeTab.Items.Count - 1].Close();
+                        var selIndex35 = SelectedTabIndex();
+                        for (int i = fromTo_temp35; i > selIndex35; --i)
+                            ChromeTab.Items[i].Close();
                         layer_chrome标题菜单.Dispose();
+                        layer_chrome标题菜单 = null;
                     }, 0, null, "-");
                 }
 
@@ -245,14 +248,22 @@ namespace velronia
             }
         }
 
+        private int SelectedTabIndex()
+        {
+            for (int i = 0; i < ChromeTab.Items.Count; ++i)
+                if (ReferenceEquals(ChromeTab.Items[i], ChromeTab.SelectedItem))
+                    return i;
+            return -1;
+        }
+
         /// <summary>
         /// Depth-first: the WMI query finds the direct children by ParentProcessID, and each
         /// child's subtree is killed before the process itself.
         /// </summary>
         private static void KillProcessAndChildren(int pid)
         {
-            var searcher = new ManagementObjectSearcher("Select * From Win32_Process Where ParentProcessID=" + pid);
-            var moc = searcher.Get();
+            using (var searcher = new ManagementObjectSearcher("Select * From Win32_Process Where ParentProcessID=" + pid))
+            using (var moc = searcher.Get())
             {
                 var withBlock = moc;
                 foreach (ManagementObject mo in withBlock)
