@@ -90,7 +90,7 @@ namespace velronia
                         // The value is joined with "&", so the home page is expected to carry a
                         // query string already. For example, "…?a=1" with setting "x" gives
                         // "…?a=1&bkg=x".
-                        Newtab(公共变量.homePage + "&bkg=" + uuu);
+                        Newtab(公共变量.homePage + "&bkg=" + Uri.EscapeDataString(uuu));
                     }
                     break;
                 case Keys.Control | Keys.W:
@@ -173,11 +173,12 @@ namespace velronia
                     {
                         Clipboard.SetImage(captureTool.Image);
                     }
+                    captureTool.Dispose();
                     break;
+                default:
+                    return base.ProcessCmdKey(ref msg, keyData);
             }
-            // Every path here returns false, so the keystroke still goes on to normal processing
-            // after the shortcut runs.
-            return false;
+            return true;
         }
 
         public void 取消全屏()
@@ -260,7 +261,7 @@ namespace velronia
                 }
                 else
                 {
-                    ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(公共变量.homePage + "&bkg=" + uuu);
+                    ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(公共变量.homePage + "&bkg=" + Uri.EscapeDataString(uuu));
                 }
             }
             catch
@@ -373,7 +374,7 @@ namespace velronia
             }
             else
             {
-                ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(公共变量.homePage + "&bkg=" + uuu);
+                ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(公共变量.homePage + "&bkg=" + Uri.EscapeDataString(uuu));
             }
         }
 
@@ -506,7 +507,7 @@ namespace velronia
         public void ToolStripMenuItem3_Click(object sender, EventArgs e)
         {
             SaveFileDialog fileDialog = new SaveFileDialog();
-            fileDialog.Filter = "图片文件(*.png)|";
+            fileDialog.Filter = "图片文件(*.png)|*.png";
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
                 if (!(fileDialog.FileName == ""))
@@ -520,12 +521,13 @@ namespace velronia
                     GetFormDemo.Comm.窗体截图类 窗体截图类1 = capture;
                     窗体截图类1.SetRECT(ref rect, this.BrowserPanel.ClientRectangle.Left, this.BrowserPanel.ClientRectangle.Bottom, this.BrowserPanel.ClientRectangle.Right, this.BrowserPanel.ClientRectangle.Top);
                     var sda = 窗体截图类1.CaptureWindow(this.f.Handle, rect);
-                    // ".png" is always appended, so "page" is saved as "page.png".
-                    sda.Save(fileDialog.FileName + ".png");
+                    // ".png" is appended when missing, so "page" is saved as "page.png".
+                    sda.Save(fileDialog.FileName.EndsWith(".png", StringComparison.OrdinalIgnoreCase) ? fileDialog.FileName : fileDialog.FileName + ".png");
+                    sda.Dispose();
                     GC.Collect();
                 }
             }
-
+            fileDialog.Dispose();
         }
         public void ToolStripMenuItem5_Click_1(object sender, EventArgs e)
         {
