@@ -213,6 +213,7 @@ namespace velronia
 
                 while (uid.Read())
                     url = uid["url"].ToString();
+                uid.Close();
                 if (Operators.CompareString(url, "", false) != 0)
                 {
                     withBlock.Invoke(new j(() =>
@@ -479,16 +480,16 @@ namespace velronia
                             {
                                 var withBlock1 = db;
                                 withBlock1.Open_database();
-                                withBlock1.del_db("data_favor", "content='" + (((listItem2)s).str ?? "").Replace("'", "''") + "'");
                                 DataTable dataTable2 = withBlock1.getdb("data_favor");
+                                string exportText = 公共变量.s文件;
                                 int i = 0;
                                 while (i < dataTable2.Rows.Count)
                                 {
-                                    公共变量.s文件 = 公共变量.s文件 + "<DT><A HREF=\"" + dataTable2.Rows[i]["path"].ToString() + "\" ADD_DATE=\"" + (Operators.MultiplyObject(dataTable2.Rows[i]["time"], 1000) + "\" LAST_MODIFIED=\"1470654372000\">" + dataTable2.Rows[i]["title"].ToString() + "</A>") + Constants.vbCrLf;
+                                    exportText = exportText + "<DT><A HREF=\"" + dataTable2.Rows[i]["path"].ToString() + "\" ADD_DATE=\"" + (Operators.MultiplyObject(dataTable2.Rows[i]["time"], 1000) + "\" LAST_MODIFIED=\"1470654372000\">" + dataTable2.Rows[i]["title"].ToString() + "</A>") + Constants.vbCrLf;
                                     i = i + 1;
                                 }
                                 withBlock1.Close_database();
-                                功能函数.WriteTxt(withBlock.FileName, 公共变量.s文件);
+                                功能函数.WriteTxt(withBlock.FileName, exportText);
                             }
                         });
 
@@ -543,14 +544,15 @@ namespace velronia
                                 var withBlock1 = db;
                                 withBlock1.Open_database();
                                 DataTable dataTable2 = withBlock1.getdb("data_favor");
+                                string exportText = 公共变量.s文件;
                                 int i = 0;
                                 while (i < dataTable2.Rows.Count)
                                 {
-                                    公共变量.s文件 = 公共变量.s文件 + "<DT><A HREF=\"" + dataTable2.Rows[i]["path"].ToString() + "\" ADD_DATE=\"" + (Operators.MultiplyObject(dataTable2.Rows[i]["time"], 1000) + "\" LAST_MODIFIED=\"1470654372000\">" + dataTable2.Rows[i]["title"].ToString() + "</A>") + Constants.vbCrLf;
+                                    exportText = exportText + "<DT><A HREF=\"" + dataTable2.Rows[i]["path"].ToString() + "\" ADD_DATE=\"" + (Operators.MultiplyObject(dataTable2.Rows[i]["time"], 1000) + "\" LAST_MODIFIED=\"1470654372000\">" + dataTable2.Rows[i]["title"].ToString() + "</A>") + Constants.vbCrLf;
                                     i = i + 1;
                                 }
                                 withBlock1.Close_database();
-                                功能函数.WriteTxt(withBlock.FileName, 公共变量.s文件);
+                                功能函数.WriteTxt(withBlock.FileName, exportText);
                             }
                         });
 
@@ -575,7 +577,7 @@ namespace velronia
 
         private void wq(object s, DSkin.DirectUI.DuiMouseEventArgs e)
         {
-            Newtab("http://www.baidu.com/s?wd=" + ((listItem2)s).str, null);
+            Newtab("http://www.baidu.com/s?wd=" + Uri.EscapeDataString(((listItem2)s).str ?? ""), null);
             谷歌菜单2.Hide();
             谷歌菜单2.mh.Enabled = false;
         }
@@ -589,7 +591,7 @@ namespace velronia
 
         private void ws(object s2, EventArgs e2)
         {
-            Newtab(Conversions.ToString(Operators.ConcatenateObject("http://www.baidu.com/s?wd=", ((ToolStripMenuItem)s2).Tag)), null);
+            Newtab("http://www.baidu.com/s?wd=" + Uri.EscapeDataString(Conversions.ToString(((ToolStripMenuItem)s2).Tag) ?? ""), null);
         }
 
         //下载全局处理链接
