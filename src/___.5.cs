@@ -163,11 +163,13 @@ namespace velronia
             {
                 setChromeTabPosition("top", 0);
                 layer_chrome标题菜单.Close();
+                layer_chrome标题菜单 = null;
             }), 0, null, "Ctrl + Alt + T");
                     layer_chrome标题菜单._add菜单项目("居中标签", new EventHandler<DuiMouseEventArgs>((object sender_l, DuiMouseEventArgs e_l) =>
                     {
                         setChromeTabPosition("middle", 13);
                         layer_chrome标题菜单.Close();
+                        layer_chrome标题菜单 = null;
                     }), 0, null, "Ctrl + Alt + C");
                     layer_chrome标题菜单._add菜单项目("关闭左侧所有标签", new EventHandler<DuiMouseEventArgs>((object sender_l, DuiMouseEventArgs e_l) =>
                     {
@@ -189,8 +191,8 @@ namespace velronia
         {
             // The search matches only direct children. The recursion below walks grandchildren, so
             // every descendant is killed before its parent.
-            var processSearcher = new System.Management.ManagementObjectSearcher("Select * From Win32_Process Where ParentProcessID=" + pid);
-            var processCollection = processSearcher.Get();
+            using (var processSearcher = new System.Management.ManagementObjectSearcher("Select * From Win32_Process Where ParentProcessID=" + pid))
+            using (var processCollection = processSearcher.Get())
 
             // Kill child processes first
             using (var _with1 = processCollection.GetEnumerator())
