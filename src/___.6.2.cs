@@ -518,7 +518,7 @@ namespace velronia
                 // The QR code is made from the selected tab's address, which is the tab the menu
                 // was opened on.
                 string url = Main.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url;
-                if (功能函数_新_.instrArray(公共变量.newTabStringArr, Url) > 0)
+                if (功能函数_新_.instrArray(公共变量.newTabStringArr, url) > 0)
                 {
                     return;
                 }
