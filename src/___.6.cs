@@ -427,14 +427,17 @@ namespace velronia
 					};
 					barcodeReader.Options.TryHarder = true;
 					barcodeReader.AutoRotate = true;
-					Bitmap value = new Bitmap(pathName);
-					Result result = barcodeReader.Decode(value);
+					Result result;
+					using (Bitmap value = new Bitmap(pathName))
+					{
+						result = barcodeReader.Decode(value);
+					}
 					bool flag5 = result != null;
 					if (flag5)
 					{
 						入口函数.主程序.Invoke(new j(delegate
 						{
-							this.Newtab("https://juejin.im/search?query=" + result.Text, null, null);
+							this.Newtab("https://juejin.im/search?query=" + Uri.EscapeDataString(result.Text), null, null);
 						}));
 					}
 				}
@@ -444,7 +447,7 @@ namespace velronia
 		}
 		private void Menu2_SearchText(object s, DuiMouseEventArgs e)
 		{
-			this.Newtab("http://www.baidu.com/s?wd=" + (s as listItem2).str, null, null);
+			this.Newtab("http://www.baidu.com/s?wd=" + Uri.EscapeDataString((s as listItem2).str), null, null);
 			this.谷歌菜单2.Hide();
 			this.谷歌菜单2.mh.Enabled = false;
 		}
@@ -525,23 +528,38 @@ namespace velronia
 							try
 							{
 								string[] array = imgStr;
+								int failed = 0;
 								for (int i = 0; i < array.Length; i++)
 								{
 									string item = array[i];
-									byte[] temp_arry = 函数bak.DownLoadFileToString(item);
-									MemoryStream filestr = 函数bak.CreateNewImageFromBytes(temp_arry);
-									string imgtype = 函数bak.getImgType(filestr);
-									入口函数.主程序.Invoke(new j(delegate
+									try
 									{
-										FileStream fs = new FileStream(函数bak.addPath(sav.SelectedPath, "\\" + DateTime.Now.ToString("yyMMddmmss") + i.ToString() + "." + imgtype), FileMode.CreateNew, FileAccess.Write);
-										filestr.WriteTo(fs);
-										fs.Close();
-										filestr.Close();
-									}));
+										byte[] temp_arry = 函数bak.DownLoadFileToString(item);
+										MemoryStream filestr = 函数bak.CreateNewImageFromBytes(temp_arry);
+										string imgtype = 函数bak.getImgType(filestr);
+										入口函数.主程序.Invoke(new j(delegate
+										{
+											FileStream fs = new FileStream(函数bak.addPath(sav.SelectedPath, "\\" + DateTime.Now.ToString("yyMMddmmss") + i.ToString() + "." + imgtype), FileMode.CreateNew, FileAccess.Write);
+											filestr.WriteTo(fs);
+											fs.Close();
+											filestr.Close();
+										}));
+									}
+									catch (Exception ex4)
+									{
+										failed++;
+									}
 								}
 								入口函数.主程序.Invoke(new j(delegate
 								{
-									MessageBox.Show(Application.ProductName + "以为您保存图片成功", "图片保存成功", MessageBoxButtons.OK, MessageBoxIcon.None);
+									if (failed > 0)
+									{
+										MessageBox.Show("有 " + failed.ToString() + " 张图片保存失败", "图片保存", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+									}
+									else
+									{
+										MessageBox.Show(Application.ProductName + "以为您保存图片成功", "图片保存成功", MessageBoxButtons.OK, MessageBoxIcon.None);
+									}
 								}));
 							}
 							catch (Exception ex2)
