@@ -350,7 +350,7 @@ namespace velronia
             }
             else if (this.网址框.browser is not null && !this.网址框.browser.Browser_WebBrowser.CefBrowser.IsLoading)
             {
-                this.网址框.browser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(公共变量.homePage + "&bkg=" + bkgUrl);
+                this.网址框.browser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(公共变量.homePage + "&bkg=" + global::System.Uri.EscapeDataString(bkgUrl));
             }
         }
 
