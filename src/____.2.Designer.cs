@@ -139,19 +139,19 @@ namespace velronia
 				try {
 					switch (form.搜索框1.nowEngine) {
 						case "baidu":
-							UrlWeb = "http://www.baidu.com/s?wd=" + key;
+							UrlWeb = "http://www.baidu.com/s?wd=" + Uri.EscapeDataString(key);
 							icon = My.Resources.Resources.baidu;
 							break;
 						case "biying":
-							UrlWeb = "http://cn.bing.com/search?q=" + key;
+							UrlWeb = "http://cn.bing.com/search?q=" + Uri.EscapeDataString(key);
 							icon = My.Resources.Resources.bing;
 							break;
 						case "google":
-							UrlWeb = "https://google.com/search?site=&source=hp&q=" + key;
+							UrlWeb = "https://google.com/search?site=&source=hp&q=" + Uri.EscapeDataString(key);
 							icon = My.Resources.Resources.google;
 							break;
 						case "taobao":
-							UrlWeb = "https://s.taobao.com/search?q=" + key;
+							UrlWeb = "https://s.taobao.com/search?q=" + Uri.EscapeDataString(key);
 							icon = My.Resources.Resources.taobao;
 							break;
 					}
@@ -411,7 +411,8 @@ namespace velronia
 				int loopTo = checked(this.DSkinListBox3.Items.Count - 1);
 				for (int i = 0; i <= loopTo; i++)
 					this.DSkinListBox3.Items[i].BackColor = Color.White;
-				this.DSkinListBox3.Items[nowIndex].BackColor = Color.FromArgb(224, 224, 224);
+				if (nowIndex >= 0)
+					this.DSkinListBox3.Items[nowIndex].BackColor = Color.FromArgb(224, 224, 224);
 				// 向上滚动
 				if (nowIndex > 1) {
 					this.nowIndex = checked(nowIndex - 1);
@@ -422,8 +423,9 @@ namespace velronia
 				int loopTo1 = checked(this.DSkinListBox3.Items.Count - 1);
 				for (int i = 0; i <= loopTo1; i++)
 					this.DSkinListBox3.Items[i].BackColor = Color.White;
-				this.DSkinListBox3.Items[nowIndex].BackColor = Color.FromArgb(224, 224, 224);
-				if (nowIndex < this.DSkinListBox3.Items.Count) {
+				if (nowIndex >= 0)
+					this.DSkinListBox3.Items[nowIndex].BackColor = Color.FromArgb(224, 224, 224);
+				if (nowIndex < this.DSkinListBox3.Items.Count - 1) {
 					this.nowIndex = checked(nowIndex + 1);
 				} else {
 					this.nowIndex = 0;
