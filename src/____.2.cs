@@ -20,7 +20,7 @@ namespace velronia
 			object result = null;
 			if (mod_缓存数据.sourceArr == null)
 			{
-				if (mod_缓存数据.isLoading != 1)
+				if (System.Threading.Interlocked.CompareExchange(ref mod_缓存数据.isLoading, 1, 0) == 0)
 				{
 					功能函数_新_.MyThread(RuntimeHelpers.GetObjectValue(obj), delegate(object a0, EventArgs a1)
 					{
