@@ -26,6 +26,7 @@ namespace velronia
                         mode_sqlite.setSQLite("delete from data_restore where time = (select min(time) from data_restore)");
                     }
                 }
+                reader.Close();
 
                 string safeName = name.Replace("'", "''");
                 string safeUrl = (url ?? "").Replace("'", "''");
