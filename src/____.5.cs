@@ -131,6 +131,7 @@ namespace velronia {
             this.Controls.Add(this.DSkinButton2);
             this.Controls.Add(this.DSkinPictureBox1);
             this.Controls.Add(this.DSkinLabel1);
+            this.Controls.Add(this.关闭按钮2);
             this.Name = "Form_提示框";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Tag = "187, 130";
