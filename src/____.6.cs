@@ -504,6 +504,7 @@ namespace velronia
 		/// changeMode.
 		/// </summary>
 		private int mode;
+		private int reloadGen;
 
         public form_收藏管理(主程序 主程序)
         {
@@ -545,13 +546,14 @@ namespace velronia
 		/// </summary>
 		public object refreshALL()
 		{
+			int gen = System.Threading.Interlocked.Increment(ref reloadGen);
 			功能函数_新_.MyThread(this, (sender, e) =>
 			{
 				try
 				{
 					// The list is cleared on the UI thread first, so rows from the reader are
 					// appended to an empty list.
-					this.Invoke(new Action(List.Items.Clear));
+					this.Invoke(new Action(() => { if (gen == reloadGen) List.Items.Clear(); }));
 					mod_收藏夹.收藏get((rd) =>
 					{
 						while (rd.Read())
@@ -588,7 +590,11 @@ namespace velronia
 
 							this.Invoke(new Action(() =>
 							{
-								List.Items.Add(item);
+								if (gen == reloadGen)
+								{
+									List.Items.Add(item);
+									item.changeMode(mode);
+								}
 							}));
 						}
 						this.Invoke(new Action(() =>
@@ -611,9 +617,10 @@ namespace velronia
 		/// </summary>
 		public object refreshALL(string key)
 		{
+			int gen = System.Threading.Interlocked.Increment(ref reloadGen);
 			功能函数_新_.MyThread(this, (sender, e) =>
 			{
-				this.Invoke(new Action(_List.Items.Clear));
+				this.Invoke(new Action(() => { if (gen == reloadGen) _List.Items.Clear(); }));
 				mod_收藏夹.收藏get((rd) =>
 				{
 					while (rd.Read())
@@ -644,7 +651,11 @@ namespace velronia
 
 							this.Invoke(new Action(() =>
 							{
-								List.Items.Add(item);
+								if (gen == reloadGen)
+								{
+									List.Items.Add(item);
+									item.changeMode(mode);
+								}
 							}));
 						}
 					}
@@ -716,19 +727,24 @@ namespace velronia
 		}
 
 		/// <summary>
-		/// Walks the current items on a worker thread and deletes every one with isSelected equal
-		/// to 1 by its url, then reloads the full list through refreshALL.
+		/// Collects the urls of the current items with isSelected equal to 1, deletes each on a
+		/// worker thread, then reloads the full list through refreshALL.
 		/// </summary>
 		private void DSkinButton1_Click(object sender, EventArgs e)
 		{
+			System.Collections.Generic.List<string> urls = new System.Collections.Generic.List<string>();
+			foreach (listItem1 item in List.Items)
+			{
+				if (item.isSelected == 1)
+				{
+					urls.Add(item.Tag.ToString());
+				}
+			}
 			功能函数_新_.MyThread(this, (s1, e1) =>
 			{
-				foreach (listItem1 item in List.Items)
+				foreach (string url in urls)
 				{
-					if (item.isSelected == 1)
-					{
-						mod_收藏夹.收藏del(item.Tag.ToString());
-					}
+					mod_收藏夹.收藏del(url);
 				}
 				this.Invoke(new Action(() =>
 				{
