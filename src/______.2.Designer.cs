@@ -108,8 +108,12 @@ namespace velronia
 		{
 			功能函数_新_.MyThread(this, (object a0, EventArgs a1) =>
 			{
-				string url = "http://suggestion.baidu.com/su?wd=" + key;
+				string url = "http://suggestion.baidu.com/su?wd=" + Uri.EscapeDataString(key ?? "");
 				string yy = mod_WebPic.getCode2(url);
+				if (yy == null || !yy.Contains("["))
+				{
+					return;
+				}
 				string t1 = Strings.Split(Strings.Split(yy, "[")[1], "]")[0];
 				t1 = Strings.Replace(t1, "\"", "");
 				Array aaa = Strings.Split(t1, ",");
