@@ -27,6 +27,9 @@ namespace velronia
         [DllImport("kernel32.dll")]
         public static extern int SetProcessWorkingSetSize(IntPtr process, int minSize, int maxSize);
 
+        [DllImport("kernel32.dll", EntryPoint = "SetProcessWorkingSetSize")]
+        private static extern bool SetProcessWorkingSetSizePtr(IntPtr process, IntPtr minSize, IntPtr maxSize);
+
 
         [MethodImplAttribute(MethodImplOptions.NoOptimization | MethodImplOptions.NoInlining)]
         public static string MyUploadFile(string Path, UploadProgressChangedEventHandler progressFunc, UploadFileCompletedEventHandler successFunc, string oldWebFileName = "")
@@ -50,6 +53,7 @@ namespace velronia
             client.UploadProgressChanged += progressFunc;
             //上传完成
             client.UploadFileCompleted += successFunc;
+            client.UploadFileCompleted += (s, e) => { client.Dispose(); try { System.IO.File.Delete(targetPath); } catch (Exception) { } };
             client.UploadFileAsync(new System.Uri("http://files.example/app_pc/pc_image/upload.php"), targetPath);
             functionReturnValue = "http://files.example/app_pc/pc_image/upload/" + guid + System.IO.Path.GetFileName(Path);
 
@@ -128,13 +132,15 @@ namespace velronia
             long length = FS.Length + bArr.Length + foot_data.Length;
             webrequest.ContentLength = length;
 
+            Stream stream = null;
+            WebResponse webres = null;
             try
             {
                 int bufferSize = 4096;
                 byte[] FileContent = new byte[bufferSize];
 
                 int size = R.Read(FileContent, 0, bufferSize);
-                Stream stream = webrequest.GetRequestStream();
+                stream = webrequest.GetRequestStream();
                 stream.Write(bArr, 0, bArr.Length);
                 //循环写入流
                 while (size > 0)
@@ -147,7 +153,7 @@ namespace velronia
                 stream.Write(foot_data, 0, foot_data.Length);
                 stream.Close();
 
-                WebResponse webres = webrequest.GetResponse();
+                webres = webrequest.GetResponse();
                 Stream S1 = webres.GetResponseStream();
                 StreamReader SR = new StreamReader(S1);
                 var srt = SR.ReadLine();
@@ -161,6 +167,8 @@ namespace velronia
             }
             finally
             {
+                if (webres != null) webres.Close();
+                if (stream != null) { try { stream.Close(); } catch (Exception) { } }
                 FS.Close();
                 R.Close();
             }
@@ -291,7 +299,7 @@ namespace velronia
             menu1.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             menu1.ItemRadiusStyle = RoundStyle.None;
             menu1.ItemBorder = System.Drawing.Color.Red;
-            menu1.DropShadowEnabled = false;
+            menu1.DropShadowEnabled = shadowEnable;
             menu1.AutoSize = autoSize;
             menu1.Width = width;
             menu1.ItemSplitter = Color.Silver;
@@ -399,8 +407,8 @@ namespace velronia
         public static object showCenter(DSkinForm parent, DSkinForm child)
         {
             child.Show(parent);
-            child.Left = Convert.ToInt32(Math.Round((parent.Width - child.Width) / 2d));
-            child.Top = Convert.ToInt32(Math.Round((parent.Height - child.Height) / 2d));
+            child.Left = Convert.ToInt32(Math.Round(parent.Left + (parent.Width - child.Width) / 2d));
+            child.Top = Convert.ToInt32(Math.Round(parent.Top + (parent.Height - child.Height) / 2d));
             return null;
         }
 
@@ -486,7 +494,7 @@ namespace velronia
             {
                 if (Operators.ConditionalCompareObjectNotEqual(arr.GetValue(i0), str, false))
                 {
-                    content = Interaction.IIf(content == "",  Conversions.ToString(arr.GetValue(i0)), content + "," + arr.GetValue(i0)).ToString();
+                    content = Interaction.IIf(content == "",  Conversions.ToString(arr.GetValue(i0)), content + sepra + arr.GetValue(i0)).ToString();
                 }
             }
             functionReturnValue = content;
@@ -559,7 +567,8 @@ namespace velronia
         public static int inObject(Control obj)
         {
             int functionReturnValue = 0;
-            if (Cursor.Position.X > obj.Left & Cursor.Position.X < obj.Left + obj.Width & Cursor.Position.Y > obj.Top & Cursor.Position.Y < obj.Top + obj.Height)
+            Point p = obj.PointToClient(Cursor.Position);
+            if (p.X > 0 & p.X < obj.Width & p.Y > 0 & p.Y < obj.Height)
             {
                 functionReturnValue = 1;
             }
@@ -618,7 +627,7 @@ namespace velronia
                 {
                     tmp = cod;
                 }
-                else if (Strings.InStr(tmp, cod) == 0)
+                else if (instrArray(Strings.Split(tmp, ","), cod) == 0)
                 {
                     tmp += "," + cod;
                 }
@@ -670,7 +679,7 @@ namespace velronia
 
             try
             {
-                byte[] rgbKey = Encoding.ASCII.GetBytes(decryptKey);
+                byte[] rgbKey = Encoding.ASCII.GetBytes(decryptKey.Substring(0, 8));
                 byte[] rgbIV = rgbKey;
                 byte[] inputByteArray = new byte[((int)(Math.Round(decryptString.Length / 2d - 1d) + 1))];
                 int num = ((int)Math.Round(decryptString.Length / 2d - 1d));
@@ -698,7 +707,7 @@ namespace velronia
             GC.Collect();
             GC.WaitForPendingFinalizers();
             if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-                SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, -1, -1);
+                SetProcessWorkingSetSizePtr(Process.GetCurrentProcess().Handle, new IntPtr(-1), new IntPtr(-1));
         }
 
         /// <summary>
