@@ -97,7 +97,11 @@ namespace velronia
             global::System.Action renew = () => DSkinListBox1.Items.Clear();
             功能函数_新_.MyThread(this, delegate
             {
-                var code = 功能函数_新_.getCode2("http://suggestion.baidu.com/su?wd=" + key);
+                var code = 功能函数_新_.getCode2("http://suggestion.baidu.com/su?wd=" + global::System.Uri.EscapeDataString(key ?? ""));
+                if (code == null || !code.Contains("["))
+                {
+                    return;
+                }
                 var names = global::Microsoft.VisualBasic.Strings.Split(global::Microsoft.VisualBasic.Strings.Split(code, "[", -1, global::Microsoft.VisualBasic.CompareMethod.Binary)[1], "]", -1, global::Microsoft.VisualBasic.CompareMethod.Binary)[0];
                 var name = global::Microsoft.VisualBasic.Strings.Replace(names, "\"", "", 1, -1, global::Microsoft.VisualBasic.CompareMethod.Binary);
                 var list_items = global::Microsoft.VisualBasic.Strings.Split(name, ",", -1, global::Microsoft.VisualBasic.CompareMethod.Binary);
