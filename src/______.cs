@@ -46,7 +46,7 @@ namespace velronia
                         int NormalLoopTo2 = temp.Length - 1;
                         for (int i = 1; i <= NormalLoopTo2; i++)
                         {
-                            if (Strings.InStr(temp[i], "id=") > 0)
+                            if (Strings.InStr(temp[i], "id=\"") > 0)
                             {
                                 string xx = Strings.Split(Strings.Split(temp[i], "id=\"")[1], "\"")[0];
                                 if (Operators.CompareString(str, "", false) != 0)
@@ -73,13 +73,14 @@ namespace velronia
                         return;
                     }
                     // 保存之前获取元素的id
+                    str = "";
                     int NormalLoopTo4 = arr.Length - 1;
                     for (int i = 0; i <= NormalLoopTo4; i++)
                     {
                         string SAVE_STR = document.GetElementById(Conversions.ToString(arr.GetValue(i))).Value;
                         if (Operators.CompareString(SAVE_STR, "", false) != 0)
                         {
-                            MessageBox.Show(SAVE_STR);
+                            MessageBox.Show(new string('*', SAVE_STR.Length));
                             Interaction.SaveSetting("ysbrowser", frame.Url, Conversions.ToString(arr.GetValue(i)), SAVE_STR);
                             if (Operators.CompareString(str, "", false) != 0)
                             {
@@ -116,7 +117,11 @@ namespace velronia
                     for (int i = 0; i <= NormalLoopTo; i++)
                     {
                         string str = Interaction.GetSetting("ysbrowser", url, Conversions.ToString(ids.GetValue(i)), "");
-                        document.GetElementById(Conversions.ToString(ids.GetValue(i))).SetValue(str);
+                        CefDomNode node = document.GetElementById(Conversions.ToString(ids.GetValue(i)));
+                        if (node != null)
+                        {
+                            node.SetValue(str);
+                        }
                     }
                 }
             }
