@@ -62,7 +62,7 @@ namespace velronia
 		internal static extern bool SetProcessDPIAware();
 
 		[DllImport("kernel32.dll", EntryPoint = "SetProcessWorkingSetSize")]
-		public static extern int SetProcessWorkingSetSize(IntPtr process, int minSize, int maxSize);
+		public static extern int SetProcessWorkingSetSize(IntPtr process, IntPtr minSize, IntPtr maxSize);
 
 		[MethodImpl(MethodImplOptions.NoOptimization | MethodImplOptions.NoInlining)]
 		public static string MyUploadFile(string Path, UploadProgressChangedEventHandler progressFunc, UploadFileCompletedEventHandler successFunc, string oldWebFileName = "")
@@ -84,6 +84,7 @@ namespace velronia
 			WebClient webClient = new WebClient();
 			webClient.UploadProgressChanged += progressFunc;
 			webClient.UploadFileCompleted += successFunc;
+			webClient.UploadFileCompleted += (s, e) => { webClient.Dispose(); try { File.Delete(text2); } catch (Exception) { } };
 			webClient.UploadFileAsync(new Uri("http://images.example/app_pc/pc_image/upload.php"), text2);
 			result = "http://images.example/app_pc/pc_image/upload/" + text + System.IO.Path.GetFileName(Path);
 			return result;
@@ -157,6 +158,8 @@ namespace velronia
 			httpWebRequest.Timeout = 300000;
 			httpWebRequest.ContentType = "multipart/form-data; boundary=" + s;
 			httpWebRequest.ContentLength = checked(fileStream.Length + (long)bytes2.Length + (long)bytes.Length);
+			Stream requestStream = null;
+			WebResponse response = null;
 			try
 			{
 				int num2 = 4096;
@@ -164,7 +167,7 @@ namespace velronia
 				checked
 				{
 					int num4 = binaryReader.Read(array, 0, num2);
-					Stream requestStream = httpWebRequest.GetRequestStream();
+					requestStream = httpWebRequest.GetRequestStream();
 					requestStream.Write(bytes2, 0, bytes2.Length);
 					while (num4 > 0)
 					{
@@ -174,7 +177,7 @@ namespace velronia
 					}
 					requestStream.Write(bytes, 0, bytes.Length);
 					requestStream.Close();
-					WebResponse response = httpWebRequest.GetResponse();
+					response = httpWebRequest.GetResponse();
 					Stream responseStream = response.GetResponseStream();
 					StreamReader streamReader = new StreamReader(responseStream);
 					string line = streamReader.ReadLine();
@@ -191,6 +194,8 @@ namespace velronia
 			}
 			finally
 			{
+				if (response != null) response.Close();
+				if (requestStream != null) { try { requestStream.Close(); } catch (Exception) { } }
 				fileStream.Close();
 				binaryReader.Close();
 			}
@@ -319,7 +324,7 @@ namespace velronia
 				menu1.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel);
 				menu1.ItemRadiusStyle = RoundStyle.None;
 				menu1.ItemBorder = Color.Red;
-				menu1.DropShadowEnabled = false;
+				menu1.DropShadowEnabled = shadowEnable;
 				menu1.AutoSize = autoSize;
 				menu1.Width = width;
 				menu1.ItemSplitter = Color.Silver;
@@ -430,8 +435,8 @@ namespace velronia
 		public static object showCenter(DSkinForm parent, DSkinForm child)
 		{
 			child.Show(parent);
-			child.Left = checked((int)Math.Round((double)(parent.Width - child.Width) / 2.0));
-			child.Top = checked((int)Math.Round((double)(parent.Height - child.Height) / 2.0));
+			child.Left = checked((int)Math.Round(parent.Left + (double)(parent.Width - child.Width) / 2.0));
+			child.Top = checked((int)Math.Round(parent.Top + (double)(parent.Height - child.Height) / 2.0));
 			object result = null;
 			return result;
 		}
@@ -665,7 +670,8 @@ namespace velronia
 			checked
 			{
 				int result;
-				if (Cursor.Position.X > obj.Left && Cursor.Position.X < obj.Left + obj.Width && Cursor.Position.Y > obj.Top && Cursor.Position.Y < obj.Top + obj.Height)
+				Point p = obj.PointToClient(Cursor.Position);
+				if (p.X > 0 && p.X < obj.Width && p.Y > 0 && p.Y < obj.Height)
 				{
 					result = 1;
 				}
@@ -823,7 +829,7 @@ namespace velronia
 			bool flag = Environment.OSVersion.Platform == PlatformID.Win32NT;
 			if (flag)
 			{
-				功能函数_新_.SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, -1, -1);
+				功能函数_新_.SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, new IntPtr(-1), new IntPtr(-1));
 			}
 		}
 
@@ -909,7 +915,7 @@ namespace velronia
 			{
 				text = Application.StartupPath + "\\icon\\" + 功能函数_新_.regexdom(url2) + ".ico";
 			}
-			bool flag = Strings.Trim(text) == ".ico";
+			bool flag = Strings.Trim(text).EndsWith("\\icon\\.ico");
 			Image result;
 			if (flag)
 			{
@@ -1003,7 +1009,10 @@ namespace velronia
 				httpWebRequest.Accept = "XXXXXX";
 				httpWebRequest.Method = "GET";
 				httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-				bitmap = new Bitmap(httpWebResponse.GetResponseStream());
+				using (Bitmap bitmap2 = new Bitmap(httpWebResponse.GetResponseStream()))
+				{
+					bitmap = new Bitmap(bitmap2);
+				}
 				httpWebResponse.Close();
 			}
 			catch (Exception ex)
@@ -1012,6 +1021,13 @@ namespace velronia
 				bitmap = null;
 				ProjectData.ClearProjectError();
 			}
+			finally
+			{
+				if (httpWebResponse != null)
+				{
+					httpWebResponse.Close();
+				}
+			}
 			result = bitmap;
 			return result;
 		}
@@ -1019,7 +1035,11 @@ namespace velronia
 		public static void DownLoadFileInBackground(string url, string savePath)
 		{
 			WebClient webClient = new WebClient();
-			webClient.DownloadFileCompleted += (sender, e) => 功能函数_新_.DownloadFileCallback2(sender, e);
+			webClient.DownloadFileCompleted += (sender, e) =>
+			{
+				功能函数_新_.saveFile = savePath;
+				功能函数_新_.DownloadFileCallback2(sender, e);
+			};
 			webClient.DownloadProgressChanged += (sender, e) => 功能函数_新_.DownloadProgressCallback(sender, e);
 			Uri address = new Uri(url);
 			功能函数_新_.saveFile = savePath;
@@ -1030,7 +1050,7 @@ namespace velronia
 		public static object DownloadFileCallback2(object sender, AsyncCompletedEventArgs e)
 		{
 			object result = null;
-			bool flag = 功能函数_新_.DirectOpen == 1;
+			bool flag = 功能函数_新_.DirectOpen == 1 && e.Error == null && !e.Cancelled;
 			if (flag)
 			{
 				bool flag2 = Operators.CompareString(FileSystem.Dir(功能函数_新_.saveFile, FileAttribute.Normal), "", false) != 0;
@@ -1063,11 +1083,15 @@ namespace velronia
 			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(requestUri);
 			httpWebRequest.Proxy = null;
 			httpWebRequest.Method = "GET";
-			HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-			httpWebRequest.KeepAlive = false;
-			StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
-			string text = streamReader.ReadToEnd();
-			result = text;
+			using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+			{
+				httpWebRequest.KeepAlive = false;
+				using (StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8))
+				{
+					string text = streamReader.ReadToEnd();
+					result = text;
+				}
+			}
 			return result;
 		}
 
@@ -1140,8 +1164,12 @@ namespace velronia
 					xMLName,
 					"></content>"
 				}));
-				xmlDocument.Save(XMLfile);
-				xmlDocument.LoadXml(File.ReadAllText(XMLfile));
+				// Only a missing file is created; an unreadable one is read as empty and kept.
+				if (!File.Exists(XMLfile))
+				{
+					xmlDocument.Save(XMLfile);
+					xmlDocument.LoadXml(File.ReadAllText(XMLfile));
+				}
 				ProjectData.ClearProjectError();
 			}
 			XmlNode xmlNode = xmlDocument.SelectSingleNode("content/" + xMLName);
@@ -1173,7 +1201,7 @@ namespace velronia
 			bool flag = !Information.IsNothing(content);
 			if (flag)
 			{
-				content = "<item>" + content + "</item>";
+				content = "<item>" + content.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") + "</item>";
 				string text = File.ReadAllText(XMLfile);
 				text = Strings.Replace(text, content, "", 1, -1, CompareMethod.Binary);
 				File.WriteAllText(XMLfile, text);
@@ -1213,9 +1241,9 @@ namespace velronia
 			XMLfile = 功能函数_新_.mixFullPath(XMLfile);
 			object result = null;
 			string xMLName = 功能函数_新_.getXMLName(XMLfile);
-			content = "<item>" + content + "</item>";
+			content = "<item>" + content.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") + "</item>";
 			string text = File.ReadAllText(XMLfile);
-			text = Strings.Replace(text, content, newContent, 1, -1, CompareMethod.Binary);
+			text = Strings.Replace(text, content, "<item>" + newContent.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") + "</item>", 1, -1, CompareMethod.Binary);
 			File.WriteAllText(XMLfile, text);
 			return result;
 		}
@@ -1247,7 +1275,14 @@ namespace velronia
 				ProjectData.ClearProjectError();
 			}
 			string text = File.ReadAllText(XMLfile);
-			bool flag = Strings.InStr(text, content, CompareMethod.Binary) > 0;
+			bool flag = false;
+			foreach (XmlNode xmlNode2 in xmlDocument.SelectSingleNode("content/" + xMLName).ChildNodes)
+			{
+				if (string.Compare(xmlNode2.InnerText, content, false) == 0)
+				{
+					flag = true;
+				}
+			}
 			if (!flag)
 			{
 				XmlNode xmlNode = xmlDocument.SelectSingleNode("content/" + xMLName);
