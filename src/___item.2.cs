@@ -53,6 +53,10 @@ namespace velronia
 				if (result)
 				{
 					My.MyProject.Forms.Form_下载管理.DSkinListBox1.Items.Remove(this);
+					d.DownloadFileCompleted += (s2, e2) =>
+					{
+						try { System.IO.File.Delete(path); } catch (Exception) { }
+					};
 					d.CancelAsync();
 					d.Dispose();
 					try
@@ -102,6 +106,7 @@ namespace velronia
 			};
 
 			loop.Enabled = true;
+			d.DownloadFileCompleted += (s, e) => { loop.Stop(); loop.Dispose(); };
 		}
 		
 		private long now_byte;
@@ -170,8 +175,8 @@ namespace velronia
 		public string getFileDirectory(string localPath)
 		{
 			string getFileDirectoryRet = default;
-			// Replace removes every occurrence of the name text, not only the trailing one.
-			getFileDirectoryRet = localPath.Replace(Conversions.ToString(getFileName(localPath)), "");
+			// Removes only the trailing name text.
+			getFileDirectoryRet = localPath.Substring(0, localPath.Length - Conversions.ToString(getFileName(localPath)).Length);
 			return getFileDirectoryRet;
 		}
 
