@@ -41,6 +41,7 @@ namespace velronia
             MouseEnter += 下载中item_MouseEnter;
             MouseDown += 下载中item_MouseDown;
             MouseUp += 下载中item_MouseUp;
+            Timer timer = new Timer();
             CloseBtn.MouseClick += (sender, e) =>
             {
                 My.MyProject.Forms.Form_询问框.content = "正在下载，确定要删除吗？";
@@ -49,6 +50,12 @@ namespace velronia
                     // The row leaves the list before the transfer is cancelled, so it disappears
                     // even if deleting the file later fails.
                     My.MyProject.Forms.Form_下载管理.DSkinListBox1.Items.Remove(this);
+                    timer.Stop();
+                    timer.Dispose();
+                    d.DownloadFileCompleted += (s2, e2) =>
+                    {
+                        try { File.Delete(path); } catch (Exception) { }
+                    };
                     d.CancelAsync();
                     d.Dispose();
                     // Any deletion error, such as the file still being held open, is swallowed so
@@ -65,12 +72,12 @@ namespace velronia
 
             Load += 下载中item_Load;
             SizeChanged += 下载中item_SizeChanged;
-            Timer timer = new Timer();
             // Windows Forms timers tick on the UI thread, so the handler can write speedLabel
             // directly; the 1000 ms interval makes the difference a per-second rate.
             timer.Interval = 1000;
             timer.Tick += 下载中item_Tick;
             timer.Enabled = true;
+            d.DownloadFileCompleted += (s, e) => { timer.Stop(); timer.Dispose(); };
             // 在 InitializeComponent() 调用之后添加任何初始化。
         }
 
@@ -181,7 +188,7 @@ namespace velronia
         {
             // Removes the name found by getFileName, so C:\a\b.txt becomes C:\a\ with its trailing
             // backslash kept.
-            string path = localPath.Replace(Convert.ToString(getFileName(localPath)), "");
+            string path = localPath.Substring(0, localPath.Length - Convert.ToString(getFileName(localPath)).Length);
             return path;
         }
 
