@@ -329,7 +329,10 @@ namespace velronia
         {
             try
             {
-                return System.Drawing.Icon.ExtractAssociatedIcon(localPath).ToBitmap();
+                using (System.Drawing.Icon extracted = System.Drawing.Icon.ExtractAssociatedIcon(localPath))
+                {
+                    return extracted.ToBitmap();
+                }
             }
             catch (System.Exception ex)
             {
@@ -341,7 +344,7 @@ namespace velronia
         public string getFileDirectory(string localPath)
         {
             // For "C:\dl\x.zip" this gives "C:\dl\", keeping the trailing backslash.
-            return localPath.Replace(Conversions.ToString(this.getFileName(localPath)), "");
+            return localPath.Substring(0, localPath.Length - Conversions.ToString(this.getFileName(localPath)).Length);
         }
     }
 }
