@@ -85,7 +85,10 @@ namespace velronia
         {
             try
             {
-                return System.Drawing.Icon.ExtractAssociatedIcon(localPath).ToBitmap();
+                using (System.Drawing.Icon fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(localPath))
+                {
+                    return fileIcon.ToBitmap();
+                }
             }
             catch (Exception)
             {
@@ -97,8 +100,8 @@ namespace velronia
 
         public string getFileDirectory(string localPath)
         {
-            // Removes every occurrence of the file name from the path: "C:\a\b.txt" gives "C:\a\".
-            return localPath.Replace(Convert.ToString(this.getFileName(localPath)), "");
+            // Removes the trailing file name from the path: "C:\a\b.txt" gives "C:\a\".
+            return localPath.Substring(0, localPath.Length - Convert.ToString(this.getFileName(localPath)).Length);
         }
 
         private void Item_MouseLeave(object sender, EventArgs e)
