@@ -85,7 +85,7 @@ namespace velronia
             fadePic.MouseEnter += delegate
             {
                 isShow = true;
-                fadePic.ImageAttribute.DoEffect(() =>
+                fadePic.DoEffect(() =>
                 {
                     if (isShow == false)
                     {
@@ -166,7 +166,7 @@ namespace velronia
             this.Title.Top = (int)Math.Round((this.Height - this.Title.Height) / 2d);
             this.Icon1.Top = this.Title.Top;
             this.Icon1.Left = 6;
-            this.Title.Left = this.icon.Width + this.Icon1.Left * 2;
+            this.Title.Left = this.Icon1.Width + this.Icon1.Left * 2;
             base.Width = this.Title.Left + this.Title.Width + this.Icon1.Left;
             object result = null;
             return result;
