@@ -24,8 +24,8 @@ namespace velronia
     public partial class favarItem2 : DuiBaseControl
     {
         /// <summary>
-        /// Reads and writes the icon picture box's image directly; calc reads its Width, so it must
-        /// not be null when the layout runs.
+        /// Reads and writes the icon picture box's image directly; calc lays out by the picture
+        /// box's own 16-pixel width, whatever the image's size.
         /// </summary>
         public Image icon
         {
@@ -186,7 +186,7 @@ namespace velronia
                 isShow = true;
                 // The callback returns true to run again and false to finish, raising opacity by
                 // 0.1 per tick; from 0 it takes about eight ticks, then clamps to 0.8 and ends.
-                DuiControlExtensions.DoEffect(fadeBox.ImageAttribute, () => {
+                DuiControlExtensions.DoEffect(fadeBox, () => {
                     if (!isShow) { return false; }
                     if (opacityValue < 0.8f)
                     {
@@ -262,7 +262,7 @@ namespace velronia
             this.Title.Top = (int)Math.Round((double)(this.Height - this.Title.Height) / 2.0);
             this.Icon1.Top = this.Title.Top;
             this.Icon1.Left = 6;
-            this.Title.Left = icon.Width + Icon1.Left * 2;
+            this.Title.Left = Icon1.Width + Icon1.Left * 2;
             this.Width = Title.Left + Title.Width + Icon1.Left;
             object result = null;
             return result;
