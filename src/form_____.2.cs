@@ -533,6 +533,7 @@ namespace velronia
 		/// Selection mode, 0 or 1, flipped by DSkinButton4 and pushed to every list item.
 		/// </summary>
 		private int mode;
+		private int loadVersion;
 		public form_历史管理(主程序 主程序) : base()
 		{
 			// Closing and Load handlers are attached before InitializeComponent; the main form
@@ -576,6 +577,7 @@ namespace velronia
 		public object refreshALL(string key)
 		{
             功能函数_新_.MyThread(this, delegate {
+                int version = Interlocked.Increment(ref this.loadVersion);
                 this.Invoke(new 功能函数_新_.AsyncTaskDelegate(this.clearList));
                 mode_sqlite.getSQLite("select * from data_history order by time desc", delegate (SQLiteDataReader rd) {
                     while (rd.Read())
@@ -593,6 +595,7 @@ namespace velronia
                             item.Width = (this.List.Width);
                             item.Height = 35;
                             item.Tag = url;
+                            item.changeMode(this.mode);
                             // A left click opens the URL stored in Tag in a new tab of the main
                             // form and hides this panel.
                             item.myClick += delegate (object s1, MouseEventArgs e1) {
@@ -605,7 +608,10 @@ namespace velronia
                             // Each add is sent to the UI thread on its own; Invoke waits for it,
                             // so entries appear in query order, newest first.
                             this.Invoke(new 功能函数_新_.AsyncTaskDelegate(delegate {
-                                this.List.Items.Add(item);
+                                if (version == this.loadVersion)
+                                {
+                                    this.List.Items.Add(item);
+                                }
                             }));
                         }
                     }
@@ -624,6 +630,7 @@ namespace velronia
         /// </summary>
         private void loadAllHistory(object sender, EventArgs e)
         {
+            int version = Interlocked.Increment(ref this.loadVersion);
             this.Invoke(new 功能函数_新_.AsyncTaskDelegate(this.clearList));
 
             mode_sqlite.getSQLite("select * from data_history order by time desc", delegate (SQLiteDataReader rd) {
@@ -638,6 +645,7 @@ namespace velronia
                     item.Width = (this.List.Width);
                     item.Height = 32;
                     item.Tag = url;
+                    item.changeMode(this.mode);
                     item.myClick += delegate (object s1, MouseEventArgs e1) {
                         if (e1.Button == MouseButtons.Left)
                         {
@@ -653,7 +661,10 @@ namespace velronia
                         }
                     };
                     this.Invoke(new 功能函数_新_.AsyncTaskDelegate(delegate {
-                        this.List.Items.Add(item);
+                        if (version == this.loadVersion)
+                        {
+                            this.List.Items.Add(item);
+                        }
                     }));
                 }
                 this.Invoke(new 功能函数_新_.AsyncTaskDelegate(this.layoutList));
@@ -723,8 +734,8 @@ namespace velronia
 			while (enumerator.MoveNext())
 			{
 				listItem1 listItem = (listItem1)enumerator.Current;
-				// Every current entry receives the new mode; entries added by a later reload are
-				// not updated here.
+				// Every current entry receives the new mode; entries added by a later reload take
+				// the mode when they are built.
 				listItem.changeMode(this.mode);
 			}
 		}
@@ -732,12 +743,18 @@ namespace velronia
 		
 		private void DSkinButton2_Click(object sender, EventArgs e)
 		{
-			// Walks the list on a worker thread and deletes the history row for each entry whose
-			// isSelected is 1, keyed by the URL in its Tag.
+			// Copies the list's entries on the UI thread, then walks the copy on a worker thread and
+			// deletes the history row for each entry whose isSelected is 1, keyed by the URL in its Tag.
+			System.Collections.Generic.List<object> items = new System.Collections.Generic.List<object>();
+			System.Collections.IEnumerator uiEnumerator = this.List.Items.GetEnumerator();
+			while (uiEnumerator.MoveNext())
+			{
+				items.Add(uiEnumerator.Current);
+			}
 			功能函数_新_.MyThread(this, delegate {
 				checked
 				{
-					System.Collections.IEnumerator enumerator = this.List.Items.GetEnumerator();
+					System.Collections.IEnumerator enumerator = items.GetEnumerator();
 					while (enumerator.MoveNext())
 					{
 						listItem1 listItem = (listItem1)enumerator.Current;
