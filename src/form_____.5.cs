@@ -405,6 +405,7 @@ namespace velronia
 
 		//判断模式  编辑0正常，删除1
 		private int mode;
+		private int reloadGen;
 
 		public form_收藏管理(主程序 主程序)
 		{
@@ -438,6 +439,7 @@ namespace velronia
 		/// </summary>
 		public object refreshALL()
 		{
+			int gen = System.Threading.Interlocked.Increment(ref reloadGen);
 			// Runs on a worker thread, so every touch of List goes through Invoke to reach the UI
 			// thread that owns the control.
 			功能函数_新_.MyThread(this, (x, y) =>
@@ -446,8 +448,8 @@ namespace velronia
 				try
 				{
 					// Clearing first makes each call replace the list rather than append to it.
-					this.Invoke(new Action(() => { List.Items.Clear(); }));
-					SQLiteDataReader read = mod_收藏夹.收藏get();
+					this.Invoke(new Action(() => { if (gen == reloadGen) List.Items.Clear(); }));
+					using (SQLiteDataReader read = mod_收藏夹.收藏get())
 
 					while (read.Read())
 					{
@@ -463,6 +465,7 @@ namespace velronia
 						li.Width = List.Width;
 						li.Height = 32;
 						li.Tag = url;
+						li.changeMode(mode);
 						// A left click opens the URL held in Tag in a new tab and hides the panel.
 						// Any other button stores the item in selectItem so the context menu's
 						// delete knows its target.
@@ -484,7 +487,7 @@ namespace velronia
 						// Items are added one at a time as rows are read, so the list fills while
 						// the reader is still running.
 						this.Invoke(new Action(() =>
-					   { List.Items.Add(li); }));
+					   { if (gen == reloadGen) List.Items.Add(li); }));
 
 					}
 
@@ -503,11 +506,12 @@ namespace velronia
 		//搜索关键词
 		public object refreshALL(string key)
 		{
+			int gen = System.Threading.Interlocked.Increment(ref reloadGen);
 			功能函数_新_.MyThread(this, (x, y) =>
 			{
 				//创建新的列表条然后添加
-				this.Invoke(new Action(() => { List.Items.Clear(); }));
-				SQLiteDataReader read = mod_收藏夹.收藏get();
+				this.Invoke(new Action(() => { if (gen == reloadGen) List.Items.Clear(); }));
+				using (SQLiteDataReader read = mod_收藏夹.收藏get())
 
 				while (read.Read())
 				{
@@ -527,6 +531,7 @@ namespace velronia
 						// Filtered rows are 35 high, against 32 in the full list.
 						li.Height = 35;
 						li.Tag = url;
+						li.changeMode(mode);
 						// Filtered items react only to a left click, so no context menu opens from
 						// search results.
 						li.myClick += new listItem1.myClickEventHandler((s1, e1) =>
@@ -541,7 +546,7 @@ namespace velronia
 						//最后显示
 						this.Invoke(new Action(() =>
 					  {
-						  List.Items.Add(li);
+						  if (gen == reloadGen) List.Items.Add(li);
 
 					  }));
 					}
@@ -600,7 +605,7 @@ namespace velronia
 			//模式0切换为模式1
 			mode = mode == 0 ? 1 : 0;
 			// Every existing item is switched to the new mode. Items created later by refreshALL
-			// do not receive this call.
+			// take the current mode when they are built.
 			foreach (listItem1 item in List.Items)
 				item.changeMode(mode);
 
@@ -618,15 +623,20 @@ namespace velronia
 
 		private void DSkinButton1_Click(object sender, EventArgs e)
 		{
+			var tags = new System.Collections.Generic.List<string>();
+			foreach (listItem1 item in List.Items)
+			{
+				// Only items marked with isSelected equal to 1 are deleted.
+				if (item.isSelected == 1)
+				{
+					tags.Add(item.Tag.ToString());
+				}
+			}
 			功能函数_新_.MyThread(this, (x, y) =>
 		   {
-			   foreach (listItem1 item in List.Items)
+			   foreach (string tag in tags)
 			   {
-				   // Only items marked with isSelected equal to 1 are deleted.
-				   if (item.isSelected == 1)
-				   {
-					   mod_收藏夹.收藏del(item.Tag.ToString());
-				   }
+				   mod_收藏夹.收藏del(tag);
 			   }
 			   // The bar and the full list are reloaded after the deletes, which also clears any search filter.
 			   this.Invoke(new Action(() => { form.refresh收藏(); }));
@@ -637,10 +647,11 @@ namespace velronia
 		{
 			//检测选中的数量
 			int r = 0;
-			// r counts every item in List, whatever its selection state.
+			// r counts the selected items in List.
 			foreach (listItem1 item in List.Items)
 			{
-				r += 1;
+				if (item.isSelected == 1)
+					r += 1;
 			}
 			if (r > 1)
 			{
