@@ -93,7 +93,8 @@ namespace velronia
                     for (int i = 0; i <= _test; i = checked(i + 1))
                         withBlock.Items[i].BackColor = Color.White;
 
-                    withBlock.Items[nowIndex].BackColor = Color.FromArgb(224, 224, 224);
+                    if ((nowIndex >= 0))
+                        withBlock.Items[nowIndex].BackColor = Color.FromArgb(224, 224, 224);
                 }
                 // From 1 or 0 the index lands on 0, so Up never makes it negative.
                 if ((nowIndex > 1))
@@ -116,12 +117,13 @@ namespace velronia
                     for (int i = 0; i <= _test2; i = checked(i + 1))
                         withBlock1.Items[i].BackColor = Color.White;
 
-                    withBlock1.Items[nowIndex].BackColor = Color.FromArgb(224, 224, 224);
+                    if ((nowIndex >= 0))
+                        withBlock1.Items[nowIndex].BackColor = Color.FromArgb(224, 224, 224);
                 }
-                // Any key other than Up steps forward. Once nowIndex is no longer below
-                // Items.Count it resets to 0; for example, with 3 rows, 2 becomes 3 and the next
+                // Any key other than Up steps forward. Once nowIndex reaches the last row it
+                // resets to 0; for example, with 3 rows, 1 becomes 2 and the next
                 // press gives 0.
-                if ((nowIndex < DSkinListBox3.Items.Count))
+                if ((nowIndex < checked(DSkinListBox3.Items.Count - 1)))
                 {
                     nowIndex = checked(nowIndex + 1);
                 }
