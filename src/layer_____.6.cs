@@ -758,7 +758,7 @@ namespace velronia
             }
             else
             {
-                主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(string.Format(@"http://www.cloudportal.example/browser_cloud/favor.php?user={0}&pass={1}", 登录信息保存.username, 登录信息保存.password));              
+                主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(string.Format(@"http://www.cloudportal.example/browser_cloud/favor.php?user={0}&pass={1}", Uri.EscapeDataString(登录信息保存.username), Uri.EscapeDataString(登录信息保存.password)));              
                 mh.Enabled = false;
                 Hide();
             }
@@ -775,7 +775,7 @@ namespace velronia
             }
             else
             {
-               主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(string.Format(@"http://www.cloudportal.example/browser_cloud/note.php?user={0}&pass={1}", 登录信息保存.username, 登录信息保存.password));
+               主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(string.Format(@"http://www.cloudportal.example/browser_cloud/note.php?user={0}&pass={1}", Uri.EscapeDataString(登录信息保存.username), Uri.EscapeDataString(登录信息保存.password)));
                 mh.Enabled = false;
                 Hide();
             }
@@ -792,7 +792,7 @@ namespace velronia
             }
             else
             {
-                主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(string.Format(@"http://www.cloudportal.example/browser_cloud/storage.php?user={0}&pass={1}", 登录信息保存.username, 登录信息保存.password));
+                主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(string.Format(@"http://www.cloudportal.example/browser_cloud/storage.php?user={0}&pass={1}", Uri.EscapeDataString(登录信息保存.username), Uri.EscapeDataString(登录信息保存.password)));
 
                 mh.Enabled = false;
                 Hide();
@@ -810,7 +810,7 @@ namespace velronia
             }
             else
             {
-                主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(string.Format(@"http://www.cloudportal.example/browser_cloud/social.php?user={0}&pass={1}", 登录信息保存.username, 登录信息保存.password));
+                主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(string.Format(@"http://www.cloudportal.example/browser_cloud/social.php?user={0}&pass={1}", Uri.EscapeDataString(登录信息保存.username), Uri.EscapeDataString(登录信息保存.password)));
 
                 mh.Enabled = false;
                 Hide();
@@ -828,7 +828,7 @@ namespace velronia
             }
             else
             {
-                主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(string.Format(@"http://www.cloudportal.example/browser_cloud/extend.php?user={0}&pass={1}", 登录信息保存.username, 登录信息保存.password));
+                主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(string.Format(@"http://www.cloudportal.example/browser_cloud/extend.php?user={0}&pass={1}", Uri.EscapeDataString(登录信息保存.username), Uri.EscapeDataString(登录信息保存.password)));
 
                 mh.Enabled = false;
                 Hide();
@@ -846,7 +846,7 @@ namespace velronia
             }
             else
             {
-                主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(string.Format(@"http://www.cloudportal.example/browser_cloud/union.php?user={0}&pass={1}", 登录信息保存.username, 登录信息保存.password));
+                主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(string.Format(@"http://www.cloudportal.example/browser_cloud/union.php?user={0}&pass={1}", Uri.EscapeDataString(登录信息保存.username), Uri.EscapeDataString(登录信息保存.password)));
 
                 mh.Enabled = false;
                 Hide();
@@ -884,7 +884,7 @@ namespace velronia
             }
             else
             {
-                主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(string.Format(@"http://www.cloudportal.example/browser_cloud/live.php?user={0}&pass={1}", 登录信息保存.username, 登录信息保存.password));
+                主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(string.Format(@"http://www.cloudportal.example/browser_cloud/live.php?user={0}&pass={1}", Uri.EscapeDataString(登录信息保存.username), Uri.EscapeDataString(登录信息保存.password)));
                 mh.Enabled = false;
                 Hide();
             }
@@ -901,7 +901,7 @@ namespace velronia
             }
             else
             {
-                主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(string.Format(@"http://www.cloudportal.example/browser_cloud/game.php?user={0}&pass={1}", 登录信息保存.username, 登录信息保存.password));
+                主程序.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(string.Format(@"http://www.cloudportal.example/browser_cloud/game.php?user={0}&pass={1}", Uri.EscapeDataString(登录信息保存.username), Uri.EscapeDataString(登录信息保存.password)));
                 mh.Enabled = false;
                 Hide();
             }
