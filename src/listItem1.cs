@@ -259,6 +259,7 @@ namespace velronia
             else
             {
                 isSelected = 0;
+                this.选择框.Image = velronia.My.Resources.Resources.选择__1_;
                 this.选择框.Visible = false;
             }
 
@@ -353,7 +354,7 @@ namespace velronia
                 // The step callback returns true to keep going and false to stop. Starting from 0,
                 // the value climbs 0.1 per step until it is no longer below 0.8, then it is set to
                 // exactly 0.8 and the loop ends.
-                uiObj.ImageAttribute.DoEffect(() =>
+                uiObj.DoEffect(() =>
                 {
                     if (isShow == false)
                     {
