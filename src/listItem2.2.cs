@@ -201,7 +201,7 @@ namespace velronia
 			object result = null;
 			// The right caption is hidden when the main caption would come within 24 px of it. At
 			// Width 280 the main caption must end by x 116.
-			if (checked(this.Text.Left + this.Text.Width > base.Width - this.rightLabel.Width - 24))
+			if (checked(this.Text.Left + TextRenderer.MeasureText(this.Text.Text, this.Text.Font).Width > base.Width - this.rightLabel.Width - 24))
 			{
 				this.rightTextEnable = false;
 			}
