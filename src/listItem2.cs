@@ -98,11 +98,11 @@ namespace velronia
 			// One margin on each side of the icon, so 6*2 + 16 = 28.
 			Text.Left = Icon.Left * 2 + Icon.Width;
 
-			// Keeps the note right-aligned with the same gap as twice the icon margin. The note is
-			// then hidden again here, so it stays hidden after any layout pass.
+			// Keeps the note right-aligned with the same gap as twice the icon margin. The note
+			// keeps its current visibility, so a layout pass does not hide it.
 			rightLabel.Left = this.Width - rightLabel.Width - Icon.Left * 2;
 			rightLabel.Top = (int)Math.Round((this.Height - rightLabel.Height) / 2.0);
-			rightTextEnable = false;
+			rightTextEnable = rightLabel.Visible;
 
 			// Leaves four margins plus the icon out of the width, so 280 - (24 + 16) = 240.
 			Text.Width = this.Width - (Icon.Left * 4 + Icon.Width);
