@@ -22,7 +22,7 @@ namespace velronia
 
         public static object DownloadFileCallback2(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
-            if (DirectOpen == 1)
+            if (DirectOpen == 1 && e.Error == null && !e.Cancelled)
             {
                 if (CompareString(Dir(saveFile), "", false) != 0)
                 {
@@ -58,6 +58,8 @@ namespace velronia
             var streamReader = new StreamReader(myWebResponse.GetResponseStream(), System.Text.Encoding.UTF8);
             var html = streamReader.ReadToEnd();
             GetCode = html;
+            streamReader.Close();
+            myWebResponse.Close();
             return GetCode;
         }
 
@@ -93,7 +95,7 @@ namespace velronia
                 filePath = Application.StartupPath + @"\icon\" + regexdom(url2) + ".ico";
             }
             // 如果ico是favorit.ico，返回系统默认图标
-            if (CompareString(Strings.Trim(filePath), ".ico", false) == 0)
+            if (Strings.Trim(filePath).EndsWith(@"\icon\.ico"))
             {
                 temp = velronia.My.Resources.Resources.logo2;
                 return temp;
@@ -182,9 +184,12 @@ namespace velronia
                     request.UserAgent = "xxx";
                     request.Accept = "xxx";
                     request.Method = "GET";
-                    HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                    rtBitmap = new Bitmap(response.GetResponseStream());
-                    response.Close();
+                    using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                    using (var srcBitmap = new Bitmap(response.GetResponseStream()))
+                    {
+                        rtBitmap = new Bitmap(srcBitmap);
+                        response.Close();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -203,7 +208,7 @@ namespace velronia
             string imageURL = Strings.Trim(ImageURL);
             try
             {
-                if (imageURL.ToLower().StartsWith("http://") == false)
+                if (imageURL.ToLower().StartsWith("http://") == false && imageURL.ToLower().StartsWith("https://") == false)
                 {
                     imageURL = "http://" + imageURL;
                 }
@@ -224,7 +229,11 @@ namespace velronia
         public static void DownLoadFileInBackground(string url, string savePath)
         {
             WebClient Client = new WebClient();
-            Client.DownloadFileCompleted += (object sender, System.ComponentModel.AsyncCompletedEventArgs e) => mod_WebPic.DownloadFileCallback2(sender, e);
+            Client.DownloadFileCompleted += (object sender, System.ComponentModel.AsyncCompletedEventArgs e) =>
+            {
+                saveFile = savePath;
+                mod_WebPic.DownloadFileCallback2(sender, e);
+            };
             Client.DownloadProgressChanged += (sender, e) => mod_WebPic.DownloadProgressCallback(sender, e);
             Uri uri = new Uri(url);
             saveFile = savePath;
