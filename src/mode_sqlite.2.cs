@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
 
@@ -20,7 +21,7 @@ namespace velronia
                 sqliteConnection = new SQLiteConnection(connStr);
                 sqliteConnection.Open();
                 SQLiteCommand sqliteCommand = new SQLiteCommand(sql, sqliteConnection);
-                SQLiteDataReader sqlDataReader = sqliteCommand.ExecuteReader();
+                SQLiteDataReader sqlDataReader = sqliteCommand.ExecuteReader(CommandBehavior.CloseConnection);
                 getSQLite = sqlDataReader;
             }
             catch (Exception ex)
@@ -42,11 +43,13 @@ namespace velronia
                 SQLiteConnection sqliteConnection = null;
                 SQLiteTransaction sqliteTransaction = null;
                 string connStr = "Data Source =" + Application.StartupPath + "/data.db";
-                sqliteConnection = new SQLiteConnection(connStr);
-                sqliteConnection.Open();
-                SQLiteCommand sqliteCommand = new SQLiteCommand(sql, sqliteConnection);
-                sqliteCommand.ExecuteNonQuery();
-                sqliteConnection.Close();
+                using (sqliteConnection = new SQLiteConnection(connStr))
+                {
+                    sqliteConnection.Open();
+                    SQLiteCommand sqliteCommand = new SQLiteCommand(sql, sqliteConnection);
+                    sqliteCommand.ExecuteNonQuery();
+                    sqliteConnection.Close();
+                }
             }
             catch (Exception ex)
             {
