@@ -28,7 +28,7 @@ namespace velronia
             this.form = null;
             this.key1 = "";
             InitializeComponent();
-            this.主程序 = this.主程序;
+            this.主程序 = 网址框;
             this.DSkinListBox3.ShowScrollBar = false;
             // Re-runs layout on every show and hide, so items added to a hidden menu are
             // positioned before it appears.
@@ -238,7 +238,7 @@ namespace velronia
             this.form = null;
             this.key1 = "";
             InitializeComponent();
-            this.主程序 = this.主程序;
+            this.主程序 = 网址框;
             this.DSkinListBox3.ShowScrollBar = false;
             this.VisibleChanged += delegate (System.Object a0, System.EventArgs a1)
             {
@@ -359,7 +359,7 @@ namespace velronia
             this.form = null;
             this.key1 = "";
             InitializeComponent();
-            this.主程序 = this.主程序;
+            this.主程序 = 网址框;
             this.DSkinListBox3.ShowScrollBar = false;
             // On show the list is laid out, the form's top-left corner moves to the mouse pointer
             // and mh is enabled; on hide mh is disabled, so it is only enabled while the menu is
