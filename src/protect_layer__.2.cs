@@ -93,7 +93,7 @@ namespace velronia
                 {
                     DSkinListBox3.Items[i].BackColor = System.Drawing.Color.White;
                 }
-                DSkinListBox3.Items[nowIndex].BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
+                if (nowIndex >= 0) DSkinListBox3.Items[nowIndex].BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
                 // Never goes below 0, so from 1 or 0 the result is 0.
                 if (nowIndex > 1)
                 {
@@ -112,7 +112,7 @@ namespace velronia
                 {
                     DSkinListBox3.Items[i].BackColor = System.Drawing.Color.White;
                 }
-                DSkinListBox3.Items[nowIndex].BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
+                if (nowIndex >= 0) DSkinListBox3.Items[nowIndex].BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
                 // Wraps around: with 5 items, moving down at index 4 sets nowIndex to 0.
                 if (nowIndex < DSkinListBox3.Items.Count - 1)
                 {
