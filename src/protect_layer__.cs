@@ -15,7 +15,7 @@ namespace velronia
 			form = null;
 			key1 = "";
 			InitializeComponent();
-			this.主程序 = this.主程序;
+			this.主程序 = 网址框;
 			DSkinListBox3.ShowScrollBar = false;
 			this.VisibleChanged += new System.EventHandler(this.layer_chrome菜单_VisibleChanged);
 		}
