@@ -10,7 +10,7 @@ namespace velronia
     using System.Windows.Forms ;
 
     [DesignerGenerated]
-    public class usercontrol_设为默认浏览器 : DSkin.Controls.DSkinUserControl
+    public partial class usercontrol_设为默认浏览器 : DSkin.Controls.DSkinUserControl
     {
         public usercontrol_设为默认浏览器()
         {
