@@ -279,7 +279,7 @@ namespace velronia.test
 			commandLine.AppendSwitch("ChromeOSMemoryPressureHandling");
 			commandLine.AppendSwitch("enable-smooth-scrolling");
 			// The version string has to agree with the plugin DLL named in ppapi-flash-path.
-			commandLine.AppendSwitch("ppapi-flash-version", "32.22.0.0.209");
+			commandLine.AppendSwitch("ppapi-flash-version", "22.0.0.209");
 			commandLine.AppendSwitch("ppapi-flash-path", @"plugins/pepflashplayer32_22_0_0_209.dll");
 			commandLine.AppendSwitch("--allow-file-access");
 			commandLine.AppendSwitch("--allow-file-access-from-files");
