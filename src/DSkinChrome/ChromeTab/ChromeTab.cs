@@ -94,11 +94,15 @@ namespace velronia.DSkinChrome.ChromeTab
         private float _btnOpacity;
         private bool _isshowaddbutton;
         /// <summary>
-        /// Handshake with ChromeTab_MouseDown2. Every SetPositions call sets it to 1, and the
-        /// delayed path clears it just before starting the wait. If it is seen as 1 during the
-        /// wait, the pending animated arrange is dropped.
+        /// Every SetPositions call sets it to 1, and the delayed path clears it just before
+        /// starting the wait.
         /// </summary>
         public int 延迟排列Off;
+        /// <summary>
+        /// Every SetPositions call moves it on. If ChromeTab_MouseDown2 sees it moved during the
+        /// wait, the pending animated arrange is dropped.
+        /// </summary>
+        private int 延迟排列版本;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ChromeTab.TabItemEvenHandle ItemTabIndexChangedEvenEvent;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -531,7 +535,7 @@ namespace velronia.DSkinChrome.ChromeTab
         /// </summary>
         public object _修改颜色()
         {
-            foreach (ChromeTabItem current in this.DUIControls)
+            foreach (ChromeTabItem current in this.ChromeTabItems)
             {
                 current.BackColor = !current._isSelected ? Color.Transparent : 入口函数.主程序.BackColor;
             }
@@ -1104,6 +1108,7 @@ namespace velronia.DSkinChrome.ChromeTab
             if (this.isSetPosition == 1)
                 return;
             this.延迟排列Off = 1;
+            int 排列版本 = Interlocked.Increment(ref this.延迟排列版本);
             try
             {
                 if (this.ChromeTabItems.Count > 0)
@@ -1162,7 +1167,7 @@ namespace velronia.DSkinChrome.ChromeTab
                         this.延迟排列Off = 0;
                         // ChromeTab_MouseDown2 is given to 功能函数_新_.MyThread. It ends with Invoke,
                         // so the animated arrange runs on the UI thread.
-                        功能函数_新_.MyThread(this, new EventHandler(this.ChromeTab_MouseDown2), null);
+                        功能函数_新_.MyThread(this, (s, e) => this.ChromeTab_MouseDown2(排列版本), null);
                     }
                 }
                 else
@@ -1414,7 +1419,7 @@ namespace velronia.DSkinChrome.ChromeTab
             int index2 = 0;
             while (index2 <= num1)
             {
-                if (this.ChromeTabItems[index2].NewTabPageIndex > newTabPageIndex)
+                if (this.ChromeTabItems[index2].NewTabPageIndex > newTabPageIndex && item.goClosing != 1)
                 {
                     ChromeTabItem chromeTabItem = this.ChromeTabItems[index2];
                     ChromeTabItem chromeTabItem1 = chromeTabItem;
@@ -1774,9 +1779,8 @@ namespace velronia.DSkinChrome.ChromeTab
         {
             // Raised only when the double-click lands right of the last tab in screen X: Left +
             // 入口函数.主程序.Left + count * first tab width. With Left 0, the form at 100 and 4 tabs of
-            // 220, the threshold is 980. This line reads ChromeTabItems[0], so it needs at least
-            // one tab.
-            if (System.Windows.Forms.Cursor.Position.X <= checked(this.Left + 入口函数.主程序.Left + this.ChromeTabItems.Count * this.ChromeTabItems[0].Width))
+            // 220, the threshold is 980. With no tabs, any double-click is raised.
+            if (this.ChromeTabItems.Count > 0 && System.Windows.Forms.Cursor.Position.X <= checked(this.Left + 入口函数.主程序.Left + this.ChromeTabItems.Count * this.ChromeTabItems[0].Width))
                 return;
             ChromeTab.TabDoubleClickEventHandler clickEventHandler = this.TabDoubleClickEvent;
             if (clickEventHandler == null)
@@ -1844,7 +1848,7 @@ namespace velronia.DSkinChrome.ChromeTab
             downEventHandler(new MouseEventArgs(MouseButtons.XButton1, 0, 0, 0, 0));
         }
 
-        private void ChromeTab_MouseDown2(object sender, EventArgs e)
+        private void ChromeTab_MouseDown2(int 版本)
         {
             // Busy-waits while the pointer's screen Y stays between 入口函数.主程序.Top and that plus
             // three strip heights. With Top 100 and Height 30, that band is 100..190. Tabs keep
@@ -1852,14 +1856,15 @@ namespace velronia.DSkinChrome.ChromeTab
             while (System.Windows.Forms.Cursor.Position.Y < checked(this.Height * 3 + 入口函数.主程序.Top) && System.Windows.Forms.Cursor.Position.Y > 入口函数.主程序.Top)
             {
                 // A newer SetPositions call ends this wait without the animated arrange.
-                if (this.延迟排列Off == 1)
-                {
-                    this.延迟排列Off = 0;
+                if (Thread.VolatileRead(ref this.延迟排列版本) != 版本)
                     return;
-                }
             }
             // Marshals the animated arrange back to the UI thread that owns the control.
-            this.Invoke((Delegate)new MethodInvoker(this.ArrangeWithAnimation));
+            this.Invoke((Delegate)new MethodInvoker(() =>
+            {
+                if (this.延迟排列版本 == 版本)
+                    this.ArrangeWithAnimation();
+            }));
         }
 
         private void ArrangeWithAnimation()
