@@ -87,6 +87,20 @@ namespace velronia.Tests
         }
 
         [Fact]
+        public void PageTitleWithBracesIsTheTabTip()
+        {
+            w.Run(() => w.Form.Newtab(MainWindow.Page("{x}"), null, null));
+            MainWindow.Wait(() => Count == 2);
+            ChromeTabItem added = Items[1];
+            MainWindow.Wait(() => w.Run(() => added.Title) == "{x}");
+            Assert.Equal("{x}", w.Run(() => added.ToolTip));
+            // The start tab is selected again, so that the next test keeps it.
+            ChromeTabItem first = Items[0];
+            w.Run(() => MainWindow.Raise(first, "MouseDown"));
+            w.Run(() => MainWindow.Raise(first, "MouseUp"));
+        }
+
+        [Fact]
         public void TabClosedWhileItStillGrowsLeavesTheStrip()
         {
             w.Run(() => w.Form.Newtab(MainWindow.Page("2"), null, null));
