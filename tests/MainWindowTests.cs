@@ -136,6 +136,17 @@ namespace velronia.Tests
         }
 
         [Fact]
+        public void TabMenuOpensAgainAfterOneOfItsItemsClosedIt()
+        {
+            var click = new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0);
+            w.Run(() => w.Call(w.Form, "主程序_MouseDown", w.Form, click));
+            w.Run(() => MainWindow.Raise(w.Form.layer_chrome标题菜单.DSkinListBox3.Items.Cast<DuiBaseControl>().OfType<listItem2>().First(i => i.Text.Text == "置顶标签栏")));
+            w.Run(() => w.Call(w.Form, "主程序_MouseDown", w.Form, click));
+            Assert.True(w.Run(() => w.Form.layer_chrome标题菜单.Visible));
+            w.Run(() => w.Form.layer_chrome标题菜单.Hide());
+        }
+
+        [Fact]
         public void PressOnTheEmptyStripDragsTheWindowUntilTheRelease()
         {
             var start = w.Run(() => w.Form.Location);
