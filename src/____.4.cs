@@ -27,6 +27,7 @@ namespace velronia
 		public static object 历史del(string url)
 		{
 			mode_sqlite.setSQLite("delete from data_history where url = @p0", url);
+			mod_缓存数据.sourceArr = null;
 			object result = null;
 			return result;
 		}
