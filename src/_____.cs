@@ -15,7 +15,7 @@ namespace velronia
             if (sourceArr == null) { 
             
             
-            if (isLoading == 1)
+            if (System.Threading.Interlocked.CompareExchange(ref isLoading, 1, 0) != 0)
             {
             }
             else
