@@ -244,19 +244,19 @@ namespace velronia
                 {
                     switch (form.搜索框1.nowEngine) {
                         case "baidu":
-                            nowSE = "http://www.baidu.com/s?wd=" + key;
+                            nowSE = "http://www.baidu.com/s?wd=" + Uri.EscapeDataString(key);
                             img = velronia.My.Resources.Resources.baidu;
                             break;
                         case "biying":
-                            nowSE = "http://cn.bing.com/search?q=" + key;
+                            nowSE = "http://cn.bing.com/search?q=" + Uri.EscapeDataString(key);
                             img = velronia.My.Resources.Resources.bing;
                             break;
                         case "google":
-                            nowSE = "https://google.com/search?site=&source=hp&q=" + key;
+                            nowSE = "https://google.com/search?site=&source=hp&q=" + Uri.EscapeDataString(key);
                             img = velronia.My.Resources.Resources.google;
                             break;
                         case "taobao":
-                            nowSE = "https://s.taobao.com/search?q=" + key;
+                            nowSE = "https://s.taobao.com/search?q=" + Uri.EscapeDataString(key);
                             img = velronia.My.Resources.Resources.taobao;
                             break;
                     }
