@@ -327,7 +327,7 @@ namespace velronia
 			{
 				if (网址框.browser != null && !网址框.browser.Browser_WebBrowser.CefBrowser.IsLoading)
 				{
-					网址框.browser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(公共变量.homePage + "&bkg=" + bkgUrl);
+					网址框.browser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(公共变量.homePage + "&bkg=" + Uri.EscapeDataString(bkgUrl));
 				}
 			}
 		}
