@@ -226,7 +226,7 @@ namespace velronia
             }
             else
             {
-                Newtab(公共变量.homePage + "&bkg=" + bkgUrl, null);
+                Newtab(公共变量.homePage + "&bkg=" + Uri.EscapeDataString(bkgUrl), null);
             }
         }
 
