@@ -59,6 +59,26 @@ namespace velronia.Tests
         }
 
         [Fact]
+        public void DeletedHistoryEntryIsNoLongerOfferedByTheDropdownCache()
+        {
+            mod_历史记录.历史add("http://a.test/", "A");
+            mod_缓存数据.sourceArr = null;
+            mod_缓存数据.加载下拉缓存(null);
+            for (int i = 0; i < 100 && mod_缓存数据.sourceArr == null; i++)
+            {
+                Thread.Sleep(50);
+            }
+            Assert.True(System.Array.IndexOf(mod_缓存数据.sourceArr, "http://a.test/[]A") >= 0);
+            mod_历史记录.历史del("http://a.test/");
+            mod_缓存数据.加载下拉缓存(null);
+            for (int i = 0; i < 100 && mod_缓存数据.sourceArr == null; i++)
+            {
+                Thread.Sleep(50);
+            }
+            Assert.Equal(-1, System.Array.IndexOf(mod_缓存数据.sourceArr, "http://a.test/[]A"));
+        }
+
+        [Fact]
         public void ClosedPagesAreReadBackNewestFirst()
         {
             mode_sqlite.setSQLite("insert into data_restore(name,url,time) values(@p0,@p1,@p2)", "Old", "http://old.test/", 100);
