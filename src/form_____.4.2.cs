@@ -65,6 +65,7 @@ namespace velronia
 
         public 主程序 form = null;
         private int mode = 0;
+        private int loadVersion;
         [DebuggerNonUserCode()]
         protected override void Dispose(bool disposing)
         {
@@ -90,6 +91,7 @@ namespace velronia
         {
             功能函数_新_.MyThread(this, delegate
             {
+                int version = System.Threading.Interlocked.Increment(ref loadVersion);
 
                 // List is touched only through Invoke because this body runs on the worker started
                 // by MyThread; Clear must finish on the UI thread before items are added back, so
@@ -116,6 +118,7 @@ namespace velronia
                     // Tag carries the page URL; middle-click and the delete button both read it
                     // back from here.
                     Reg.Tag = url;
+                    Reg.changeMode(mode);
 
                     Reg.myClick += delegate (object s1, MouseEventArgs e1)
                     {
@@ -141,7 +144,10 @@ namespace velronia
                     // list fills progressively while the reader is still open.
                     Invoke(new j(delegate
                     {
-                        List.Items.Add(Reg);
+                        if (version == loadVersion)
+                        {
+                            List.Items.Add(Reg);
+                        }
                     }));
                 }
 
@@ -164,6 +170,7 @@ namespace velronia
         {
             功能函数_新_.MyThread(this, delegate
             {
+                int version = System.Threading.Interlocked.Increment(ref loadVersion);
 
                 Invoke(new j(delegate
                 {
@@ -189,6 +196,7 @@ namespace velronia
                         Reg.Width = List.Width;
                         Reg.Height = 35;
                         Reg.Tag = url;
+                        Reg.changeMode(mode);
 
                         // Filtered entries only react to the middle button; unlike the unfiltered
                         // list they have no right-click menu, so selectItem is never set from this
@@ -205,7 +213,10 @@ namespace velronia
 
                         Invoke(new j(delegate
                         {
-                            List.Items.Add(Reg);
+                            if (version == loadVersion)
+                            {
+                                List.Items.Add(Reg);
+                            }
                         }));
                     }
                     
@@ -777,7 +788,7 @@ namespace velronia
         private void DSkinButton4_Click(object sender, EventArgs e)
         {
             // mode flips between 0 and 1 and every current item is switched to match; items
-            // created by a later refresh are not given the current mode here.
+            // created by a later refresh take the current mode when they are built.
             mode = mode == 0 ? 1 : 0;
             foreach (listItem1 item in List.Items)
             {
@@ -787,15 +798,20 @@ namespace velronia
 
         private void DSkinButton2_Click(object sender, EventArgs e)
         {
-            // Deletion runs on a worker; it walks List.Items from that thread and removes each
-            // entry whose isSelected equals 1, using the URL stored in Tag.
-            功能函数_新_.MyThread(this, delegate {
-                foreach (listItem1 item in List.Items)
+            // The URLs in Tag of the entries whose isSelected equals 1 are taken here on the UI
+            // thread; the deletion then runs on a worker.
+            var tags = new List<string>();
+            foreach (listItem1 item in List.Items)
+            {
+                if (item.isSelected == 1)
                 {
-                    if (item.isSelected == 1)
-                    {
-                        mod_历史记录.历史del(Conversions.ToString(item.Tag));
-                    }
+                    tags.Add(Conversions.ToString(item.Tag));
+                }
+            }
+            功能函数_新_.MyThread(this, delegate {
+                foreach (string tag in tags)
+                {
+                    mod_历史记录.历史del(tag);
                 }
 
                 // The reload is marshalled to the UI thread only after every selected entry has
