@@ -87,7 +87,7 @@ namespace velronia
                 sqliteConnection = new SQLiteConnection(connStr);
                 sqliteConnection.Open();
                 SQLiteCommand sqliteCommand = new SQLiteCommand(sql, sqliteConnection);
-                SQLiteDataReader sqlDataReader = sqliteCommand.ExecuteReader();
+                SQLiteDataReader sqlDataReader = sqliteCommand.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
                 getSQLite = sqlDataReader;
             }
             catch (Exception ex)
