@@ -838,9 +838,9 @@ namespace velronia
 		public string getFileDirectory(string localPath)
 		{
 			string text = localPath;
-			// Removes the file name text from the path. For C:\d\f.zip this leaves C:\d\ with its
+			// Removes the trailing file name from the path. For C:\d\f.zip this leaves C:\d\ with its
 			// trailing backslash.
-			return text.Replace(Conversions.ToString(this.getFileName(localPath)), "");
+			return text.Substring(0, text.Length - Conversions.ToString(this.getFileName(localPath)).Length);
 		}
 
 		private void Form_下载管理_Closing(object sender, CancelEventArgs e)
