@@ -107,6 +107,19 @@ namespace velronia.Tests
         }
 
         [Fact]
+        public void ADropdownRowKeepsItsNoteShown()
+        {
+            // A history row shows the address with the page's title beside it.
+            Assert.True(w.Run(() =>
+            {
+                var item = new listItem2() { Width = 280, rightTextEnable = true };
+                item.setText("http://a.test/");
+                item.setText2("A");
+                return item.rightTextEnable;
+            }));
+        }
+
+        [Fact]
         public void TypingWithNoHistoryOrFavouritesOffersASearch()
         {
             ChromeTabItem tab = Tab;
