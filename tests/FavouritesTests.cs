@@ -105,5 +105,22 @@ namespace velronia.Tests
             MainWindow.Wait(() => Rows(url) == 0);
             w.Run(() => m.Hide());
         }
+
+        [Fact]
+        public void ManagerSearchInSelectModeOffersTheTicks()
+        {
+            string url = MainWindow.Page("fav-select");
+            mod_收藏夹.收藏add(url, "fav-select");
+            var m = w.Form.form_收藏管理;
+            w.Run(() => w.Call(w.Form, "收藏按钮_click"));
+            MainWindow.Wait(() => w.Run(() => m.List.Items.Cast<listItem1>().Any(i => (string)i.Tag == url)));
+            // Select mode, then a search: the rows it lists are in select mode too.
+            w.Run(() => { w.Call(m, "DSkinButton2_Click", m, System.EventArgs.Empty); m.refreshALL("fav-select"); });
+            listItem1 li = null;
+            MainWindow.Wait(() => (li = w.Run(() => m.List.Items.Count == 1 ? m.List.Items.Cast<listItem1>().FirstOrDefault(i => (string)i.Tag == url) : null)) != null);
+            Assert.Equal(1, w.Run(() => li.mode));
+            w.Run(() => { w.Call(m, "DSkinButton2_Click", m, System.EventArgs.Empty); m.Hide(); });
+            mod_收藏夹.收藏del(url);
+        }
     }
 }
