@@ -633,6 +633,7 @@ namespace velronia
 			};
 			thunterDownload.OnDownloadError += delegate ()
 			{
+				this.DownloadingCount--;
 				this.DSkinListBox1.Items.Remove(item);
 				this.refreshALL();
 				公共变量.isDownloading = 0;
@@ -744,7 +745,7 @@ namespace velronia
 				string directory = this.getFileDirectory(localPath);
 				string text = "\\";
 				int num = 功能函数_新_.toUnix(DateAndTime.Now);
-				localPath = Conversions.ToString(Operators.ConcatenateObject(directory + text + num.ToString() + "_", this.getFileName(url)));
+				localPath = Conversions.ToString(Operators.ConcatenateObject(directory + text + num.ToString() + "_", this.getFileName(url.Replace("/", "\\"))));
 			}
 			webClient = new WebClient();
 			// A null proxy makes WebClient connect directly without looking up the system proxy.
@@ -774,8 +775,12 @@ namespace velronia
 			{
 				入口函数.主程序.按钮4.setProgress(100);
 				入口函数.主程序.按钮4.setPoint(1);
-				// The same quote doubling applies to the stored local path.
-				mode_sqlite.setSQLite("insert into data_download(fullpath,status) values('" + Convert.ToString(item.Tag).Replace("'", "''") + "','" + "下载完成" + "')");
+				// The same quote doubling applies to the stored local path. Only a transfer that
+				// succeeded is recorded.
+				if (e.Error == null && !e.Cancelled)
+				{
+					mode_sqlite.setSQLite("insert into data_download(fullpath,status) values('" + Convert.ToString(item.Tag).Replace("'", "''") + "','" + "下载完成" + "')");
+				}
 				this.DownloadingCount--;
 				this.DSkinListBox1.Items.Remove(item);
 				this.refreshALL();
@@ -823,7 +828,10 @@ namespace velronia
 			Image icon;
 			try
 			{
-				icon = Icon.ExtractAssociatedIcon(localPath).ToBitmap();
+				using (Icon associated = Icon.ExtractAssociatedIcon(localPath))
+				{
+					icon = associated.ToBitmap();
+				}
 			}
 			catch (Exception ex)
 			{
@@ -909,9 +917,8 @@ namespace velronia
 
 		private void loadFilteredDownloads(string findText)
 		{
-			// Unlike the unfiltered reload, this clears every row, including downloads still in
-			// progress.
-			base.Invoke(new MethodInvoker(this.removeAllItems));
+			// Like the unfiltered reload, this keeps the rows of downloads still in progress.
+			base.Invoke(new MethodInvoker(this.removeFinishedItems));
 			base.Invoke(new MethodInvoker(this.layoutList));
 			SQLiteDataReader reader = mode_sqlite.getSQLite("select * from data_download order by id desc");
 			while (reader.Read())
