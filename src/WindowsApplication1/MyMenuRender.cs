@@ -21,6 +21,7 @@ namespace velronia.WindowsApplication1
                 // Subtracting one from width and height keeps the one-pixel outline inside the
                 // affected bounds.
                 g.DrawRectangle(p, new Rectangle(0, 0, e.AffectedBounds.Width - 1, e.AffectedBounds.Height - 1));
+                p.Dispose();
             }
             else
             {
