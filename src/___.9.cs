@@ -466,23 +466,23 @@ namespace velronia
 		}
 
 		/// <summary>
-		/// The query text goes into the URL as typed, with no encoding. Any nowEngine value other
-		/// than the four cases opens no tab.
+		/// The query text goes into the URL escaped. Any nowEngine value other than the four cases
+		/// opens no tab.
 		/// </summary>
 		public object goSearch()
 		{
 			switch (nowEngine) {
 				case "baidu":
-					form.Newtab("http://www.baidu.com/s?wd=" + Text.Text, null);
+					form.Newtab("http://www.baidu.com/s?wd=" + Uri.EscapeDataString(Text.Text), null);
 					break;
 				case "google":
-					form.Newtab("https://google.com/search?site=&source=hp&q=" + Text.Text, null);
+					form.Newtab("https://google.com/search?site=&source=hp&q=" + Uri.EscapeDataString(Text.Text), null);
 					break;
 				case "biying":
-					form.Newtab("http://cn.bing.com/search?q=" + Text.Text, null);
+					form.Newtab("http://cn.bing.com/search?q=" + Uri.EscapeDataString(Text.Text), null);
 					break;
 				case "taobao":
-					form.Newtab("https://s.taobao.com/search?q=" + Text.Text, null);
+					form.Newtab("https://s.taobao.com/search?q=" + Uri.EscapeDataString(Text.Text), null);
 					break;
 			}
 			return null;
@@ -639,9 +639,7 @@ namespace velronia
 
 		private void 删除ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// This removes every occurrence of the selected text, not only the selection. An empty
-			// selection is passed to Replace as the search string.
-			Text.Text = Strings.Replace(Text.Text, Text.SelectedText, "");
+			Text.Text = Text.Text.Remove(Text.SelectionStart, Text.SelectionLength);
 		}
 
 		private void Timer1_Tick(object sender, EventArgs e)
@@ -677,22 +675,22 @@ namespace velronia
 					// icon differ by engine.
 					switch (form.搜索框1.nowEngine) {
 						case "baidu":
-							htmldata = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + url);
+							htmldata = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + Uri.EscapeDataString(url));
 							u = "http://www.baidu.com/s?wd=" + url;
 							uii = My.Resources.Resources.baidu;
 							break;
 						case "biying":
-							htmldata = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + url);
+							htmldata = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + Uri.EscapeDataString(url));
 							u = "http://cn.bing.com/search?q=" + url;
 							uii = My.Resources.Resources.bing;
 							break;
 						case "google":
-							htmldata = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + url);
+							htmldata = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + Uri.EscapeDataString(url));
 							u = "https://google.com/search?site=&source=hp&q=" + url;
 							uii = My.Resources.Resources.google;
 							break;
 						case "taobao":
-							htmldata = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + url);
+							htmldata = mod_WebPic.getCode2("http://suggestion.baidu.com/su?wd=" + Uri.EscapeDataString(url));
 							// Unlike the other cases, this one builds from Text.Text read again
 							// rather than the captured url.
 							u = "https://s.taobao.com/search?q=" + Text.Text;
@@ -895,7 +893,7 @@ namespace velronia
 
 		private void 菜单2删除(object s1, DuiMouseEventArgs e1)
 		{
-			Text.Text = Strings.Replace(Text.Text, Text.SelectedText, "");
+			Text.Text = Text.Text.Remove(Text.SelectionStart, Text.SelectionLength);
 			form.谷歌菜单2.Hide();
 			form.谷歌菜单2.mh.Enabled = false;
 		}
@@ -912,7 +910,8 @@ namespace velronia
 		private void 平板主菜单新标签页下拉(object s1, DuiMouseEventArgs e1)
 		{
 			string i = ((listItem2)s1).str;
-			form.Newtab(i, null);
+			Text.Text = i;
+			goSearch();
 			this.layer_搜索下拉.Hide();
 			this.layer_搜索下拉.mh.Enabled = false;
 		}
