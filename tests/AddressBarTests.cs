@@ -204,6 +204,17 @@ namespace velronia.Tests
             w.Run(() => { w.Call(picker, "DSkinButton1_Click", picker, EventArgs.Empty); box.layer_搜索下拉.Hide(); w.Form.Focus(); });
         }
 
+        // Words with an ampersand are searched whole, not cut at it.
+        [Fact]
+        public void SearchBoxSearchesWordsWithAnAmpersandWhole()
+        {
+            搜索框 box = w.Form.搜索框1;
+            w.Run(() => { box.Text.Text = "fish&chips"; box.goSearch(); });
+            MainWindow.Wait(() => Count == 3);
+            Assert.Equal("http://www.baidu.com/s?wd=fish%26chips", Address(Tab));
+            w.Run(() => box.Text.Text = "");
+        }
+
         [Fact]
         public void AFailedLoadShowsTheErrorPageAndTheSpinnerStops()
         {
