@@ -244,6 +244,22 @@ namespace velronia.Tests
             Assert.DoesNotContain(w.Run(() => Application.OpenForms.OfType<Form_qrcode>().ToArray()), f => w.Run(() => f.Visible));
         }
 
+        // A name typed with its .png is kept, not given a second one.
+        [Fact]
+        public void QrCodeSavedAsANameEndingInPngKeepsThatName()
+        {
+            Open(Site(), "tools");
+            PageMenu("生成网址二维码");
+            Form_qrcode form = null;
+            MainWindow.Wait(() => (form = w.Run(() => Application.OpenForms.OfType<Form_qrcode>().LastOrDefault(f => f.Visible))) != null);
+            w.Run(() => form.DSkinTextBox1.Text = "120");
+            w.Form.BeginInvoke(new Action(() => w.Call(form, "DSkinButton2_Click", form, EventArgs.Empty)));
+            SaveAs(Path.Combine(dir, "named.png"));
+            MainWindow.Wait(() => File.Exists(Path.Combine(dir, "named.png")) || File.Exists(Path.Combine(dir, "named.png.png")));
+            w.Run(() => form.Close());
+            Assert.True(File.Exists(Path.Combine(dir, "named.png")));
+        }
+
         [Fact]
         public void PictureMenuReadsTheQrCodeInAPicture()
         {
