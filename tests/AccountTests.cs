@@ -9,7 +9,7 @@ using Xunit;
 
 namespace velronia.Tests
 {
-    // Issue 9: register, log in and the avatar panel's cloud pages, against the stand-in sign-in server.
+    // Register, log in and the avatar panel's cloud pages, against the stand-in sign-in server.
     [Collection("window")]
     public class AccountTests : IDisposable
     {

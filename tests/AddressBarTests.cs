@@ -8,7 +8,7 @@ using Xunit;
 
 namespace velronia.Tests
 {
-    // Issue 5: the address bar, its dropdown, the control bar and the search box, through their handlers.
+    // The address bar, its dropdown, the control bar and the search box, through their handlers.
     [Collection("window")]
     public class AddressBarTests : IDisposable
     {
@@ -146,7 +146,7 @@ namespace velronia.Tests
         public void TheDropdownOpensWithoutTakingTheFocusFromTheAddressBox()
         {
             ChromeTabItem tab = Tab;
-            // Issue 25: the key typed next goes to the box at once, not after the dropdown gives the focus back.
+            // The key typed next goes to the box at once, not after the dropdown gives the focus back.
             Assert.True(w.Run(() =>
             {
                 tab.网址框.Text1.Focus();

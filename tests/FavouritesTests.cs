@@ -6,7 +6,7 @@ using Xunit;
 
 namespace velronia.Tests
 {
-    // Favourites (issue 6): the address bar's star, the favourites bar and the manager, through data_favor.
+    // Favourites: the address bar's star, the favourites bar and the manager, through data_favor.
     [Collection("window")]
     public class FavouritesTests : System.IDisposable
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace velronia.Tests
 {
-    // The main window's own jobs (issue: start the program), each through the handler its mouse or key reaches.
+    // The main window's own jobs, each through the handler its mouse or key reaches.
     [Collection("window")]
     public class MainWindowTests
     {

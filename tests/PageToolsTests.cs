@@ -12,7 +12,7 @@ using ZXing;
 
 namespace velronia.Tests
 {
-    // Page tools (issue 10): the page's menus, screenshots, desktop shortcut, QR code, zoom, find, full
+    // Page tools: the page's menus, screenshots, desktop shortcut, QR code, zoom, find, full
     // screen, gestures, the tab overview and dragged links, each through the handler its mouse or key reaches.
     [Collection("window")]
     public class PageToolsTests : IDisposable
@@ -295,7 +295,7 @@ namespace velronia.Tests
         {
             Open(Site(), "tools");
             w.Key(Keys.Control | Keys.F);
-            // Issue 30: the bar holds the keyboard focus, on its box, so that the word typed next goes into it.
+            // The bar holds the keyboard focus, on its box, so that the word typed next goes into it.
             Assert.True(w.Run(() => w.Form.Form_搜索框.Visible && w.Form.Form_搜索框.ContainsFocus && w.Form.Form_搜索框.DSkinTextBox1.Focused));
             w.Run(() => w.Form.Form_搜索框.DSkinTextBox1.Text = "hello");
             w.Run(() => w.Call(w.Form.Form_搜索框, "DSkinTextBox1_KeyDown", w.Form.Form_搜索框.DSkinTextBox1, new KeyEventArgs(Keys.Enter)));

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace velronia.Tests
 {
-    // Issue 11: skins, plugin centre, sidebar, site information, the default-browser banner, tips and
+    // Skins, plugin centre, sidebar, site information, the default-browser banner, tips and
     // prompts, the update check, form filling; each through the handler its button or page reaches.
     [Collection("window")]
     public class SkinsAndPromptsTests : IDisposable
