@@ -753,8 +753,7 @@ namespace velronia
 
         private void Form_Reg_Closed(object sender, EventArgs e)
         {
-            bool flag = this.closeMode == 1;
-            if (flag)
+            if (this.closeMode == 1)
             {
                 功能函数_新_.CenterShow(入口函数.主程序.f, My.MyProject.Forms.Form_Login2);
                 this.closeMode = 0;
@@ -829,8 +828,7 @@ namespace velronia
         {
             int result;
             int num = 1;
-            bool flag = 功能函数_新_.HasChinese(this.duiuser.Text);
-            if (flag)
+            if (功能函数_新_.HasChinese(this.duiuser.Text))
             {
                 this.DSkinPictureBox1.BackgroundImage = Resources.textbox边框3;
                 num = 0;
@@ -840,8 +838,7 @@ namespace velronia
             }
             else
             {
-                bool flag2 = Operators.CompareString(this.duiuser.Text, "", false) == 0;
-                if (flag2)
+                if (Operators.CompareString(this.duiuser.Text, "", false) == 0)
                 {
                     this.DSkinPictureBox1.BackgroundImage = Resources.textbox边框3;
                     num = 0;
@@ -851,8 +848,7 @@ namespace velronia
                 }
                 else
                 {
-                    bool flag3 = Operators.CompareString(this.duiemail.Text, "", false) == 0;
-                    if (flag3)
+                    if (Operators.CompareString(this.duiemail.Text, "", false) == 0)
                     {
                         this.DSkinPictureBox4.BackgroundImage = Resources.textbox边框3;
                         num = 0;
@@ -862,8 +858,7 @@ namespace velronia
                     }
                     else
                     {
-                        bool flag4 = Operators.CompareString(this.duipass1.Text, "", false) == 0;
-                        if (flag4)
+                        if (Operators.CompareString(this.duipass1.Text, "", false) == 0)
                         {
                             this.DSkinPictureBox2.BackgroundImage = Resources.textbox边框3;
                             num = 0;
@@ -873,8 +868,7 @@ namespace velronia
                         }
                         else
                         {
-                            bool flag5 = Operators.CompareString(this.duipass2.Text, "", false) == 0;
-                            if (flag5)
+                            if (Operators.CompareString(this.duipass2.Text, "", false) == 0)
                             {
                                 this.DSkinPictureBox3.BackgroundImage = Resources.textbox边框3;
                                 num = 0;
@@ -884,8 +878,7 @@ namespace velronia
                             }
                             else
                             {
-                                bool flag6 = Operators.CompareString(this.duipass1.Text, this.duipass2.Text, false) != 0;
-                                if (flag6)
+                                if (Operators.CompareString(this.duipass1.Text, this.duipass2.Text, false) != 0)
                                 {
                                     this.DSkinPictureBox2.BackgroundImage = Resources.textbox边框3;
                                     this.DSkinPictureBox3.BackgroundImage = Resources.textbox边框3;
@@ -896,8 +889,7 @@ namespace velronia
                                 }
                                 else
                                 {
-                                    bool flag7 = Strings.InStr(this.duiemail.Text, "@", CompareMethod.Binary) <= 0 | Strings.InStr(this.duiemail.Text, ".", CompareMethod.Binary) <= 0;
-                                    if (flag7)
+                                    if (Strings.InStr(this.duiemail.Text, "@", CompareMethod.Binary) <= 0 | Strings.InStr(this.duiemail.Text, ".", CompareMethod.Binary) <= 0)
                                     {
                                         this.DSkinPictureBox4.BackgroundImage = Resources.textbox边框3;
                                         num = 0;
@@ -907,8 +899,7 @@ namespace velronia
                                     }
                                     else
                                     {
-                                        bool flag8 = this.duipass1.Text.Length < 6;
-                                        if (flag8)
+                                        if (this.duipass1.Text.Length < 6)
                                         {
                                             this.DSkinPictureBox2.BackgroundImage = Resources.textbox边框3;
                                             this.DSkinPictureBox3.BackgroundImage = Resources.textbox边框3;
@@ -919,8 +910,7 @@ namespace velronia
                                         }
                                         else
                                         {
-                                            bool flag9 = this.duiuser.Text.Length < 5;
-                                            if (flag9)
+                                            if (this.duiuser.Text.Length < 5)
                                             {
                                                 this.DSkinPictureBox1.BackgroundImage = Resources.textbox边框3;
                                                 num = 0;
@@ -930,8 +920,7 @@ namespace velronia
                                             }
                                             else
                                             {
-                                                bool flag10 = num == 1;
-                                                if (flag10)
+                                                if (num == 1)
                                                 {
                                                     this.msg.Visible = false;
                                                 }
@@ -979,8 +968,7 @@ namespace velronia
         [SpecialName]
         private void HighlightUserBoxOnHover()
         {
-            bool flag = this.duiuser.Focused;
-            if (flag)
+            if (this.duiuser.Focused)
             {
             }
             else
@@ -997,8 +985,7 @@ namespace velronia
         [SpecialName]
         private void ResetUserBoxOnLeave()
         {
-            bool flag = this.duiuser.Focused;
-            if (flag)
+            if (this.duiuser.Focused)
             {
             }
             else
@@ -1015,8 +1002,7 @@ namespace velronia
         [SpecialName]
         private void HighlightPassBoxOnHover()
         {
-            bool flag = this.duipass1.Focused;
-            if (flag)
+            if (this.duipass1.Focused)
             {
             }
             else
@@ -1033,8 +1019,7 @@ namespace velronia
         [SpecialName]
         private void ResetPassBoxOnLeave()
         {
-            bool flag = this.duipass1.Focused;
-            if (flag)
+            if (this.duipass1.Focused)
             {
             }
             else
@@ -1051,8 +1036,7 @@ namespace velronia
         [SpecialName]
         private void HighlightPass2BoxOnHover()
         {
-            bool flag = this.duipass2.Focused;
-            if (flag)
+            if (this.duipass2.Focused)
             {
             }
             else
@@ -1069,8 +1053,7 @@ namespace velronia
         [SpecialName]
         private void ResetPass2BoxOnLeave()
         {
-            bool flag = this.duipass2.Focused;
-            if (flag)
+            if (this.duipass2.Focused)
             {
             }
             else
@@ -1087,8 +1070,7 @@ namespace velronia
         [SpecialName]
         private void HighlightEmailBoxOnHover()
         {
-            bool flag = this.duiemail.Focused;
-            if (flag)
+            if (this.duiemail.Focused)
             {
             }
             else
@@ -1105,8 +1087,7 @@ namespace velronia
         [SpecialName]
         private void ResetEmailBoxOnLeave()
         {
-            bool flag = this.duiemail.Focused;
-            if (flag)
+            if (this.duiemail.Focused)
             {
             }
             else
@@ -1117,8 +1098,7 @@ namespace velronia
         [SpecialName()]
         private void duiuser_FocusedChanged(object sender, EventArgs e)
         {
-            bool flag = this.duiuser.Focused;
-            if (flag)
+            if (this.duiuser.Focused)
             {
                 this.DSkinPictureBox1.BackgroundImage = Resources.textbox边框2;
             }
@@ -1130,8 +1110,7 @@ namespace velronia
         [SpecialName()]
         private void duiemail_FocusedChanged(object sender, EventArgs e)
         {
-            bool flag = this.duiemail.Focused;
-            if (flag)
+            if (this.duiemail.Focused)
             {
                 this.DSkinPictureBox4.BackgroundImage = Resources.textbox边框2;
             }
@@ -1143,8 +1122,7 @@ namespace velronia
         [SpecialName()]
         private void duipass1_FocusedChanged(object sender, EventArgs e)
         {
-            bool flag = this.duipass1.Focused;
-            if (flag)
+            if (this.duipass1.Focused)
             {
                 this.DSkinPictureBox2.BackgroundImage = Resources.textbox边框2;
             }
@@ -1156,8 +1134,7 @@ namespace velronia
         [SpecialName()]
         private void duipass2_FocusedChanged(object sender, EventArgs e)
         {
-            bool flag = this.duipass2.Focused;
-            if (flag)
+            if (this.duipass2.Focused)
             {
                 this.DSkinPictureBox3.BackgroundImage = Resources.textbox边框2;
             }

@@ -705,8 +705,7 @@ namespace velronia
                     // remain.
                     for (int i = this.DSkinListBox1.Items.Count - 1; i >= 0; i--)
                     {
-                        bool flag = this.DSkinListBox1.Items[i] is velronia.下载item;
-                        if (flag)
+                        if (this.DSkinListBox1.Items[i] is velronia.下载item)
                         {
                             this.DSkinListBox1.Items.Remove(this.DSkinListBox1.Items[i]);
                         }
@@ -848,8 +847,7 @@ namespace velronia
                         this.DSkinListBox1.LayoutContent();
                         // The count includes running transfer rows, so the empty-list picture
                         // appears only when there is neither history nor an active download.
-                        bool flag2 = this.DSkinListBox1.Items.Count < 1;
-                        if (flag2)
+                        if (this.DSkinListBox1.Items.Count < 1)
                         {
                             this.DSkinPictureBox2.Visible = true;
                         }
@@ -873,8 +871,7 @@ namespace velronia
             object result = null;
             // FileSystem.Dir returns an empty string when no normal file matches the path, so a
             // non-empty result means the file already exists.
-            bool flag = Operators.CompareString(FileSystem.Dir(localPath, FileAttribute.Normal), "", false) != 0;
-            if (flag)
+            if (Operators.CompareString(FileSystem.Dir(localPath, FileAttribute.Normal), "", false) != 0)
             {
                 // getFileDirectory keeps the trailing separator. The new name is the number from
                 // 功能函数_新_.toUnix for the current time, an underscore, and the name getFileName
@@ -1078,8 +1075,7 @@ namespace velronia
         private void DSkinButton1_Click(object sender, EventArgs e)
         {
             velronia.My.MyProject.Forms.Form_询问框.content = "确认清空所有下载内容？";
-            bool flag = velronia.My.MyProject.Forms.Form_询问框.ShowDialog() == DialogResult.OK;
-            if (flag)
+            if (velronia.My.MyProject.Forms.Form_询问框.ShowDialog() == DialogResult.OK)
             {
                 velronia.mode_sqlite.setSQLite("delete from data_download");
                 this.refreshALL();
@@ -1154,8 +1150,7 @@ namespace velronia
                             d.Title.Text = Conversions.ToString(this.getFileName(text2));
                             // InStr returns 0 when text does not occur in the name. Such a row is
                             // disposed and skipped, and continue leaves the try without adding it.
-                            bool flag = Strings.InStr(Conversions.ToString(this.getFileName(text2)), text, Microsoft.VisualBasic.CompareMethod.Binary) == 0;
-                            if (flag)
+                            if (Strings.InStr(Conversions.ToString(this.getFileName(text2)), text, Microsoft.VisualBasic.CompareMethod.Binary) == 0)
                             {
                                 d.Dispose();
                                 continue;

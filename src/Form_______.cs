@@ -874,8 +874,7 @@ namespace velronia
 		{
 			My.MyProject.Forms.Form_询问框.content = "确认清空所有下载内容？";
 			// Clearing happens only after the confirmation dialog returns OK.
-			bool flag = My.MyProject.Forms.Form_询问框.ShowDialog() == DialogResult.OK;
-			if (flag)
+			if (My.MyProject.Forms.Form_询问框.ShowDialog() == DialogResult.OK)
 			{
 				// This deletes every finished record. Downloads in progress are not stored in the
 				// table and keep their rows.
@@ -997,8 +996,7 @@ namespace velronia
 		{
 			this.DSkinListBox1.LayoutContent();
 			// The placeholder picture shows only when the list has no rows at all.
-			bool flag = this.DSkinListBox1.Items.Count < 1;
-			if (flag)
+			if (this.DSkinListBox1.Items.Count < 1)
 			{
 				this.DSkinPictureBox2.Visible = true;
 				return;

@@ -15,15 +15,13 @@ namespace velronia
 			object Newtab = default(object);
 			// newTabOK is a busy flag. While it is 1, the call creates no tab. The return value is
 			// always null whichever path runs.
-			bool flag = newTabOK == 1;
-			if (flag)
+			if (newTabOK == 1)
 			{
 			}
 			else
 			{
 				newTabOK = 1;
-				bool flag2 = arrurl == null;
-				if (flag2)
+				if (arrurl == null)
 				{
 					// A null array becomes a single entry. The default startUrl "" then opens one
 					// tab with an empty URL.
@@ -44,20 +42,17 @@ namespace velronia
 					}, null).ToString();
 					// With three or more URLs (Length - 1 > 1), any entry containing
 					// "startsite.example" is skipped. With one or two URLs every entry is opened.
-					bool flag3 = checked(arrurl.Length - 1) > 1 & Strings.InStr(tabContext.url, "startsite.example", CompareMethod.Binary) != 0;
-					if (flag3)
+					if (checked(arrurl.Length - 1) > 1 & Strings.InStr(tabContext.url, "startsite.example", CompareMethod.Binary) != 0)
 					{
 						continue;
 					}
 					// Only an exact match with 公共变量.homePage gets the saved background. After
 					// Form1_Load appends "?from=", the match uses that longer value, so "&bkg="
 					// follows the existing query string.
-					bool flag4 = Operators.CompareString(tabContext.url, 公共变量.homePage, false) == 0;
-					if (flag4)
+					if (Operators.CompareString(tabContext.url, 公共变量.homePage, false) == 0)
 					{
 						string setting = Interaction.GetSetting("ysbrowser", "setting", "bkgUrl", "");
-						bool flag5 = Operators.CompareString(Strings.Trim(setting), "", false) == 0;
-						if (flag5)
+						if (Operators.CompareString(Strings.Trim(setting), "", false) == 0)
 						{
 							tabContext.url = 公共变量.homePage;
 						}
@@ -66,8 +61,7 @@ namespace velronia
 							tabContext.url = 公共变量.homePage + "&bkg=" + Uri.EscapeDataString(setting);
 						}
 					}
-					bool flag6 = browser1 != null;
-					if (flag6)
+					if (browser1 != null)
 					{
 						// When a browser is passed in, every URL in the array is bound to that
 						// same browser instance.
@@ -175,8 +169,7 @@ namespace velronia
 				// If the path was empty or unreadable, image is null and this throws. The catch
 				// leaves BackgroundImage unchanged.
 				image.Dispose();
-				bool flag = image2 != null;
-				if (flag)
+				if (image2 != null)
 				{
 					BackgroundImage = image2;
 				}
@@ -188,8 +181,7 @@ namespace velronia
 				ProjectData.ClearProjectError();
 			}
 			string setting2 = Interaction.GetSetting("ysbrowser", "setting", "tabPosition", "");
-			bool flag2 = Operators.CompareString(setting2, "", false) != 0;
-			if (flag2)
+			if (Operators.CompareString(setting2, "", false) != 0)
 			{
 				setChromeTabPosition(setting2, 0);
 			}
@@ -223,8 +215,7 @@ namespace velronia
 				int num2 = Conversions.ToInteger(Interaction.GetSetting("ysbrowser", "rectangle", "t", ""));
 				int num3 = Conversions.ToInteger(Interaction.GetSetting("ysbrowser", "rectangle", "h", ""));
 				int num4 = Conversions.ToInteger(Interaction.GetSetting("ysbrowser", "rectangle", "w", ""));
-				bool flag = Operators.CompareString(setting, "1", false) == 0 & base.WindowState != FormWindowState.Maximized;
-				if (flag)
+				if (Operators.CompareString(setting, "1", false) == 0 & base.WindowState != FormWindowState.Maximized)
 				{
 					MaximizedBounds = Screen.PrimaryScreen.WorkingArea;
 					WindowState = FormWindowState.Maximized;
@@ -249,8 +240,7 @@ namespace velronia
 					// The saved l and t only count toward the "something was saved" test. The
 					// window gets the saved h and w and is centred on the primary screen. Example:
 					// working width 1920, width 1200 gives Left 360.
-					bool flag2 = num > 0 | num2 > 0 | num3 > 0 | num4 > 0;
-					if (flag2)
+					if (num > 0 | num2 > 0 | num3 > 0 | num4 > 0)
 					{
 						base.Height = num3;
 						base.Width = num4;
@@ -260,8 +250,7 @@ namespace velronia
 				}
 				// A window left of the screen, or starting below the working area, is moved back
 				// to the centre.
-				bool flag3 = base.Left < 0 | base.Top > Screen.PrimaryScreen.WorkingArea.Height;
-				if (flag3)
+				if (base.Left < 0 | base.Top > Screen.PrimaryScreen.WorkingArea.Height)
 				{
 					base.Left = Conversions.ToInteger(Math.Round((double)checked(Screen.PrimaryScreen.WorkingArea.Width - base.Width) / 2.0));
 					base.Top = Conversions.ToInteger(Math.Round((double)checked(Screen.PrimaryScreen.WorkingArea.Height - base.Height) / 2.0));
@@ -291,40 +280,34 @@ namespace velronia
 			// num5 counts tabs opened from the launch URL or a passed browser. The home page tab
 			// and HomePageThread run only when it stays 0.
 			int num5 = 0;
-			bool flag4 = Operators.CompareString(starturl, "", false) != 0;
-			if (flag4)
+			if (Operators.CompareString(starturl, "", false) != 0)
 			{
 				Newtab(starturl, null, null);
 				num5 = checked(num5 + 1);
 			}
-			bool flag5 = startbrowser != null;
-			if (flag5)
+			if (startbrowser != null)
 			{
 				Newtab("", null, startbrowser);
 				num5 = checked(num5 + 1);
 			}
 			launchInfo.from = Strings.Trim(Interaction.GetSetting("ysbrowser", "from", "from", ""));
 			launchInfo.aff = Strings.Trim(Interaction.GetSetting("ysbrowser", "aff", "aff", ""));
-			bool flag6 = Operators.CompareString(launchInfo.from, "", false) == 0;
-			if (flag6)
+			if (Operators.CompareString(launchInfo.from, "", false) == 0)
 			{
 				// An empty from or aff becomes "-", so the query parameter is never empty.
 				launchInfo.from = "-";
 			}
-			bool flag7 = Operators.CompareString(launchInfo.aff, "", false) == 0;
-			if (flag7)
+			if (Operators.CompareString(launchInfo.aff, "", false) == 0)
 			{
 				launchInfo.aff = "-";
 			}
 			// This must run before the default home page tab below, so that tab carries the from
 			// parameter.
 			公共变量.homePage = 公共变量.homePage + "?from=" + launchInfo.from;
-			bool flag8 = num5 == 0;
-			if (flag8)
+			if (num5 == 0)
 			{
 				string setting2 = Interaction.GetSetting("ysbrowser", "setting", "bkgUrl", "");
-				bool flag9 = Operators.CompareString(Strings.Trim(setting2), "", false) == 0;
-				if (flag9)
+				if (Operators.CompareString(Strings.Trim(setting2), "", false) == 0)
 				{
 					Newtab(公共变量.homePage, null, null);
 				}
@@ -335,8 +318,7 @@ namespace velronia
 			}
 			功能函数_新_.MyThread(this, new EventHandler(launchInfo.SendLaunchInfo), null);
 			init侧边栏();
-			bool flag10 = num5 == 0;
-			if (flag10)
+			if (num5 == 0)
 			{
 				功能函数_新_.MyThread(this, new EventHandler(HomePageThread), null);
 			}
@@ -353,8 +335,7 @@ namespace velronia
 				Exception ex = exception;
 				ProjectData.ClearProjectError();
 			}
-			bool flag11 = Operators.CompareString(Interaction.GetSetting("ysbrowser", "islogin", "islogin", ""), "1", false) == 0;
-			if (flag11)
+			if (Operators.CompareString(Interaction.GetSetting("ysbrowser", "islogin", "islogin", ""), "1", false) == 0)
 			{
 				登录信息保存.loginOK = 1;
 				登录信息保存.username = Interaction.GetSetting("ysbrowser", "islogin", "username", "");
@@ -433,8 +414,7 @@ namespace velronia
 			f.Top = BrowserPanel.Top + base.Top;
 			f.Size = BrowserPanel.Size;
 			ChromeTab.ChromeTabControl = f.ChromeTab();
-			bool flag = 公共变量.TabPageMode == 1;
-			if (flag)
+			if (公共变量.TabPageMode == 1)
 			{
 				// Tab-switch handling is attached only in TabPageMode 1.
 				ChromeTab.ChromeTabControl.SelectedIndexChanged += 页面切换;
@@ -452,8 +432,7 @@ namespace velronia
 			}
 			// The banner offering to become the default browser appears unless the saved value is
 			// exactly "1". Its anchors keep it stretched to f's width.
-			bool flag2 = Operators.CompareString(defaultSetting, "1", false) == 0;
-			if (flag2)
+			if (Operators.CompareString(defaultSetting, "1", false) == 0)
 			{
 			}
 			else
@@ -485,8 +464,7 @@ namespace velronia
 				Exception ex = exception;
 				ProjectData.ClearProjectError();
 			}
-			bool flag = 公共变量.TabPageMode == 1;
-			if (flag)
+			if (公共变量.TabPageMode == 1)
 			{
 				try
 				{
@@ -494,8 +472,7 @@ namespace velronia
 					{
 						// In TabPageMode 1 each tab has its own BrowserForm, which has to track
 						// f's bounds.
-						bool flag2 = chromeTabItem.BrowserForm != null;
-						if (flag2)
+						if (chromeTabItem.BrowserForm != null)
 						{
 							chromeTabItem.BrowserForm.Size = f.Size;
 							chromeTabItem.BrowserForm.Left = f.Left;
@@ -524,8 +501,7 @@ namespace velronia
 				f.Size = BrowserPanel.Size;
 				foreach (velronia.DSkinChrome.ChromeTab.ChromeTabItem chromeTabItem in ChromeTab.ChromeTabItems)
 				{
-					bool flag = chromeTabItem.BrowserForm != null;
-					if (flag)
+					if (chromeTabItem.BrowserForm != null)
 					{
 						chromeTabItem.BrowserForm.Size = f.Size;
 						chromeTabItem.BrowserForm.Left = f.Left;
@@ -539,15 +515,13 @@ namespace velronia
 				Exception ex = exception;
 				ProjectData.ClearProjectError();
 			}
-			bool flag2 = 公共变量.TabPageMode == 1;
-			if (flag2)
+			if (公共变量.TabPageMode == 1)
 			{
 				try
 				{
 					foreach (velronia.DSkinChrome.ChromeTab.ChromeTabItem chromeTabItem2 in ChromeTab.ChromeTabItems)
 					{
-						bool flag3 = chromeTabItem2.BrowserForm != null;
-						if (flag3)
+						if (chromeTabItem2.BrowserForm != null)
 						{
 							chromeTabItem2.BrowserForm.Size = f.Size;
 							chromeTabItem2.BrowserForm.Left = f.Left;
@@ -580,8 +554,7 @@ namespace velronia
 				Exception ex = exception;
 				ProjectData.ClearProjectError();
 			}
-			bool flag = 公共变量.TabPageMode == 1;
-			if (flag)
+			if (公共变量.TabPageMode == 1)
 			{
 				try
 				{
@@ -605,8 +578,7 @@ namespace velronia
 			}
 			// base.OnResize runs only when resizeOn is 1. Minimizing clears it, and the system
 			// command held in num sets it again.
-			bool flag3 = resizeOn == 1;
-			if (flag3)
+			if (resizeOn == 1)
 			{
 				base.OnResize(e);
 			}
@@ -633,8 +605,7 @@ namespace velronia
 			// try to intercept windows message
 			int num = 61728;
 			// if m.Msg = WM_SYSCOMMAND then
-			bool flag = m.Msg == 274;
-			if (flag)
+			if (m.Msg == 274)
 			{
 				bool flag2;
 				// if m.WParam == SC_MINIMIZE

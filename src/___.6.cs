@@ -36,14 +36,12 @@ namespace velronia
 			set
 			{
 				EventHandler value2 = new EventHandler(this.ToolStripMenuItem1_Click);
-				bool flag = this._ToolStripMenuItem1 != null;
-				if (flag)
+				if (this._ToolStripMenuItem1 != null)
 				{
 					this._ToolStripMenuItem1.Click -= value2;
 				}
 				this._ToolStripMenuItem1 = value;
-				bool flag2 = this._ToolStripMenuItem1 != null;
-				if (flag2)
+				if (this._ToolStripMenuItem1 != null)
 				{
 					this._ToolStripMenuItem1.Click += value2;
 				}
@@ -60,14 +58,12 @@ namespace velronia
 			set
 			{
 				EventHandler<DuiMouseEventArgs> value2 = new EventHandler<DuiMouseEventArgs>(this.Logo_MouseClick);
-				bool flag = this._Logo != null;
-				if (flag)
+				if (this._Logo != null)
 				{
 					this._Logo.MouseClick -= value2;
 				}
 				this._Logo = value;
-				bool flag2 = this._Logo != null;
-				if (flag2)
+				if (this._Logo != null)
 				{
 					this._Logo.MouseClick += value2;
 				}
@@ -110,14 +106,12 @@ namespace velronia
 			set
 			{
 				按钮.myClickEventHandler value2 = new 按钮.myClickEventHandler(this.按钮11_myClick);
-				bool flag = this._按钮11 != null;
-				if (flag)
+				if (this._按钮11 != null)
 				{
 					this._按钮11.myClick -= value2;
 				}
 				this._按钮11 = value;
-				bool flag2 = this._按钮11 != null;
-				if (flag2)
+				if (this._按钮11 != null)
 				{
 					this._按钮11.myClick += value2;
 				}
@@ -134,14 +128,12 @@ namespace velronia
 			set
 			{
 				按钮.myClickEventHandler value2 = new 按钮.myClickEventHandler(this.按钮7_myClick_2);
-				bool flag = this._按钮7 != null;
-				if (flag)
+				if (this._按钮7 != null)
 				{
 					this._按钮7.myClick -= value2;
 				}
 				this._按钮7 = value;
-				bool flag2 = this._按钮7 != null;
-				if (flag2)
+				if (this._按钮7 != null)
 				{
 					this._按钮7.myClick += value2;
 				}
@@ -158,14 +150,12 @@ namespace velronia
 			set
 			{
 				按钮.myClickEventHandler value2 = new 按钮.myClickEventHandler(this.收藏按钮_click);
-				bool flag = this._FavorbarManager != null;
-				if (flag)
+				if (this._FavorbarManager != null)
 				{
 					this._FavorbarManager.myClick -= value2;
 				}
 				this._FavorbarManager = value;
-				bool flag2 = this._FavorbarManager != null;
-				if (flag2)
+				if (this._FavorbarManager != null)
 				{
 					this._FavorbarManager.myClick += value2;
 				}
@@ -182,14 +172,12 @@ namespace velronia
 			set
 			{
 				MouseEventHandler value2 = new MouseEventHandler(this.logoButton_MouseClick);
-				bool flag = this._logoButton != null;
-				if (flag)
+				if (this._logoButton != null)
 				{
 					this._logoButton.MouseClick -= value2;
 				}
 				this._logoButton = value;
-				bool flag2 = this._logoButton != null;
-				if (flag2)
+				if (this._logoButton != null)
 				{
 					this._logoButton.MouseClick += value2;
 				}
@@ -227,8 +215,7 @@ namespace velronia
 			for (str = ""; rd.Read(); str = rd["url"].ToString())
 			{
 			}
-			bool flag = Operators.CompareString(str, "", false) != 0;
-			if (flag)
+			if (Operators.CompareString(str, "", false) != 0)
 			{
 				Invoke(new j(delegate
 					{
@@ -364,11 +351,9 @@ namespace velronia
 		private void Menu2_SaveImage(object s, DuiMouseEventArgs e)
 		{
 			SaveFileDialog sav = new SaveFileDialog();
-			bool flag = sav.ShowDialog() == DialogResult.OK;
-			if (flag)
+			if (sav.ShowDialog() == DialogResult.OK)
 			{
-				bool flag2 = Operators.CompareString(sav.FileName, "", false) != 0;
-				if (flag2)
+				if (Operators.CompareString(sav.FileName, "", false) != 0)
 				{
 					功能函数_新_.MyThread(this, delegate(object nn4, EventArgs ee4)
 					{
@@ -391,21 +376,18 @@ namespace velronia
 			{
 				MD5CryptoServiceProvider md = new MD5CryptoServiceProvider();
 				string name = 函数bak.ByteaArrayToHexStr(md.ComputeHash(Encoding.UTF8.GetBytes((s as listItem2).str)));
-				bool flag = Operators.CompareString(名称.downloadSetting.downloadPath, "", false) == 0;
-				if (flag)
+				if (Operators.CompareString(名称.downloadSetting.downloadPath, "", false) == 0)
 				{
 					名称.downloadSetting.downloadPath = MyProject.Computer.FileSystem.SpecialDirectories.Temp;
 				}
-				bool flag2 = !Directory.Exists(名称.downloadSetting.downloadPath);
-				if (flag2)
+				if (!Directory.Exists(名称.downloadSetting.downloadPath))
 				{
 					Directory.CreateDirectory(名称.downloadSetting.downloadPath);
 				}
 				string text = System.Windows.Forms.Application.StartupPath + "\\QR.exe";
 				// Path.Combine: a path joined with a backslash is not found by the image reader under Mono.
 				string pathName = Path.Combine(名称.downloadSetting.downloadPath, name + ".png");
-				bool flag3 = File.Exists(pathName);
-				if (flag3)
+				if (File.Exists(pathName))
 				{
 					File.Delete(pathName);
 				}
@@ -417,8 +399,7 @@ namespace velronia
 					pathName,
 					"\""
 				})).WaitForExit();
-				bool flag4 = File.Exists(pathName);
-				if (flag4)
+				if (File.Exists(pathName))
 				{
 					BarcodeReader barcodeReader = new BarcodeReader();
 					barcodeReader.Options.PossibleFormats = new List<BarcodeFormat>
@@ -432,8 +413,7 @@ namespace velronia
 					{
 						result = barcodeReader.Decode(value);
 					}
-					bool flag5 = result != null;
-					if (flag5)
+					if (result != null)
 					{
 						入口函数.主程序.Invoke(new j(delegate
 						{
@@ -478,8 +458,7 @@ namespace velronia
 		}
 		private void Browser_JsDialog(object s1, global::Xilium.CefGlue.Demo.Browser.JsDialogEventArgs e1)
 		{
-			bool flag = Strings.InStr(e1.message_text, "[=]", CompareMethod.Binary) > 0;
-			if (flag)
+			if (Strings.InStr(e1.message_text, "[=]", CompareMethod.Binary) > 0)
 			{
 				string text = Strings.Split(e1.message_text, "[=]", -1, CompareMethod.Binary)[0];
 				string str_arry = Strings.Split(e1.message_text, "[=]", -1, CompareMethod.Binary)[1];
@@ -503,8 +482,7 @@ namespace velronia
 							while (enumerator.MoveNext())
 							{
 								DSkinChrome.ChromeTab.ChromeTabItem item = (DSkinChrome.ChromeTab.ChromeTabItem)enumerator.Current;
-								bool flag2 = 功能函数_新_.instrArray(公共变量.newTabStringArr, item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url) > 0;
-								if (flag2)
+								if (功能函数_新_.instrArray(公共变量.newTabStringArr, item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url) > 0)
 								{
 									item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(公共变量.homePage);
 								}
@@ -515,13 +493,11 @@ namespace velronia
 						}
 					}, null);
 				}
-				bool flag3 = Operators.CompareString(text, "downloadImage", false) == 0;
-				if (flag3)
+				if (Operators.CompareString(text, "downloadImage", false) == 0)
 				{
 					string[] imgStr = Strings.Split(str_arry, ",", -1, CompareMethod.Binary);
 					FolderBrowserDialog sav = new FolderBrowserDialog();
-					bool flag4 = sav.ShowDialog(入口函数.主程序) == DialogResult.OK;
-					if (flag4)
+					if (sav.ShowDialog(入口函数.主程序) == DialogResult.OK)
 					{
 						功能函数_新_.MyThread(this, delegate(object nn14, EventArgs ee14)
 						{
@@ -568,8 +544,7 @@ namespace velronia
 						}, null);
 					}
 				}
-				bool flag5 = Operators.CompareString(text, "removeBKG", false) == 0;
-				if (flag5)
+				if (Operators.CompareString(text, "removeBKG", false) == 0)
 				{
 					try
 					{
@@ -587,8 +562,7 @@ namespace velronia
 					while (enumerator2.MoveNext())
 					{
 						DSkinChrome.ChromeTab.ChromeTabItem item2 = (DSkinChrome.ChromeTab.ChromeTabItem)enumerator2.Current;
-						bool flag6 = 功能函数_新_.instrArray(公共变量.newTabStringArr, item2.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url) > 0;
-						if (flag6)
+						if (功能函数_新_.instrArray(公共变量.newTabStringArr, item2.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url) > 0)
 						{
 							item2.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().LoadUrl(公共变量.homePage);
 						}

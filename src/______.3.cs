@@ -40,8 +40,7 @@ namespace velronia
 					if (flag)
 					{
 						string @string = Interaction.GetSetting("ysbrowser", "setting", "bkgUrl", "");
-						bool flag2 = Operators.CompareString(Strings.Trim(@string), "", false) == 0;
-						if (flag2)
+						if (Operators.CompareString(Strings.Trim(@string), "", false) == 0)
 						{
 							tab.url = 公共变量.homePage;
 						}
@@ -158,8 +157,7 @@ namespace velronia
 			try
 			{
 				image.Dispose();
-				bool flag = backgroundImage != null;
-				if (flag)
+				if (backgroundImage != null)
 				{
 					this.BackgroundImage = backgroundImage;
 				}
@@ -215,8 +213,7 @@ namespace velronia
 					// area. Otherwise saved sizes are used only if any of l, t, h or w is
 					// positive. Missing or non-numeric values throw during conversion and skip the
 					// whole block.
-					bool flag = Operators.CompareString(@string, "1", false) == 0 & !(this.WindowState == FormWindowState.Maximized);
-					if (flag)
+					if (Operators.CompareString(@string, "1", false) == 0 & !(this.WindowState == FormWindowState.Maximized))
 					{
 						this.MaximizedBounds = Screen.PrimaryScreen.WorkingArea;
 						this.WindowState = FormWindowState.Maximized;
@@ -236,8 +233,7 @@ namespace velronia
 					}
 					else
 					{
-						bool flag2 = integer > 0 | integer2 > 0 | integer3 > 0 | integer4 > 0;
-						if (flag2)
+						if (integer > 0 | integer2 > 0 | integer3 > 0 | integer4 > 0)
 						{
 							base.Height = integer3;
 							base.Width = integer4;
@@ -249,8 +245,7 @@ namespace velronia
 						}
 					}
 					// A window off the left edge or below the working area is centred again.
-					bool flag3 = base.Left < 0 | base.Top > Screen.PrimaryScreen.WorkingArea.Height;
-					if (flag3)
+					if (base.Left < 0 | base.Top > Screen.PrimaryScreen.WorkingArea.Height)
 					{
 						base.Left = (int)Math.Round((Screen.PrimaryScreen.WorkingArea.Width - base.Width) / 2.0);
 						base.Top = (int)Math.Round((Screen.PrimaryScreen.WorkingArea.Height - base.Height) / 2.0);
@@ -278,14 +273,12 @@ namespace velronia
 				// num counts tabs opened from the start url or the start browser. The home tab and
 				// the StartPage thread run only when num is 0.
 				int num = 0;
-				bool flag4 = Operators.CompareString(this.starturl, "", false) != 0;
-				if (flag4)
+				if (Operators.CompareString(this.starturl, "", false) != 0)
 				{
 					this.Newtab(this.starturl, null);
 					num++;
 				}
-				bool flag5 = this.startbrowser != null;
-				if (flag5)
+				if (this.startbrowser != null)
 				{
 					this.Newtab("", this.startbrowser);
 					num++;
@@ -293,23 +286,19 @@ namespace velronia
 				context.from = Strings.Trim(Interaction.GetSetting("ysbrowser", "from", "from", ""));
 				context.aff = Strings.Trim(Interaction.GetSetting("ysbrowser", "aff", "aff", ""));
 				// An empty from or aff setting is sent as "-".
-				bool flag6 = Operators.CompareString(context.from, "", false) == 0;
-				if (flag6)
+				if (Operators.CompareString(context.from, "", false) == 0)
 				{
 					context.from = "-";
 				}
-				bool flag7 = Operators.CompareString(context.aff, "", false) == 0;
-				if (flag7)
+				if (Operators.CompareString(context.aff, "", false) == 0)
 				{
 					context.aff = "-";
 				}
 				公共变量.homePage = 公共变量.homePage + "?from=" + context.from;
-				bool flag8 = num == 0;
-				if (flag8)
+				if (num == 0)
 				{
 					string text = Interaction.GetSetting("ysbrowser", "setting", "bkgUrl", "");
-					bool flag9 = Operators.CompareString(Strings.Trim(text), "", false) == 0;
-					if (flag9)
+					if (Operators.CompareString(Strings.Trim(text), "", false) == 0)
 					{
 						this.Newtab(公共变量.homePage, null);
 					}
@@ -320,8 +309,7 @@ namespace velronia
 				}
 				功能函数_新_.MyThread(this, new EventHandler(context.ReportFrom_Thread));
 				this.init侧边栏();
-				bool flag10 = num == 0;
-				if (flag10)
+				if (num == 0)
 				{
 					功能函数_新_.MyThread(this, new EventHandler(this.StartPage_Thread));
 				}
@@ -337,8 +325,7 @@ namespace velronia
 				}
 				// A saved islogin of "1" marks the user as logged in and shows the username button
 				// in place of the register and login buttons.
-				bool flag11 = Operators.CompareString(Interaction.GetSetting("ysbrowser", "islogin", "islogin", ""), "1", false) == 0;
-				if (flag11)
+				if (Operators.CompareString(Interaction.GetSetting("ysbrowser", "islogin", "islogin", ""), "1", false) == 0)
 				{
 					登录信息保存.loginOK = 1;
 					登录信息保存.username = Interaction.GetSetting("ysbrowser", "islogin", "username", "");
@@ -411,8 +398,7 @@ namespace velronia
 			this.ChromeTab.ChromeTabControl = this.f.ChromeTab();
 			// The selection handler is attached only in TabPageMode 1. The per-tab BrowserForm
 			// alignment elsewhere is tied to that same mode.
-			bool flag = 公共变量.TabPageMode == 1;
-			if (flag)
+			if (公共变量.TabPageMode == 1)
 			{
 				this.ChromeTab.ChromeTabControl.SelectedIndexChanged += new EventHandler(this.ChromeTabControl_SelectedIndexChanged);
 			}
@@ -465,8 +451,7 @@ namespace velronia
 					ProjectData.SetProjectError(ex);
 					ProjectData.ClearProjectError();
 				}
-				bool flag = 公共变量.TabPageMode == 1;
-				if (flag)
+				if (公共变量.TabPageMode == 1)
 				{
 					try
 					{
@@ -476,8 +461,7 @@ namespace velronia
 							while (enumerator.MoveNext())
 							{
 								ChromeTabItem item = (ChromeTabItem)enumerator.Current;
-								bool flag2 = item.BrowserForm != null;
-								if (flag2)
+								if (item.BrowserForm != null)
 								{
 									item.BrowserForm.Size = this.f.Size;
 									item.BrowserForm.Left = this.f.Left;
@@ -522,8 +506,7 @@ namespace velronia
 						while (enumerator.MoveNext())
 						{
 							ChromeTabItem item = (ChromeTabItem)enumerator.Current;
-							bool flag = item.BrowserForm != null;
-							if (flag)
+							if (item.BrowserForm != null)
 							{
 								item.BrowserForm.Size = this.f.Size;
 								item.BrowserForm.Left = this.f.Left;
@@ -544,8 +527,7 @@ namespace velronia
 					ProjectData.SetProjectError(ex);
 					ProjectData.ClearProjectError();
 				}
-				bool flag2 = 公共变量.TabPageMode == 1;
-				if (flag2)
+				if (公共变量.TabPageMode == 1)
 				{
 					try
 					{
@@ -555,8 +537,7 @@ namespace velronia
 							while (enumerator.MoveNext())
 							{
 								ChromeTabItem item2 = (ChromeTabItem)enumerator.Current;
-								bool flag3 = item2.BrowserForm != null;
-								if (flag3)
+								if (item2.BrowserForm != null)
 								{
 									item2.BrowserForm.Size = this.f.Size;
 									item2.BrowserForm.Left = this.f.Left;
@@ -601,8 +582,7 @@ namespace velronia
 					ProjectData.SetProjectError(ex);
 					ProjectData.ClearProjectError();
 				}
-				bool flag = 公共变量.TabPageMode == 1;
-				if (flag)
+				if (公共变量.TabPageMode == 1)
 				{
 					try
 					{
@@ -612,8 +592,7 @@ namespace velronia
 							while (enumerator.MoveNext())
 							{
 								ChromeTabItem item = (ChromeTabItem)enumerator.Current;
-								bool flag2 = item.BrowserForm != null;
-								if (flag2)
+								if (item.BrowserForm != null)
 								{
 									item.BrowserForm.Size = this.f.Size;
 									item.BrowserForm.Left = this.f.Left;
@@ -637,8 +616,7 @@ namespace velronia
 				}
 				// base.OnResize runs only while resizeOn is 1. It is 0 from a minimize command
 				// until a restore command, so layout is not redone for the minimized size.
-				bool flag3 = this.resizeOn == 1;
-				if (flag3)
+				if (this.resizeOn == 1)
 				{
 					base.OnResize(e);
 				}
@@ -670,15 +648,13 @@ namespace velronia
 			{
 				// 274 is WM_SYSCOMMAND. Only system commands are inspected here, and every message
 				// still reaches base.WndProc at the end.
-				bool flag = m.Msg == 274;
-				if (flag)
+				if (m.Msg == 274)
 				{
 					// 61472 is SC_MINIMIZE. Before the window shrinks, resizeOn is cleared so
 					// OnResize skips base.OnResize. The page area of f is also copied into
 					// BrowserPanel's background, so the panel shows a still image while f is
 					// hidden.
-					bool flag2 = m.WParam.ToInt32() == 61472;
-					if (flag2)
+					if (m.WParam.ToInt32() == 61472)
 					{
 						this.resizeOn = 0;
 						try
@@ -704,8 +680,7 @@ namespace velronia
 						}
 					}
 					// Restore sets resizeOn back to 1 so OnResize calls base.OnResize again.
-					bool flag3 = m.WParam.ToInt32() == num;
-					if (flag3)
+					if (m.WParam.ToInt32() == num)
 					{
 						this.resizeOn = 1;
 					}

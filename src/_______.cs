@@ -292,8 +292,7 @@ namespace velronia
 		public static object 测试(string code)
 		{
 			object result = null;
-			bool flag = 功能函数_新_.IsIDE();
-			if (flag)
+			if (功能函数_新_.IsIDE())
 			{
 				Interaction.MsgBox(code, MsgBoxStyle.OkOnly, null);
 				Clipboard.SetText(code);
@@ -335,8 +334,7 @@ namespace velronia
 					while (enumerator.MoveNext())
 					{
 						object item = RuntimeHelpers.GetObjectValue(enumerator.Current);
-						bool flag = item is ToolStripMenuItem;
-						if (flag)
+						if (item is ToolStripMenuItem)
 						{
 							ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)item;
 							toolStripMenuItem.TextAlign = ContentAlignment.MiddleCenter;
@@ -348,8 +346,7 @@ namespace velronia
 						}
 						else
 						{
-							bool flag2 = item is ToolStripSeparator;
-							if (flag2)
+							if (item is ToolStripSeparator)
 							{
 								num2++;
 							}
@@ -405,8 +402,7 @@ namespace velronia
 		public static bool checkIsUrl(string url)
 		{
 			bool result;
-			bool flag = Strings.InStr(url, ".cc", CompareMethod.Binary) > 0 | Strings.InStr(url, "http", CompareMethod.Binary) > 0 | Strings.InStr(url, ".com", CompareMethod.Binary) > 0 | Strings.InStr(url, ".net", CompareMethod.Binary) > 0 | Strings.InStr(url, ".cn", CompareMethod.Binary) > 0 | Strings.InStr(url, ".com.cn", CompareMethod.Binary) > 0 | Strings.InStr(url, ".tv", CompareMethod.Binary) > 0 | Strings.InStr(url, ".info", CompareMethod.Binary) > 0 | Strings.InStr(url, ".site", CompareMethod.Binary) > 0 | Strings.InStr(url, ".org", CompareMethod.Binary) > 0 | Strings.Split(url, ".", -1, CompareMethod.Binary).Length > 1;
-			if (flag)
+			if (Strings.InStr(url, ".cc", CompareMethod.Binary) > 0 | Strings.InStr(url, "http", CompareMethod.Binary) > 0 | Strings.InStr(url, ".com", CompareMethod.Binary) > 0 | Strings.InStr(url, ".net", CompareMethod.Binary) > 0 | Strings.InStr(url, ".cn", CompareMethod.Binary) > 0 | Strings.InStr(url, ".com.cn", CompareMethod.Binary) > 0 | Strings.InStr(url, ".tv", CompareMethod.Binary) > 0 | Strings.InStr(url, ".info", CompareMethod.Binary) > 0 | Strings.InStr(url, ".site", CompareMethod.Binary) > 0 | Strings.InStr(url, ".org", CompareMethod.Binary) > 0 | Strings.Split(url, ".", -1, CompareMethod.Binary).Length > 1)
 			{
 				result = true;
 				return result;
@@ -558,8 +554,7 @@ namespace velronia
 					}, null), str, false);
 					if (flag)
 					{
-						bool flag2 = text == "";
-						if (flag2)
+						if (text == "")
 						{
 							text = Conversions.ToString(NewLateBinding.LateIndexGet(array, new object[]
 							{
@@ -621,8 +616,7 @@ namespace velronia
 			{
 				try
 				{
-					bool flag = Strings.InStr(url, "auth_key", CompareMethod.Binary) > 0;
-					if (flag)
+					if (Strings.InStr(url, "auth_key", CompareMethod.Binary) > 0)
 					{
 						url = Strings.Split(url, "?auth_key", -1, CompareMethod.Binary)[0];
 					}
@@ -694,8 +688,7 @@ namespace velronia
 				image2.Save(memoryStream2, System.Drawing.Imaging.ImageFormat.Bmp);
 				byte[] buffer = memoryStream.GetBuffer();
 				byte[] buffer2 = memoryStream2.GetBuffer();
-				bool flag = buffer.Length != buffer2.Length;
-				if (flag)
+				if (buffer.Length != buffer2.Length)
 				{
 					result = false;
 				}
@@ -705,8 +698,7 @@ namespace velronia
 					{
 						for (int num = 0; num <= buffer.Length - 1; num++)
 						{
-							bool flag2 = buffer[num] != buffer2[num];
-							if (flag2)
+							if (buffer[num] != buffer2[num])
 							{
 								result = false;
 								return result;
@@ -733,21 +725,18 @@ namespace velronia
 			while (enumerator.MoveNext())
 			{
 				string value = ((Match)enumerator.Current).Value;
-				bool flag = text == "";
-				if (flag)
+				if (text == "")
 				{
 					text = value;
 				}
 				else
 				{
-					bool flag2 = Strings.InStr(text, value, CompareMethod.Binary) == 0;
-					if (flag2)
+					if (Strings.InStr(text, value, CompareMethod.Binary) == 0)
 					{
 						text = text + "," + value;
 					}
 				}
-				bool flag3 = Strings.Split(text, ",", -1, CompareMethod.Binary).Length > 49;
-				if (flag3)
+				if (Strings.Split(text, ",", -1, CompareMethod.Binary).Length > 49)
 				{
 					break;
 				}
@@ -826,8 +815,7 @@ namespace velronia
 		{
 			GC.Collect();
 			GC.WaitForPendingFinalizers();
-			bool flag = Environment.OSVersion.Platform == PlatformID.Win32NT;
-			if (flag)
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
 			{
 				功能函数_新_.SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, new IntPtr(-1), new IntPtr(-1));
 			}
@@ -910,8 +898,7 @@ namespace velronia
 		{
 			Image image = null;
 			string text = Application.StartupPath + "\\icon\\" + 功能函数_新_.regexdom(url) + ".ico";
-			bool flag2 = !string.IsNullOrEmpty(url2);
-			if (flag2)
+			if (!string.IsNullOrEmpty(url2))
 			{
 				text = Application.StartupPath + "\\icon\\" + 功能函数_新_.regexdom(url2) + ".ico";
 			}
@@ -933,8 +920,7 @@ namespace velronia
 					ProjectData.SetProjectError(ex);
 					ProjectData.ClearProjectError();
 				}
-				bool flag3 = My.MyProject.Computer.FileSystem.FileExists(text) && checkNew != 1;
-				if (flag3)
+				if (My.MyProject.Computer.FileSystem.FileExists(text) && checkNew != 1)
 				{
 					try
 					{
@@ -949,8 +935,7 @@ namespace velronia
 				}
 				else
 				{
-					bool flag4 = Strings.InStr(url, ".ico", CompareMethod.Binary) > 0;
-					if (flag4)
+					if (Strings.InStr(url, ".ico", CompareMethod.Binary) > 0)
 					{
 						image = 功能函数_新_.getdImageFromUrl(url);
 						if (image == null)
@@ -962,8 +947,7 @@ namespace velronia
 					{
 						image = 功能函数_新_.getdImageFromUrl("http://" + 功能函数_新_.regexdom(url) + "/favicon.ico");
 					}
-					bool flag5 = image == null && checkNew != 1;
-					if (flag5)
+					if (image == null && checkNew != 1)
 					{
 						image = My.Resources.Resources.logo2;
 					}
@@ -990,8 +974,7 @@ namespace velronia
 				result = null;
 				return result;
 			}
-			bool flag = Strings.InStr(ImageURL, "https", CompareMethod.Binary) > 0;
-			if (flag)
+			if (Strings.InStr(ImageURL, "https", CompareMethod.Binary) > 0)
 			{
 				ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12 | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls;
 			}
@@ -1050,11 +1033,9 @@ namespace velronia
 		public static object DownloadFileCallback2(object sender, AsyncCompletedEventArgs e)
 		{
 			object result = null;
-			bool flag = 功能函数_新_.DirectOpen == 1 && e.Error == null && !e.Cancelled;
-			if (flag)
+			if (功能函数_新_.DirectOpen == 1 && e.Error == null && !e.Cancelled)
 			{
-				bool flag2 = Operators.CompareString(FileSystem.Dir(功能函数_新_.saveFile, FileAttribute.Normal), "", false) != 0;
-				if (flag2)
+				if (Operators.CompareString(FileSystem.Dir(功能函数_新_.saveFile, FileAttribute.Normal), "", false) != 0)
 				{
 					Interaction.Shell(功能函数_新_.saveFile, AppWinStyle.NormalFocus, false, -1);
 				}
@@ -1125,8 +1106,7 @@ namespace velronia
 		[MethodImpl(MethodImplOptions.NoOptimization | MethodImplOptions.NoInlining)]
 		public static string mixFullPath(string XMLfile)
 		{
-			bool flag = Operators.CompareString(FileSystem.Dir(Application.StartupPath + "\\xml", FileAttribute.Directory), "", false) == 0;
-			if (flag)
+			if (Operators.CompareString(FileSystem.Dir(Application.StartupPath + "\\xml", FileAttribute.Directory), "", false) == 0)
 			{
 				FileSystem.MkDir(Application.StartupPath + "\\xml");
 			}
@@ -1198,8 +1178,7 @@ namespace velronia
 			XMLfile = 功能函数_新_.mixFullPath(XMLfile);
 			object result = null;
 			string xMLName = 功能函数_新_.getXMLName(XMLfile);
-			bool flag = !Information.IsNothing(content);
-			if (flag)
+			if (!Information.IsNothing(content))
 			{
 				content = "<item>" + content.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") + "</item>";
 				string text = File.ReadAllText(XMLfile);
@@ -1395,8 +1374,7 @@ namespace velronia
 				RSAPKCS1SignatureDeformatter rSAPKCS1SignatureDeformatter = new RSAPKCS1SignatureDeformatter(rSACryptoServiceProvider);
 				rSAPKCS1SignatureDeformatter.SetHashAlgorithm("MD5");
 				byte[] rgbSignature = Convert.FromBase64String(p_strDeformatterData);
-				bool flag = rSAPKCS1SignatureDeformatter.VerifySignature(rgbHash, rgbSignature);
-				if (flag)
+				if (rSAPKCS1SignatureDeformatter.VerifySignature(rgbHash, rgbSignature))
 				{
 					result = true;
 					return result;
@@ -1530,8 +1508,7 @@ namespace velronia
 			Registry.LocalMachine.CreateSubKey("SOFTWARE/JX/Register");
 			Random random = new Random();
 			string value = 功能函数_新_.ReadPublicKey(path);
-			bool flag = Registry.LocalMachine.OpenSubKey("SOFTWARE/JX/Register").ValueCount <= 0;
-			if (flag)
+			if (Registry.LocalMachine.OpenSubKey("SOFTWARE/JX/Register").ValueCount <= 0)
 			{
 				string key = "RegisterRandom";
 				int value2 = random.Next(1, 100000);

@@ -56,8 +56,7 @@ namespace velronia
             this.Title.Text = text;
             this.calc();
             object result = null;
-            bool flag = base.Width > 135;
-            if (flag)
+            if (base.Width > 135)
             {
                 this.Title.AutoSize = false;
                 this.Title.AutoEllipsis = true;
@@ -177,8 +176,7 @@ namespace velronia
         }
         private void DSkinButton1_MouseClick(object sender, MouseEventArgs e)
         {
-            bool flag = e.Button == MouseButtons.Left;
-            if (flag)
+            if (e.Button == MouseButtons.Left)
             {
                 var clickEvent = barItemClick;
                 if (clickEvent != null)

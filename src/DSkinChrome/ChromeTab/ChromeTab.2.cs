@@ -1648,8 +1648,7 @@ namespace velronia.DSkinChrome.ChromeTab
 
         private void ChromeTab_DragEnter(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            bool flag = e.Data.GetDataPresent(DataFormats.FileDrop, false);
-            if (flag)
+            if (e.Data.GetDataPresent(DataFormats.FileDrop, false))
             {
                 e.Effect = DragDropEffects.All;
                 try

@@ -128,8 +128,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 // A non-null icon ends loading: it stops the spinner thread, hides the spinner box
                 // and shows the favicon scaled to the picture box size, for example 16x16. The
                 // cast to Bitmap throws if the Image assigned is not a Bitmap.
-                bool flag2 = value != null;
-                if (flag2)
+                if (value != null)
                 {
                     IsLoading = false;
                     LoadingPictureBox2.Visible = false;
@@ -175,17 +174,14 @@ namespace velronia.DSkinChrome.ChromeTab
             {
                 // An empty or null title leaves the old label text in place, but the tooltip is
                 // still overwritten with the new value.
-                bool flag = !string.IsNullOrEmpty(value);
-                if (flag)
+                if (!string.IsNullOrEmpty(value))
                 {
                     LblTitle.Text = value;
                 }
                 this.ToolTip = value;
-                bool flag2 = IsSelected;
-                if (flag2)
+                if (IsSelected)
                 {
-                    bool flag3 = HostChromeTab != null;
-                    if (flag3)
+                    if (HostChromeTab != null)
                     {
                         // Only the selected tab passes its caption change on to the host, so title
                         // changes in background tabs do not reach the host's selected-caption
@@ -202,13 +198,11 @@ namespace velronia.DSkinChrome.ChromeTab
             get => _url; set
             {
                 _url = value;
-                bool flag = HostChromeTab != null;
-                if (flag)
+                if (HostChromeTab != null)
                 {
                     // The shared address box only follows the URL of the selected tab; setting Url
                     // on a background tab just stores it.
-                    bool flag2 = HostChromeTab.SelectedItem == this;
-                    if (flag2)
+                    if (HostChromeTab.SelectedItem == this)
                     {
                         HostChromeTab.TxtUrl.Text = _url;
                     }
@@ -222,8 +216,7 @@ namespace velronia.DSkinChrome.ChromeTab
             {
                 ChromeTab result;
                 ChromeTab hostChromeTab = this.HostControl as ChromeTab;
-                bool flag = hostChromeTab != null;
-                if (flag)
+                if (hostChromeTab != null)
                 {
                     result = hostChromeTab;
                 }
@@ -269,8 +262,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 // has already been added to a ChromeTab; without a host only the background image
                 // is swapped.
                 _isSelected = value;
-                bool flag = HostChromeTab != null;
-                if (flag)
+                if (HostChromeTab != null)
                 {
                     switch (HostChromeTab.ChromeTheme)
                     {
@@ -324,21 +316,17 @@ namespace velronia.DSkinChrome.ChromeTab
                 // Z-order is set in two steps: a selected tab is first sent to the back, then the
                 // host reorders its controls and this tab is brought to the front. As a result the
                 // tab being changed, selected or not, ends up on top.
-                bool flag2 = _isSelected == true;
-                if (flag2)
+                if (_isSelected == true)
                 {
                     this.SendToBack();
                 }
-                bool flag3 = HostChromeTab != null;
-                if (flag3)
+                if (HostChromeTab != null)
                 {
                     HostChromeTab.ControlsBringToFront(0);
                     this.BringToFront();
-                    bool flag4 = HostChromeTab.SelectedItem == this;
-                    if (flag4)
+                    if (HostChromeTab.SelectedItem == this)
                     {
-                        bool flag5 = HostChromeTab.TxtUrl != null;
-                        if (flag5)
+                        if (HostChromeTab.TxtUrl != null)
                         {
                             HostChromeTab.TxtUrl.Text = _url;
                         }
@@ -388,22 +376,19 @@ namespace velronia.DSkinChrome.ChromeTab
         public void TabItemMouseDown(object sender, DuiMouseEventArgs e)
         {
             ChromeTab chromeTab = HostChromeTab;
-            bool flag = chromeTab == null;
-            if (flag)
+            if (chromeTab == null)
             {
 
             }
             else
             {
                 chromeTab.canMoveMode = 0;
-                bool flag2 = e.Button == MouseButtons.Left;
-                if (flag2)
+                if (e.Button == MouseButtons.Left)
                 {
                     isleftdown = true;
                     DuiButton duiButton = (DuiButton)sender;
                     MovingOneItem = duiButton;
-                    bool flag3 = chromeTab.SelectedItem != null;
-                    if (flag3)
+                    if (chromeTab.SelectedItem != null)
                     {
                         // The previous selection is cleared before this tab is selected, so at
                         // most one tab holds IsSelected.
@@ -439,12 +424,10 @@ namespace velronia.DSkinChrome.ChromeTab
                 }
                 else
                 {
-                    bool flag4 = e.Button == MouseButtons.Right;
-                    if (flag4)
+                    if (e.Button == MouseButtons.Right)
                     {
                         chromeTab.MenuSelecteditem = this;
-                        bool flag5 = chromeTab.ItemMenu != null;
-                        if (flag5)
+                        if (chromeTab.ItemMenu != null)
                         {
                             chromeTab.ItemMenu.Show(new Point(this.LocationToScreen.X + e.Location.X, this.LocationToScreen.Y + e.Location.Y));
                         }
@@ -467,8 +450,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 // Pointing at the left overlap area sends this tab behind its neighbour, so the
                 // overlapping edge belongs to the tab on the left. The catch covers the case where
                 // no host exists.
-                bool flag3 = e.X < HostChromeTab._overlapWidth2;
-                if (flag3)
+                if (e.X < HostChromeTab._overlapWidth2)
                 {
                     this.SendToBack();
                 }
@@ -478,8 +460,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
             }
-            bool flag = e.Button == MouseButtons.Left && isleftdown == true;
-            if (flag)
+            if (e.Button == MouseButtons.Left && isleftdown == true)
             {
                 DuiButton duiButton = (DuiButton)sender;
                 Point point = checked(duiButton.Tag != null ? (Point)duiButton.Tag : default(Point));
@@ -518,18 +499,15 @@ namespace velronia.DSkinChrome.ChromeTab
                     // The drag is clamped to the host's width, between 0 and Width minus the tab
                     // width, and Y is always fixed at 0, so a tab cannot be dragged out of the
                     // strip.
-                    bool flag4 = point3.X > chromeTab.Width - duiButton.Width;
-                    if (flag4)
+                    if (point3.X > chromeTab.Width - duiButton.Width)
                     {
                         point3.X = chromeTab.Width - duiButton.Width;
                     }
-                    bool flag5 = point3.X < 0;
-                    if (flag5)
+                    if (point3.X < 0)
                     {
                         point3.X = 0;
                     }
-                    bool flag6 = point3.Y > 35 || point3.Y < -35;
-                    if (flag6)
+                    if (point3.Y > 35 || point3.Y < -35)
                     {
                         duiButton.Location = new Point(point3.X, 0);
                     }
@@ -547,8 +525,7 @@ namespace velronia.DSkinChrome.ChromeTab
             {
                 HostChromeTab.canMoveMode = 1;
             }
-            bool flag = e.Button == MouseButtons.Left;
-            if (flag)
+            if (e.Button == MouseButtons.Left)
             {
                 isleftdown = false;
                 ChromeTab chromeTab = HostChromeTab;
@@ -595,8 +572,7 @@ namespace velronia.DSkinChrome.ChromeTab
             object result;
             // Re-entrancy guard: while a spin loop is already running, IsLoading is true and a
             // second call returns at once, so only one worker thread rotates the image.
-            bool flag = IsLoading;
-            if (flag)
+            if (IsLoading)
             {
                 result = null;
             }
@@ -604,8 +580,7 @@ namespace velronia.DSkinChrome.ChromeTab
             {
                 LoadingPictureBox2.Visible = true;
                 LoadingPictureBox.Visible = false;
-                bool flag2 = loadingTempImage == null;
-                if (flag2)
+                if (loadingTempImage == null)
                 {
                     loadingTempImage = new Bitmap(loadingImage);
                 }
@@ -624,8 +599,7 @@ namespace velronia.DSkinChrome.ChromeTab
                         System.Threading.Thread.Sleep(22);
                         // The angle steps by 12 degrees every 22 ms and wraps back to 12 once it
                         // reaches 360, so one turn takes 30 frames, about 0.66 seconds.
-                        bool flag3 = loadingTempAngel < 360f;
-                        if (flag3)
+                        if (loadingTempAngel < 360f)
                         {
                             loadingTempAngel += 12;
                         }
@@ -678,14 +652,12 @@ namespace velronia.DSkinChrome.ChromeTab
                 {
                     needCreate = true;
                 }
-                bool flag = needCreate;
-                if (flag)
+                if (needCreate)
                 {
                     _loadingPictureBox = new DuiPictureBox();
                     _loadingPictureBox.AutoSize = false;
                     _loadingPictureBox.BackgroundImageLayout = ImageLayout.Center;
-                    bool flag2 = loadingTempImage == null;
-                    if (flag2)
+                    if (loadingTempImage == null)
                     {
                         loadingTempImage = new Bitmap(loadingImage);
                     }
@@ -718,14 +690,12 @@ namespace velronia.DSkinChrome.ChromeTab
                 {
                     needCreate = true;
                 }
-                bool flag = needCreate;
-                if (flag)
+                if (needCreate)
                 {
                     _loadingPictureBox2 = new DuiPictureBox();
                     _loadingPictureBox2.AutoSize = false;
                     _loadingPictureBox2.BackgroundImageLayout = ImageLayout.Center;
-                    bool flag2 = loadingTempImage == null;
-                    if (flag2)
+                    if (loadingTempImage == null)
                     {
                         loadingTempImage = new Bitmap(loadingImage);
                     }
@@ -755,8 +725,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 DuiLabel result;
                 try
                 {
-                    bool flag = needCreate;
-                    if (flag)
+                    if (needCreate)
                     {
                         _lblTitle = new DuiLabel();
                         // The Font constructor's last argument, 134, is the GDI character set for
@@ -802,8 +771,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 {
                     needCreate = true;
                 }
-                bool flag = needCreate;
-                if (flag)
+                if (needCreate)
                 {
                     _closeButton = new DuiButton();
                     _closeButton.Visible = true;
@@ -834,8 +802,7 @@ namespace velronia.DSkinChrome.ChromeTab
                         ChromeTab chromeTab = HostChromeTab;
                         // A tab is only closed while at least two tabs exist, so the strip never
                         // becomes empty. goCloseClick applies the same rule for closing from code.
-                        bool flag2 = chromeTab != null && HostChromeTab.ChromeTabItems.Count >= 2;
-                        if (flag2)
+                        if (chromeTab != null && HostChromeTab.ChromeTabItems.Count >= 2)
                         {
                             chromeTab.DelItem(this);
                             chromeTab.canMoveMode = 1;
@@ -850,8 +817,7 @@ namespace velronia.DSkinChrome.ChromeTab
         {
             object result;
             ChromeTab chromeTab = HostChromeTab;
-            bool flag = chromeTab != null && HostChromeTab.ChromeTabItems.Count >= 2;
-            if (flag)
+            if (chromeTab != null && HostChromeTab.ChromeTabItems.Count >= 2)
             {
                 chromeTab.DelItem(this);
                 chromeTab.canMoveMode = 1;
@@ -903,8 +869,7 @@ namespace velronia.DSkinChrome.ChromeTab
                         }
                         else
                         {
-                            bool flag7 = this.opacityValue < 0.8f;
-                            if (flag7)
+                            if (this.opacityValue < 0.8f)
                             {
                                 this.opacityValue += 0.1f;
                                 pbFade.ImageAttribute = ImageEffects.ChangeOpacity(this.opacityValue);
@@ -955,8 +920,7 @@ namespace velronia.DSkinChrome.ChromeTab
                         }
                         else
                         {
-                            bool flag4 = this.opacityValue >= 0.1f;
-                            if (flag4)
+                            if (this.opacityValue >= 0.1f)
                             {
                                 this.opacityValue -= 0.1f;
                                 pbFade.ImageAttribute = ImageEffects.ChangeOpacity(this.opacityValue);
@@ -992,8 +956,7 @@ namespace velronia.DSkinChrome.ChromeTab
                         }
                         else
                         {
-                            bool flag6 = this.opacityValue >= 0.1f;
-                            if (flag6)
+                            if (this.opacityValue >= 0.1f)
                             {
                                 this.opacityValue -= 0.1f;
                                 pbFade.ImageAttribute = ImageEffects.ChangeOpacity(this.opacityValue);
