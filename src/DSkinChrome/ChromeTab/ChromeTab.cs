@@ -30,7 +30,7 @@ namespace velronia.DSkinChrome.ChromeTab
     [ToolboxBitmap(typeof(TabControl))]
     public class ChromeTab : DSkinBaseControl, ISupportInitialize
     {
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         public delegate void TabmouseMoveEventHandler(object sender, MouseEventArgs e);
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ChromeTab.TabmouseMoveEventHandler TabmouseMoveEvent;
@@ -152,7 +152,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = moveEventHandler;
-                    moveEventHandler = Interlocked.CompareExchange<ChromeTab.TabmouseMoveEventHandler>(ref this.TabmouseMoveEvent, (ChromeTab.TabmouseMoveEventHandler)Delegate.Combine((Delegate)source, (Delegate)value), source);
+                    moveEventHandler = Interlocked.CompareExchange<ChromeTab.TabmouseMoveEventHandler>(ref this.TabmouseMoveEvent, (ChromeTab.TabmouseMoveEventHandler)Delegate.Combine(source, value), source);
                 }
                 while (moveEventHandler != source);
             }
@@ -163,7 +163,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = moveEventHandler;
-                    moveEventHandler = Interlocked.CompareExchange<ChromeTab.TabmouseMoveEventHandler>(ref this.TabmouseMoveEvent, (ChromeTab.TabmouseMoveEventHandler)Delegate.Remove((Delegate)source, (Delegate)value), source);
+                    moveEventHandler = Interlocked.CompareExchange<ChromeTab.TabmouseMoveEventHandler>(ref this.TabmouseMoveEvent, (ChromeTab.TabmouseMoveEventHandler)Delegate.Remove(source, value), source);
                 }
                 while (moveEventHandler != source);
             }
@@ -178,7 +178,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = downEventHandler;
-                    downEventHandler = Interlocked.CompareExchange<ChromeTab.TabmouseDownEventHandler>(ref this.TabmouseDownEvent, (ChromeTab.TabmouseDownEventHandler)Delegate.Combine((Delegate)source, (Delegate)value), source);
+                    downEventHandler = Interlocked.CompareExchange<ChromeTab.TabmouseDownEventHandler>(ref this.TabmouseDownEvent, (ChromeTab.TabmouseDownEventHandler)Delegate.Combine(source, value), source);
                 }
                 while (downEventHandler != source);
             }
@@ -189,7 +189,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = downEventHandler;
-                    downEventHandler = Interlocked.CompareExchange<ChromeTab.TabmouseDownEventHandler>(ref this.TabmouseDownEvent, (ChromeTab.TabmouseDownEventHandler)Delegate.Remove((Delegate)source, (Delegate)value), source);
+                    downEventHandler = Interlocked.CompareExchange<ChromeTab.TabmouseDownEventHandler>(ref this.TabmouseDownEvent, (ChromeTab.TabmouseDownEventHandler)Delegate.Remove(source, value), source);
                 }
                 while (downEventHandler != source);
             }
@@ -204,7 +204,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = mouseUpEventHandler;
-                    mouseUpEventHandler = Interlocked.CompareExchange<ChromeTab.TabmouseUpEventHandler>(ref this.TabmouseUpEvent, (ChromeTab.TabmouseUpEventHandler)Delegate.Combine((Delegate)source, (Delegate)value), source);
+                    mouseUpEventHandler = Interlocked.CompareExchange<ChromeTab.TabmouseUpEventHandler>(ref this.TabmouseUpEvent, (ChromeTab.TabmouseUpEventHandler)Delegate.Combine(source, value), source);
                 }
                 while (mouseUpEventHandler != source);
             }
@@ -215,7 +215,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = mouseUpEventHandler;
-                    mouseUpEventHandler = Interlocked.CompareExchange<ChromeTab.TabmouseUpEventHandler>(ref this.TabmouseUpEvent, (ChromeTab.TabmouseUpEventHandler)Delegate.Remove((Delegate)source, (Delegate)value), source);
+                    mouseUpEventHandler = Interlocked.CompareExchange<ChromeTab.TabmouseUpEventHandler>(ref this.TabmouseUpEvent, (ChromeTab.TabmouseUpEventHandler)Delegate.Remove(source, value), source);
                 }
                 while (mouseUpEventHandler != source);
             }
@@ -230,7 +230,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = wheelEventHandler;
-                    wheelEventHandler = Interlocked.CompareExchange<ChromeTab.TabmouseWheelEventHandler>(ref this.TabmouseWheelEvent, (ChromeTab.TabmouseWheelEventHandler)Delegate.Combine((Delegate)source, (Delegate)value), source);
+                    wheelEventHandler = Interlocked.CompareExchange<ChromeTab.TabmouseWheelEventHandler>(ref this.TabmouseWheelEvent, (ChromeTab.TabmouseWheelEventHandler)Delegate.Combine(source, value), source);
                 }
                 while (wheelEventHandler != source);
             }
@@ -241,7 +241,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = wheelEventHandler;
-                    wheelEventHandler = Interlocked.CompareExchange<ChromeTab.TabmouseWheelEventHandler>(ref this.TabmouseWheelEvent, (ChromeTab.TabmouseWheelEventHandler)Delegate.Remove((Delegate)source, (Delegate)value), source);
+                    wheelEventHandler = Interlocked.CompareExchange<ChromeTab.TabmouseWheelEventHandler>(ref this.TabmouseWheelEvent, (ChromeTab.TabmouseWheelEventHandler)Delegate.Remove(source, value), source);
                 }
                 while (wheelEventHandler != source);
             }
@@ -256,7 +256,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = doubleClickEventHandler;
-                    doubleClickEventHandler = Interlocked.CompareExchange<ChromeTab.TabDoubleClickEventHandler>(ref this.TabDoubleClickEvent, (ChromeTab.TabDoubleClickEventHandler)Delegate.Combine((Delegate)source, (Delegate)value), source);
+                    doubleClickEventHandler = Interlocked.CompareExchange<ChromeTab.TabDoubleClickEventHandler>(ref this.TabDoubleClickEvent, (ChromeTab.TabDoubleClickEventHandler)Delegate.Combine(source, value), source);
                 }
                 while (doubleClickEventHandler != source);
             }
@@ -267,7 +267,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = doubleClickEventHandler;
-                    doubleClickEventHandler = Interlocked.CompareExchange<ChromeTab.TabDoubleClickEventHandler>(ref this.TabDoubleClickEvent, (ChromeTab.TabDoubleClickEventHandler)Delegate.Remove((Delegate)source, (Delegate)value), source);
+                    doubleClickEventHandler = Interlocked.CompareExchange<ChromeTab.TabDoubleClickEventHandler>(ref this.TabDoubleClickEvent, (ChromeTab.TabDoubleClickEventHandler)Delegate.Remove(source, value), source);
                 }
                 while (doubleClickEventHandler != source);
             }
@@ -282,7 +282,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = downEventHandler;
-                    downEventHandler = Interlocked.CompareExchange<ChromeTab.ItemMouseDownEventHandler>(ref this.ItemMouseDownEvent, (ChromeTab.ItemMouseDownEventHandler)Delegate.Combine((Delegate)source, (Delegate)value), source);
+                    downEventHandler = Interlocked.CompareExchange<ChromeTab.ItemMouseDownEventHandler>(ref this.ItemMouseDownEvent, (ChromeTab.ItemMouseDownEventHandler)Delegate.Combine(source, value), source);
                 }
                 while (downEventHandler != source);
             }
@@ -293,7 +293,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = downEventHandler;
-                    downEventHandler = Interlocked.CompareExchange<ChromeTab.ItemMouseDownEventHandler>(ref this.ItemMouseDownEvent, (ChromeTab.ItemMouseDownEventHandler)Delegate.Remove((Delegate)source, (Delegate)value), source);
+                    downEventHandler = Interlocked.CompareExchange<ChromeTab.ItemMouseDownEventHandler>(ref this.ItemMouseDownEvent, (ChromeTab.ItemMouseDownEventHandler)Delegate.Remove(source, value), source);
                 }
                 while (downEventHandler != source);
             }
@@ -308,7 +308,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = addClickEventHandler;
-                    addClickEventHandler = Interlocked.CompareExchange<ChromeTab.TabAddClickEventHandler>(ref this.TabAddClickEvent, (ChromeTab.TabAddClickEventHandler)Delegate.Combine((Delegate)source, (Delegate)value), source);
+                    addClickEventHandler = Interlocked.CompareExchange<ChromeTab.TabAddClickEventHandler>(ref this.TabAddClickEvent, (ChromeTab.TabAddClickEventHandler)Delegate.Combine(source, value), source);
                 }
                 while (addClickEventHandler != source);
             }
@@ -319,7 +319,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = addClickEventHandler;
-                    addClickEventHandler = Interlocked.CompareExchange<ChromeTab.TabAddClickEventHandler>(ref this.TabAddClickEvent, (ChromeTab.TabAddClickEventHandler)Delegate.Remove((Delegate)source, (Delegate)value), source);
+                    addClickEventHandler = Interlocked.CompareExchange<ChromeTab.TabAddClickEventHandler>(ref this.TabAddClickEvent, (ChromeTab.TabAddClickEventHandler)Delegate.Remove(source, value), source);
                 }
                 while (addClickEventHandler != source);
             }
@@ -334,7 +334,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = removeEventHandler;
-                    removeEventHandler = Interlocked.CompareExchange<ChromeTab.ItemRemoveEventHandler>(ref this.ItemRemoveEvent, (ChromeTab.ItemRemoveEventHandler)Delegate.Combine((Delegate)source, (Delegate)value), source);
+                    removeEventHandler = Interlocked.CompareExchange<ChromeTab.ItemRemoveEventHandler>(ref this.ItemRemoveEvent, (ChromeTab.ItemRemoveEventHandler)Delegate.Combine(source, value), source);
                 }
                 while (removeEventHandler != source);
             }
@@ -345,7 +345,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = removeEventHandler;
-                    removeEventHandler = Interlocked.CompareExchange<ChromeTab.ItemRemoveEventHandler>(ref this.ItemRemoveEvent, (ChromeTab.ItemRemoveEventHandler)Delegate.Remove((Delegate)source, (Delegate)value), source);
+                    removeEventHandler = Interlocked.CompareExchange<ChromeTab.ItemRemoveEventHandler>(ref this.ItemRemoveEvent, (ChromeTab.ItemRemoveEventHandler)Delegate.Remove(source, value), source);
                 }
                 while (removeEventHandler != source);
             }
@@ -370,13 +370,13 @@ namespace velronia.DSkinChrome.ChromeTab
             this.titleForeColor = Color.Black;
             this.itemCountStep = 0;
             this.isSetPosition = 0;
-            this.NowBrowserForm = (BrowserForm)null;
+            this.NowBrowserForm = null;
             this.delIng = 1;
-            this._chromeTabControl = (DSkinTabControl)null;
-            this._itemMenu = (DSkinContextMenuStrip)null;
-            this._browserMenu = (DSkinContextMenuStrip)null;
-            this._txtUrl = (DSkinTextBox)null;
-            this._btnAdd = (FlashDButton)null;
+            this._chromeTabControl = null;
+            this._itemMenu = null;
+            this._browserMenu = null;
+            this._txtUrl = null;
+            this._btnAdd = null;
             this.HomeUrl = "https://movie.douban.com/subject/1401118/";
             // The default theme is Chrome, and the ChromeTheme setter returns early when the value
             // is unchanged. Assigning Chrome therefore leaves this at 32; only a real theme change
@@ -384,13 +384,13 @@ namespace velronia.DSkinChrome.ChromeTab
             this._overlapWidth = 32;
             this._chromeTheme = ChromeTheme.Chrome;
             this.addIng = 0;
-            this._selectedtem = (ChromeTabItem)null;
-            this._menuSelecteditem = (ChromeTabItem)null;
+            this._selectedtem = null;
+            this._menuSelecteditem = null;
             this._btnOpacity = 1f;
             this._isshowaddbutton = true;
             this.延迟排列Off = 0;
             this.InitializeComponent();
-            this.DUIControls.Add((DuiBaseControl)this.BtnAdd);
+            this.DUIControls.Add(this.BtnAdd);
             this.AllowDrop = true;
             this.DoubleClick += new EventHandler(this.ChromeTab_DoubleClick);
             MouseDown += new MouseEventHandler(this.ChromeTab_MouseDown);
@@ -554,21 +554,21 @@ namespace velronia.DSkinChrome.ChromeTab
             {
                 this.ChromeTabItems[index].BackColor = Color.Transparent;
                 this.ChromeTabItems[index].Borders.RightColor = Color.Transparent;
-                this.ChromeTabItems[index].NormalImage = (Image)velronia.My.Resources.Resources.ChromeInactive;
-                this.ChromeTabItems[index].HoverImage = (Image)velronia.My.Resources.Resources.ChromeInactive;
-                this.ChromeTabItems[index].PressedImage = (Image)velronia.My.Resources.Resources.ChromeInactive;
+                this.ChromeTabItems[index].NormalImage = velronia.My.Resources.Resources.ChromeInactive;
+                this.ChromeTabItems[index].HoverImage = velronia.My.Resources.Resources.ChromeInactive;
+                this.ChromeTabItems[index].PressedImage = velronia.My.Resources.Resources.ChromeInactive;
                 checked { ++index; }
             }
-            this.BtnAdd.NormalImage = (Image)velronia.My.Resources.Resources.ChromeAddNormal;
-            this.BtnAdd.HoverImage = (Image)velronia.My.Resources.Resources.ChromeAddHover;
-            this.BtnAdd.PressedImage = (Image)velronia.My.Resources.Resources.ChromeAddPress;
+            this.BtnAdd.NormalImage = velronia.My.Resources.Resources.ChromeAddNormal;
+            this.BtnAdd.HoverImage = velronia.My.Resources.Resources.ChromeAddHover;
+            this.BtnAdd.PressedImage = velronia.My.Resources.Resources.ChromeAddPress;
             this.BtnAdd.Text = "";
             this.BtnAdd.Top = 0;
             if (this.SelectedItem == null)
                 return;
-            this.SelectedItem.NormalImage = (Image)velronia.My.Resources.Resources.ChromeInactive;
-            this.SelectedItem.HoverImage = (Image)velronia.My.Resources.Resources.ChromeInactive;
-            this.SelectedItem.PressedImage = (Image)velronia.My.Resources.Resources.ChromeInactive;
+            this.SelectedItem.NormalImage = velronia.My.Resources.Resources.ChromeInactive;
+            this.SelectedItem.HoverImage = velronia.My.Resources.Resources.ChromeInactive;
+            this.SelectedItem.PressedImage = velronia.My.Resources.Resources.ChromeInactive;
         }
 
         /// <summary>
@@ -582,7 +582,7 @@ namespace velronia.DSkinChrome.ChromeTab
             int index = 0;
             while (index <= num)
             {
-                this.ChromeTabItems[index].BackgroundImage = (Image)null;
+                this.ChromeTabItems[index].BackgroundImage = null;
                 this.ChromeTabItems[index].Borders.RightColor = Color.FromArgb(50, 0, 0, 0);
                 this.ChromeTabItems[index].BackColor = Color.Transparent;
                 checked { ++index; }
@@ -595,7 +595,7 @@ namespace velronia.DSkinChrome.ChromeTab
             this.BtnAdd.ButtonBorderWidth = 0;
             this.BtnAdd.Size = new Size(27, 27);
             this.BtnAdd.ImageAlign = ContentAlignment.MiddleCenter;
-            this.BtnAdd.Image = (Image)velronia.My.Resources.Resources.加;
+            this.BtnAdd.Image = velronia.My.Resources.Resources.加;
             if (this.SelectedItem == null)
                 return;
             // Only the selected tab gets a solid white background, which sets it apart from the
@@ -617,7 +617,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 // Set here and not cleared anywhere in this class.
                 this.addIng = 1;
                 item[0].NewTabPageIndex = checked(this.ChromeTabItems.Count - 1);
-                this.DUIControls.Add((DuiBaseControl)item[0]);
+                this.DUIControls.Add(item[0]);
                 this.AddItemToPage(item[0]);
                 if (this.SelectedItem != null)
                     this.SelectedItem.IsSelected = false;
@@ -692,7 +692,7 @@ namespace velronia.DSkinChrome.ChromeTab
                     this.ChromeTabItems.Add(item[index1]);
                     item[index1].MouseDown += new EventHandler<DuiMouseEventArgs>(this.item_MouseDown);
                     item[index1].NewTabPageIndex = checked(this.ChromeTabItems.Count - 1);
-                    this.DUIControls.Add((DuiBaseControl)item[index1]);
+                    this.DUIControls.Add(item[index1]);
                     this.AddItemToPage(item[index1]);
                     if (this.SelectedItem != null)
                         this.SelectedItem.IsSelected = false;
@@ -733,7 +733,7 @@ namespace velronia.DSkinChrome.ChromeTab
             e.Item.MouseDown += new EventHandler<DuiMouseEventArgs>(this.item_MouseDown2);
             this.addIng = 1;
             e.Item.NewTabPageIndex = checked(this.ChromeTabItems.Count - 1);
-            this.DUIControls.Add((DuiBaseControl)e.Item);
+            this.DUIControls.Add(e.Item);
             this.AddItemToPage(e.Item);
             if (this.SelectedItem != null)
                 this.SelectedItem.IsSelected = false;
@@ -786,7 +786,7 @@ namespace velronia.DSkinChrome.ChromeTab
         /// </summary>
         private void _chromeTabItemsItemRemoved(object sender, CollectionEventArgs<ChromeTabItem> e)
         {
-            this.DUIControls.Remove((DuiBaseControl)e.Item);
+            this.DUIControls.Remove(e.Item);
         }
 
         public ChromeTabItem SelectedItem
@@ -877,7 +877,7 @@ namespace velronia.DSkinChrome.ChromeTab
         public ChromeTabItem FindLastItem()
         {
             if (this.ChromeTabItems.Count <= 0)
-                return (ChromeTabItem)null;
+                return null;
             ChromeTabItem chromeTabItem1 = this.ChromeTabItems[0];
             int num1 = this.ChromeTabItems.Count - 1;
             int index = 1;
@@ -897,7 +897,7 @@ namespace velronia.DSkinChrome.ChromeTab
         public ChromeTabItem FindLastItem(ChromeTabItem item1)
         {
             if (this.ChromeTabItems.Count <= 0)
-                return (ChromeTabItem)null;
+                return null;
             ChromeTabItem chromeTabItem1 = this.ChromeTabItems[0];
             int num1 = this.ChromeTabItems.Count - 1;
             int index = 1;
@@ -923,7 +923,7 @@ namespace velronia.DSkinChrome.ChromeTab
                     return this.ChromeTabItems[index1];
                 checked { ++index1; }
             }
-            return (ChromeTabItem)null;
+            return null;
         }
 
         /// <summary>
@@ -946,7 +946,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 }
                 checked { ++index; }
             }
-            return (ChromeTabItem)null;
+            return null;
         }
 
         /// <summary>
@@ -1021,7 +1021,7 @@ namespace velronia.DSkinChrome.ChromeTab
                     item.Width = 1;
                     this.BtnAdd.Left = item.Left;
                     this.BtnAdd.Visible = true;
-                    this.DUIControls.Remove((DuiBaseControl)item);
+                    this.DUIControls.Remove(item);
                     this.ChromeTabItems.Remove(item);
                     int num1 = checked(this.ChromeTabItems.Count - 1);
                     int index = 0;
@@ -1037,8 +1037,8 @@ namespace velronia.DSkinChrome.ChromeTab
                         checked { ++index; }
                     }
                     this.SetPositions(1, 0);
-                    入口函数.主程序.网址框Panel.Controls.Remove((Control)item.网址框);
-                    入口函数.主程序.Panel控制栏.Controls.Remove((Control)item.控制栏);
+                    入口函数.主程序.网址框Panel.Controls.Remove(item.网址框);
+                    入口函数.主程序.Panel控制栏.Controls.Remove(item.控制栏);
                     // ItemRemove reads the main-frame URL from the tab's browser, so it has to run
                     // before cefBrowser is disposed.
                     ChromeTab.ItemRemoveEventHandler itemRemoveEvent = this.ItemRemoveEvent;
@@ -1059,7 +1059,7 @@ namespace velronia.DSkinChrome.ChromeTab
             }
             else
             {
-                this.DUIControls.Remove((DuiBaseControl)item);
+                this.DUIControls.Remove(item);
                 this.ChromeTabItems.Remove(item);
                 int num = checked(this.ChromeTabItems.Count - 1);
                 int index1 = 0;
@@ -1079,8 +1079,8 @@ namespace velronia.DSkinChrome.ChromeTab
                 this.SetPositions(1, 1);
                 this.delIng = 1;
                 this.BtnAdd.Visible = true;
-                入口函数.主程序.网址框Panel.Controls.Remove((Control)item.网址框);
-                入口函数.主程序.Panel控制栏.Controls.Remove((Control)item.控制栏);
+                入口函数.主程序.网址框Panel.Controls.Remove(item.网址框);
+                入口函数.主程序.Panel控制栏.Controls.Remove(item.控制栏);
                 ChromeTab.ItemRemoveEventHandler itemRemoveEvent = this.ItemRemoveEvent;
                 if (itemRemoveEvent != null)
                     itemRemoveEvent(item.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Url, item.Title);
@@ -1462,7 +1462,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = tabItemEvenHandle;
-                    tabItemEvenHandle = Interlocked.CompareExchange<ChromeTab.TabItemEvenHandle>(ref this.ItemTabIndexChangedEvenEvent, (ChromeTab.TabItemEvenHandle)Delegate.Combine((Delegate)source, (Delegate)value), source);
+                    tabItemEvenHandle = Interlocked.CompareExchange<ChromeTab.TabItemEvenHandle>(ref this.ItemTabIndexChangedEvenEvent, (ChromeTab.TabItemEvenHandle)Delegate.Combine(source, value), source);
                 }
                 while (tabItemEvenHandle != source);
             }
@@ -1473,7 +1473,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = tabItemEvenHandle;
-                    tabItemEvenHandle = Interlocked.CompareExchange<ChromeTab.TabItemEvenHandle>(ref this.ItemTabIndexChangedEvenEvent, (ChromeTab.TabItemEvenHandle)Delegate.Remove((Delegate)source, (Delegate)value), source);
+                    tabItemEvenHandle = Interlocked.CompareExchange<ChromeTab.TabItemEvenHandle>(ref this.ItemTabIndexChangedEvenEvent, (ChromeTab.TabItemEvenHandle)Delegate.Remove(source, value), source);
                 }
                 while (tabItemEvenHandle != source);
             }
@@ -1505,7 +1505,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = tabItemEvenHandle;
-                    tabItemEvenHandle = Interlocked.CompareExchange<ChromeTab.TabItemEvenHandle>(ref this.SelectedItemCaptionChangedEvenEvent, (ChromeTab.TabItemEvenHandle)Delegate.Combine((Delegate)source, (Delegate)value), source);
+                    tabItemEvenHandle = Interlocked.CompareExchange<ChromeTab.TabItemEvenHandle>(ref this.SelectedItemCaptionChangedEvenEvent, (ChromeTab.TabItemEvenHandle)Delegate.Combine(source, value), source);
                 }
                 while (tabItemEvenHandle != source);
             }
@@ -1516,7 +1516,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = tabItemEvenHandle;
-                    tabItemEvenHandle = Interlocked.CompareExchange<ChromeTab.TabItemEvenHandle>(ref this.SelectedItemCaptionChangedEvenEvent, (ChromeTab.TabItemEvenHandle)Delegate.Remove((Delegate)source, (Delegate)value), source);
+                    tabItemEvenHandle = Interlocked.CompareExchange<ChromeTab.TabItemEvenHandle>(ref this.SelectedItemCaptionChangedEvenEvent, (ChromeTab.TabItemEvenHandle)Delegate.Remove(source, value), source);
                 }
                 while (tabItemEvenHandle != source);
             }
@@ -1541,7 +1541,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = borwserHandle;
-                    borwserHandle = Interlocked.CompareExchange<ChromeTab.BorwserHandle>(ref this.BrowserBtnStyleChangedEvenEvent, (ChromeTab.BorwserHandle)Delegate.Combine((Delegate)source, (Delegate)value), source);
+                    borwserHandle = Interlocked.CompareExchange<ChromeTab.BorwserHandle>(ref this.BrowserBtnStyleChangedEvenEvent, (ChromeTab.BorwserHandle)Delegate.Combine(source, value), source);
                 }
                 while (borwserHandle != source);
             }
@@ -1552,7 +1552,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = borwserHandle;
-                    borwserHandle = Interlocked.CompareExchange<ChromeTab.BorwserHandle>(ref this.BrowserBtnStyleChangedEvenEvent, (ChromeTab.BorwserHandle)Delegate.Remove((Delegate)source, (Delegate)value), source);
+                    borwserHandle = Interlocked.CompareExchange<ChromeTab.BorwserHandle>(ref this.BrowserBtnStyleChangedEvenEvent, (ChromeTab.BorwserHandle)Delegate.Remove(source, value), source);
                 }
                 while (borwserHandle != source);
             }
@@ -1582,7 +1582,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = tabItemEvenHandle;
-                    tabItemEvenHandle = Interlocked.CompareExchange<ChromeTab.TabItemEvenHandle>(ref this.AddTabItemsEvenEvent, (ChromeTab.TabItemEvenHandle)Delegate.Combine((Delegate)source, (Delegate)value), source);
+                    tabItemEvenHandle = Interlocked.CompareExchange<ChromeTab.TabItemEvenHandle>(ref this.AddTabItemsEvenEvent, (ChromeTab.TabItemEvenHandle)Delegate.Combine(source, value), source);
                 }
                 while (tabItemEvenHandle != source);
             }
@@ -1593,7 +1593,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = tabItemEvenHandle;
-                    tabItemEvenHandle = Interlocked.CompareExchange<ChromeTab.TabItemEvenHandle>(ref this.AddTabItemsEvenEvent, (ChromeTab.TabItemEvenHandle)Delegate.Remove((Delegate)source, (Delegate)value), source);
+                    tabItemEvenHandle = Interlocked.CompareExchange<ChromeTab.TabItemEvenHandle>(ref this.AddTabItemsEvenEvent, (ChromeTab.TabItemEvenHandle)Delegate.Remove(source, value), source);
                 }
                 while (tabItemEvenHandle != source);
             }
@@ -1618,7 +1618,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = tabItemEvenHandle;
-                    tabItemEvenHandle = Interlocked.CompareExchange<ChromeTab.TabItemEvenHandle>(ref this.DelTabItemsEvenEvent, (ChromeTab.TabItemEvenHandle)Delegate.Combine((Delegate)source, (Delegate)value), source);
+                    tabItemEvenHandle = Interlocked.CompareExchange<ChromeTab.TabItemEvenHandle>(ref this.DelTabItemsEvenEvent, (ChromeTab.TabItemEvenHandle)Delegate.Combine(source, value), source);
                 }
                 while (tabItemEvenHandle != source);
             }
@@ -1629,7 +1629,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = tabItemEvenHandle;
-                    tabItemEvenHandle = Interlocked.CompareExchange<ChromeTab.TabItemEvenHandle>(ref this.DelTabItemsEvenEvent, (ChromeTab.TabItemEvenHandle)Delegate.Remove((Delegate)source, (Delegate)value), source);
+                    tabItemEvenHandle = Interlocked.CompareExchange<ChromeTab.TabItemEvenHandle>(ref this.DelTabItemsEvenEvent, (ChromeTab.TabItemEvenHandle)Delegate.Remove(source, value), source);
                 }
                 while (tabItemEvenHandle != source);
             }
@@ -1656,7 +1656,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = browserEvenHandle;
-                    browserEvenHandle = Interlocked.CompareExchange<ChromeTab.WebBrowserEvenHandle>(ref this.GetAlertEvent, (ChromeTab.WebBrowserEvenHandle)Delegate.Combine((Delegate)source, (Delegate)value), source);
+                    browserEvenHandle = Interlocked.CompareExchange<ChromeTab.WebBrowserEvenHandle>(ref this.GetAlertEvent, (ChromeTab.WebBrowserEvenHandle)Delegate.Combine(source, value), source);
                 }
                 while (browserEvenHandle != source);
             }
@@ -1667,7 +1667,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 do
                 {
                     source = browserEvenHandle;
-                    browserEvenHandle = Interlocked.CompareExchange<ChromeTab.WebBrowserEvenHandle>(ref this.GetAlertEvent, (ChromeTab.WebBrowserEvenHandle)Delegate.Remove((Delegate)source, (Delegate)value), source);
+                    browserEvenHandle = Interlocked.CompareExchange<ChromeTab.WebBrowserEvenHandle>(ref this.GetAlertEvent, (ChromeTab.WebBrowserEvenHandle)Delegate.Remove(source, value), source);
                 }
                 while (browserEvenHandle != source);
             }
@@ -1860,7 +1860,7 @@ namespace velronia.DSkinChrome.ChromeTab
                     return;
             }
             // Marshals the animated arrange back to the UI thread that owns the control.
-            this.Invoke((Delegate)new MethodInvoker(() =>
+            this.Invoke(new MethodInvoker(() =>
             {
                 if (this.延迟排列版本 == 版本)
                     this.ArrangeWithAnimation();
