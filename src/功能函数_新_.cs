@@ -8,7 +8,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace velronia
 {
-    // The helpers of 功能函数_新_ that the main window calls and src/_______.cs lacks.
+    // The helpers of 功能函数_新_ that the main window calls and src/功能函数_新_.Core.cs lacks.
     internal sealed partial class 功能函数_新_
     {
         // The text escaped for a URL or a form body.
