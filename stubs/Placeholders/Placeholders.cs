@@ -1,5 +1,5 @@
-// Placeholders for namespaces src/ imports but takes nothing from (EasyHook in src/_______.cs,
-// ImageFill in src/___.2.cs, mode_IE in src/___.7.cs). Small replacement written from the callers in
+// Placeholders for namespaces src/ imports but takes nothing from (EasyHook in src/功能函数_新_.Core.cs,
+// ImageFill in src/主程序.Fields.cs, mode_IE in src/主程序.TabStrip.Copy.cs). Small replacement written from the callers in
 // src/ because no registry serves the originals; each type exists only because a C# `using` of a
 // namespace that holds no type is an error.
 namespace EasyHook { /// <summary>Exists only because src/ imports EasyHook.</summary>

@@ -17,7 +17,7 @@ namespace Xilium.CefGlue.WindowsForms
 
 namespace Xilium.CefGlue.Demo.Handlers
 {
-    /// <summary>Placeholder: src/___.7.cs imports this namespace but uses nothing from it.</summary>
+    /// <summary>Placeholder: src/主程序.TabStrip.Copy.cs imports this namespace but uses nothing from it.</summary>
     public static class HandlersNamespace { }
 }
 
