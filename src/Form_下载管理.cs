@@ -979,14 +979,6 @@ namespace velronia
 			}
 		}
 
-		private void removeAllItems()
-		{
-			for (int i = this.DSkinListBox1.Items.Count - 1; i >= 0; i--)
-			{
-				this.DSkinListBox1.Items.Remove(this.DSkinListBox1.Items[i]);
-			}
-		}
-
 		private void layoutList()
 		{
 			this.DSkinListBox1.LayoutContent();

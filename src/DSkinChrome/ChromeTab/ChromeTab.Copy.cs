@@ -332,8 +332,6 @@ namespace velronia.DSkinChrome.ChromeTab
 
         private bool _isshowaddbutton = true;
 
-        public int 延迟排列Off;
-
         private int 延迟排列版本;
 
         #endregion [ FIELDS ]
@@ -1128,9 +1126,8 @@ namespace velronia.DSkinChrome.ChromeTab
                 return;
             }
 
-            // Setting this to 1 and moving the layout version on cancels any 延迟画出控件 loop
-            // still waiting from an earlier delayed call.
-            延迟排列Off = 1;
+            // Moving the layout version on cancels any 延迟画出控件 loop still waiting from an
+            // earlier delayed call.
             int 排列版本 = Interlocked.Increment(ref 延迟排列版本);
             try
             {
@@ -1217,12 +1214,10 @@ namespace velronia.DSkinChrome.ChromeTab
                     // itemWidth.
                     this.BtnAdd.Left = allLeft + this._overlapWidth2;
 
-                    // In delayed mode the flag is cleared before the watcher thread starts. Any
-                    // later SetPositions call sets it to 1 again and moves the layout version on,
-                    // and that cancels the waiting watcher.
+                    // In delayed mode a watcher thread starts. Any later SetPositions call moves
+                    // the layout version on, and that cancels the waiting watcher.
                     if (延迟排列 == 1)
                     {
-                        延迟排列Off = 0;
                         功能函数_新_.MyThread(this, new EventHandler(delegate
                         {
                             this.延迟画出控件(排列版本);

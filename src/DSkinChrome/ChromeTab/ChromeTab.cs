@@ -94,11 +94,6 @@ namespace velronia.DSkinChrome.ChromeTab
         private float _btnOpacity;
         private bool _isshowaddbutton;
         /// <summary>
-        /// Every SetPositions call sets it to 1, and the delayed path clears it just before
-        /// starting the wait.
-        /// </summary>
-        public int 延迟排列Off;
-        /// <summary>
         /// Every SetPositions call moves it on. If ChromeTab_MouseDown2 sees it moved during the
         /// wait, the pending animated arrange is dropped.
         /// </summary>
@@ -388,7 +383,6 @@ namespace velronia.DSkinChrome.ChromeTab
             this._menuSelecteditem = null;
             this._btnOpacity = 1f;
             this._isshowaddbutton = true;
-            this.延迟排列Off = 0;
             this.InitializeComponent();
             this.DUIControls.Add(this.BtnAdd);
             this.AllowDrop = true;
@@ -1107,7 +1101,6 @@ namespace velronia.DSkinChrome.ChromeTab
             // Skipped entirely during the add animation.
             if (this.isSetPosition == 1)
                 return;
-            this.延迟排列Off = 1;
             int 排列版本 = Interlocked.Increment(ref this.延迟排列版本);
             try
             {
@@ -1164,7 +1157,6 @@ namespace velronia.DSkinChrome.ChromeTab
                     this.BtnAdd.Left = checked(num2 + this._overlapWidth2);
                     if (延迟排列 == 1)
                     {
-                        this.延迟排列Off = 0;
                         // ChromeTab_MouseDown2 is given to 功能函数_新_.MyThread. It ends with Invoke,
                         // so the animated arrange runs on the UI thread.
                         功能函数_新_.MyThread(this, (s, e) => this.ChromeTab_MouseDown2(排列版本), null);
