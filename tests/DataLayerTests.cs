@@ -64,17 +64,11 @@ namespace velronia.Tests
             mod_历史记录.历史add("http://a.test/", "A");
             mod_缓存数据.sourceArr = null;
             mod_缓存数据.加载下拉缓存(null);
-            for (int i = 0; i < 100 && mod_缓存数据.sourceArr == null; i++)
-            {
-                Thread.Sleep(50);
-            }
+            MainWindow.Wait(() => mod_缓存数据.sourceArr != null);
             Assert.True(System.Array.IndexOf(mod_缓存数据.sourceArr, "http://a.test/[]A") >= 0);
             mod_历史记录.历史del("http://a.test/");
             mod_缓存数据.加载下拉缓存(null);
-            for (int i = 0; i < 100 && mod_缓存数据.sourceArr == null; i++)
-            {
-                Thread.Sleep(50);
-            }
+            MainWindow.Wait(() => mod_缓存数据.sourceArr != null);
             Assert.Equal(-1, System.Array.IndexOf(mod_缓存数据.sourceArr, "http://a.test/[]A"));
         }
 
