@@ -425,6 +425,10 @@ namespace velronia.Tests
             file.SetData(DataFormats.FileDrop, new[] { Path.Combine(dir, "tools.html") });
             Drop(file);
             MainWindow.Wait(() => w.Run(() => Selected.Title) == "tools");
+            // Plain text, neither link nor file, is not taken.
+            var text = new DragEventArgs(new DataObject("just words"), 0, 100, 10, DragDropEffects.All, DragDropEffects.None);
+            w.Run(() => w.Call(strip, "ChromeTab_DragEnter", strip, text));
+            Assert.Equal(DragDropEffects.None, text.Effect);
         }
     }
 }

@@ -1281,6 +1281,11 @@ namespace velronia.DSkinChrome.ChromeTab
                         chromeTabItem.cefBrowser.Dispose();
                         chromeTabItem.网址框.Dispose();
                         chromeTabItem.控制栏.Dispose();
+                        if (公共变量.TabPageMode == 1 && chromeTabItem.BrowserForm != null)
+                        {
+                            chromeTabItem.BrowserForm.Close();
+                            chromeTabItem.BrowserForm.Dispose();
+                        }
                         chromeTabItem.Dispose();
                     }
                     catch (Exception ex)
@@ -1337,6 +1342,11 @@ namespace velronia.DSkinChrome.ChromeTab
                     chromeTabItem.cefBrowser.Dispose();
                     chromeTabItem.网址框.Dispose();
                     chromeTabItem.控制栏.Dispose();
+                    if (公共变量.TabPageMode == 1 && chromeTabItem.BrowserForm != null)
+                    {
+                        chromeTabItem.BrowserForm.Close();
+                        chromeTabItem.BrowserForm.Dispose();
+                    }
                     chromeTabItem.Dispose();
                     checked { --index; }
                 }
@@ -1374,6 +1384,11 @@ namespace velronia.DSkinChrome.ChromeTab
                     chromeTabItem.cefBrowser.Dispose();
                     chromeTabItem.网址框.Dispose();
                     chromeTabItem.控制栏.Dispose();
+                    if (公共变量.TabPageMode == 1 && chromeTabItem.BrowserForm != null)
+                    {
+                        chromeTabItem.BrowserForm.Close();
+                        chromeTabItem.BrowserForm.Dispose();
+                    }
                     chromeTabItem.Dispose();
                     checked { --index; }
                 }
@@ -1679,8 +1694,8 @@ namespace velronia.DSkinChrome.ChromeTab
         }
 
         /// <summary>
-        /// File drags and URL drags both show the layer c beside the cursor. Exceptions from c.Show
-        /// are dropped.
+        /// File drags and URL drags both show the layer c beside the cursor; any other drag is not
+        /// taken. Exceptions from c.Show are dropped.
         /// </summary>
         private void ChromeTab_DragEnter(object sender, DragEventArgs e)
         {
@@ -1705,7 +1720,7 @@ namespace velronia.DSkinChrome.ChromeTab
                 this.c.Left = checked(Cursor.Position.X + 15);
                 this.c.Top = 入口函数.主程序.Top;
             }
-            else
+            else if (e.Data.GetDataPresent("UniformResourceLocator", false))
             {
                 // Reads the dragged link as ASCII and keeps only the text up to the first NUL
                 // character.
