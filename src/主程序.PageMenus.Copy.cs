@@ -642,10 +642,15 @@ namespace velronia
                     var withBlock = this;
                     string @string = Strings.Split(e1.message_text, "[=]")[0];
                     string s_string2 = Strings.Split(e1.message_text, "[=]")[1];
+                    // Only the skin gallery, which the program opens itself, may set or remove the background.
+                    Uri origin;
+                    bool fromGallery = Uri.TryCreate(e1.origin_url, UriKind.Absolute, out origin) && Array.IndexOf(new string[] { "www.vendor.example", "www.skinsite.example", "www.skin-portal.example" }, origin.Host) >= 0;
                     switch (@string ?? "")
                     {
                         case "usingBKG":
                             {
+                                if (!fromGallery)
+                                    break;
                                 功能函数_新_.MyThread(this, (sender, e2) =>
                                 {
 
@@ -684,6 +689,8 @@ namespace velronia
 
                         case "removeBKG":
                             {
+                                if (!fromGallery)
+                                    break;
                                 try
                                 {
                                     My.MyProject.Computer.FileSystem.DeleteFile(Application.StartupPath + @"\bkg.png");

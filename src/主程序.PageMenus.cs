@@ -462,7 +462,10 @@ namespace velronia
 			{
 				string text = Strings.Split(e1.message_text, "[=]", -1, CompareMethod.Binary)[0];
 				string str_arry = Strings.Split(e1.message_text, "[=]", -1, CompareMethod.Binary)[1];
-				if (Operators.CompareString(text, "usingBKG", false) == 0)
+				// Only the skin gallery, which the program opens itself, may set or remove the background.
+				Uri origin;
+				bool fromGallery = Uri.TryCreate(e1.origin_url, UriKind.Absolute, out origin) && Array.IndexOf(new string[] { "www.skins.example", "www.skinportal.example", "www.browser-vendor.example" }, origin.Host) >= 0;
+				if (Operators.CompareString(text, "usingBKG", false) == 0 && fromGallery)
 				{
 					功能函数_新_.MyThread(this, delegate(object nn15, EventArgs ee15)
 					{
@@ -544,7 +547,7 @@ namespace velronia
 						}, null);
 					}
 				}
-				if (Operators.CompareString(text, "removeBKG", false) == 0)
+				if (Operators.CompareString(text, "removeBKG", false) == 0 && fromGallery)
 				{
 					try
 					{

@@ -93,6 +93,11 @@ namespace velronia.Tests
             {
                 Assert.Equal(320, saved.Width);
             }
+            // Another page's alert changes nothing.
+            Alert(Items[0], "removeBKG[=]");
+            System.Threading.Thread.Sleep(1000);
+            Assert.NotNull(w.Run(() => w.Form.BackgroundImage));
+            Assert.True(File.Exists(bkg));
 
             Alert(gallery, "removeBKG[=]");
             MainWindow.Wait(() => w.Run(() => w.Form.BackgroundImage) == null);
@@ -218,14 +223,22 @@ namespace velronia.Tests
                 Interaction.SaveSetting("ysbrowser", "onload", "promote", "");
                 w.Run(() => w.Call(w.Form, "启动提示"));
                 layer_启动提示 tip = Shown<layer_启动提示>();
-                // 别烦我 closes it for good and opens the skin gallery.
+                // 别烦我 closes it for good and opens nothing.
+                int tabs = Items.Length;
                 w.Run(() => w.Call(tip, "DSkinButton2_Click", tip, EventArgs.Empty));
                 Assert.True(w.Run(() => tip.IsDisposed));
                 Assert.Equal("1", Setting("onload", "promote"));
-                MainWindow.Wait(() => Address(Selected) == "http://www.skinportal.example/browser_pc/skin/index.php");
+                Assert.Equal(tabs, Items.Length);
                 // Once dismissed, the next start shows none.
                 w.Run(() => w.Call(w.Form, "启动提示"));
                 Assert.Empty(w.Run(() => Application.OpenForms.OfType<layer_启动提示>().ToArray()));
+                // 带我飞 closes it for good too, and opens the skin gallery.
+                Interaction.SaveSetting("ysbrowser", "onload", "promote", "");
+                w.Run(() => w.Call(w.Form, "启动提示"));
+                tip = Shown<layer_启动提示>();
+                w.Run(() => w.Call(tip, "DSkinButton1_Click", tip, EventArgs.Empty));
+                Assert.Equal("1", Setting("onload", "promote"));
+                MainWindow.Wait(() => Address(Selected) == "http://www.skinportal.example/browser_pc/skin/index.php");
             }
             finally
             {
