@@ -807,7 +807,7 @@ namespace velronia
                     入口函数.主程序.layer_头像窗体.BtnInfo.Text = 登录信息保存.username;
                     Interaction.SaveSetting("ysbrowser", "islogin", "islogin", "1");
                     Interaction.SaveSetting("ysbrowser", "islogin", "username", 登录信息保存.username);
-                    Interaction.SaveSetting("ysbrowser", "islogin", "password", 登录信息保存.password);
+                    Interaction.SaveSetting("ysbrowser", "islogin", "password", 功能函数_新_.Protect(登录信息保存.password));
                 }
                 else
                 {

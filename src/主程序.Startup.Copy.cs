@@ -329,7 +329,7 @@ namespace velronia
 				{
 					登录信息保存.loginOK = 1;
 					登录信息保存.username = Interaction.GetSetting("ysbrowser", "islogin", "username", "");
-					登录信息保存.password = Interaction.GetSetting("ysbrowser", "islogin", "password", "");
+					登录信息保存.password = 功能函数_新_.Unprotect(Interaction.GetSetting("ysbrowser", "islogin", "password", ""));
 					入口函数.主程序.layer_头像窗体.logoButton.Left = 0;
 					入口函数.主程序.layer_头像窗体.BtnReg.Visible = false;
 					入口函数.主程序.layer_头像窗体.btnLogin.Visible = false;

@@ -339,7 +339,7 @@ namespace velronia
 			{
 				登录信息保存.loginOK = 1;
 				登录信息保存.username = Interaction.GetSetting("ysbrowser", "islogin", "username", "");
-				登录信息保存.password = Interaction.GetSetting("ysbrowser", "islogin", "password", "");
+				登录信息保存.password = 功能函数_新_.Unprotect(Interaction.GetSetting("ysbrowser", "islogin", "password", ""));
 				// try layer_头像窗体 初始化到正确的显示登录状态
 				try 
 				{

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Net;
+using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
 using Microsoft.VisualBasic.CompilerServices;
@@ -28,6 +29,27 @@ namespace velronia
                     client.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
                     return client.UploadString(url, body);
                 }
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+                return "";
+            }
+        }
+
+        // The text protected for the current user, as Base64, so that a saved password is not kept readable.
+        public static string Protect(string text)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(text ?? ""), null, DataProtectionScope.CurrentUser));
+        }
+
+        // The text that Protect saved; "" when the value is not one that Protect wrote for this user.
+        public static string Unprotect(string text)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(text), null, DataProtectionScope.CurrentUser));
             }
             catch (Exception ex)
             {

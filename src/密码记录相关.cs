@@ -81,7 +81,7 @@ namespace velronia
                         if (Operators.CompareString(SAVE_STR, "", false) != 0)
                         {
                             MessageBox.Show(new string('*', SAVE_STR.Length));
-                            Interaction.SaveSetting("ysbrowser", frame.Url, Conversions.ToString(arr.GetValue(i)), SAVE_STR);
+                            Interaction.SaveSetting("ysbrowser", frame.Url, Conversions.ToString(arr.GetValue(i)), 功能函数_新_.Protect(SAVE_STR));
                             if (Operators.CompareString(str, "", false) != 0)
                             {
                                 str = Conversions.ToString(Operators.ConcatenateObject(str + ",", arr.GetValue(i)));
@@ -116,7 +116,7 @@ namespace velronia
                     int NormalLoopTo = ids.Length - 1;
                     for (int i = 0; i <= NormalLoopTo; i++)
                     {
-                        string str = Interaction.GetSetting("ysbrowser", url, Conversions.ToString(ids.GetValue(i)), "");
+                        string str = 功能函数_新_.Unprotect(Interaction.GetSetting("ysbrowser", url, Conversions.ToString(ids.GetValue(i)), ""));
                         CefDomNode node = document.GetElementById(Conversions.ToString(ids.GetValue(i)));
                         if (node != null)
                         {

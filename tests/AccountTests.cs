@@ -69,6 +69,7 @@ namespace velronia.Tests
             panel = Panel();
             Assert.Equal(name, w.Run(() => panel.BtnInfo.Visible ? panel.BtnInfo.Text : null));
             Assert.Equal(name, Interaction.GetSetting("ysbrowser", "islogin", "username", ""));
+            Assert.NotEqual("secret1", Interaction.GetSetting("ysbrowser", "islogin", "password", ""));
         }
 
         [Fact]
@@ -95,6 +96,10 @@ namespace velronia.Tests
             Assert.Equal(name, w.Run(() => panel.BtnInfo.Visible ? panel.BtnInfo.Text : null));
             Assert.Equal("1", Interaction.GetSetting("ysbrowser", "islogin", "islogin", ""));
             Assert.Equal(name, Interaction.GetSetting("ysbrowser", "islogin", "username", ""));
+            // The password is kept protected, and the start reads it back.
+            string kept = Interaction.GetSetting("ysbrowser", "islogin", "password", "");
+            Assert.NotEqual("secret1", kept);
+            Assert.Equal("secret1", 功能函数_新_.Unprotect(kept));
         }
 
         [Fact]
