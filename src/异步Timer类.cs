@@ -282,7 +282,6 @@ namespace velronia.test
 			commandLine.AppendSwitch("ppapi-flash-version", "22.0.0.209");
 			commandLine.AppendSwitch("ppapi-flash-path", @"plugins/pepflashplayer32_22_0_0_209.dll");
 			commandLine.AppendSwitch("--allow-file-access");
-			commandLine.AppendSwitch("--allow-file-access-from-files");
 			commandLine.AppendSwitch("no-proxy-server");
 			commandLine.AppendSwitch("enable-sandbox");
 			commandLine.AppendSwitch("webview-sandboxed-renderer");
