@@ -303,9 +303,8 @@ namespace velronia
 		private void DSkinButton2_Click(object sender, System.EventArgs e)
 		{
 			this.Close();
-		    // Both buttons do the same thing; only their colours and captions differ.
+		    // Both buttons save the setting; only the other one opens the skin gallery.
 		    Microsoft.VisualBasic.Interaction.SaveSetting("ysbrowser", "onload", "promote", "1");
-		    主程序.Newtab("http://www.vendor.example/browser_pc/skin/index.php", null, null);
 		}
 	}
 

@@ -390,13 +390,12 @@ namespace velronia
 		}
 		private void DSkinButton1_Click(object sender, System.EventArgs e)
 		{
-            // Both buttons do the same work, so each must end with the setting saved and the tab
-            // requested.
+            // Both buttons save the setting; this one also opens the skin gallery.
             this.Close();
             //修改标识
             Interaction.SaveSetting("ysbrowser", "onload", "promote", "1");
-			// 主程序 is static and is not assigned in this class, so it must be set before either
-			// button is clicked.
+			// 主程序 is static and is not assigned in this class, so it must be set before the button
+			// is clicked.
 			主程序.Newtab("http://www.skinportal.example/browser_pc/skin/index.php", null);
 		}
 
@@ -404,7 +403,6 @@ namespace velronia
             this.Close();
             //修改标识
             Interaction.SaveSetting("ysbrowser", "onload", "promote", "1");
-            主程序.Newtab("http://www.skinportal.example/browser_pc/skin/index.php", null);
 		}
 	}
 
