@@ -74,10 +74,10 @@ namespace velronia {
             this.DSkinLabel1.AutoSize = false;
             this.DSkinLabel1.Font = new Font("微软雅黑", 14F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134)));
             this.DSkinLabel1.Location = new System.Drawing.Point(64, 37);
-            this.DSkinLabel1.MaximumSize = new System.Drawing.Size(92, 39);
+            this.DSkinLabel1.MaximumSize = new System.Drawing.Size(360, 39);
             this.DSkinLabel1.MinimumSize = new System.Drawing.Size(92, 39);
             this.DSkinLabel1.Name = "DSkinLabel1";
-            this.DSkinLabel1.Size = new System.Drawing.Size(110, 39);
+            this.DSkinLabel1.Size = new System.Drawing.Size(360, 39);
             this.DSkinLabel1.TabIndex = 0;
             this.DSkinLabel1.Text = "提示框标题！";
             //

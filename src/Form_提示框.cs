@@ -82,10 +82,10 @@ namespace velronia
             DSkinLabel1.AutoSize = false;
             DSkinLabel1.Font = new Font("微软雅黑", 14F, FontStyle.Regular, GraphicsUnit.Point, 134);
             DSkinLabel1.Location = new Point(64, 37);
-            DSkinLabel1.MaximumSize = new Size(92, 39);
+            DSkinLabel1.MaximumSize = new Size(360, 39);
             DSkinLabel1.MinimumSize = new Size(92, 39);
             DSkinLabel1.Name = "DSkinLabel1";
-            DSkinLabel1.Size = new Size(110, 39);
+            DSkinLabel1.Size = new Size(360, 39);
             DSkinLabel1.TabIndex = 0;
             DSkinLabel1.Text = "提示框标题！";
             // 

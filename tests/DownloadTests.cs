@@ -155,6 +155,9 @@ namespace velronia.Tests
             w.Form.BeginInvoke(new Action(() => MainWindow.Raise(row.openBtn)));
             Form_提示框 notice = null;
             MainWindow.Wait(() => (notice = w.Run(() => System.Windows.Forms.Application.OpenForms.OfType<Form_提示框>().FirstOrDefault(f => f.Visible))) != null);
+            // Its message is shown whole.
+            var label = w.Run(() => notice.Controls.OfType<DSkin.Controls.DSkinLabel>().Single());
+            Assert.True(w.Run(() => System.Windows.Forms.TextRenderer.MeasureText(label.Text, label.Font).Width <= label.Width));
             w.Run(() => w.Call(notice, "DSkinButton2_Click", notice, EventArgs.Empty));
             MainWindow.Wait(() => !w.Run(() => notice.Visible));
             w.Run(() => My.MyProject.Forms.Form_下载管理.Close());
