@@ -62,6 +62,17 @@ namespace velronia
             {
                 mode_sqlite.setSQLite("delete from data_download");
             }
+            if (item3.isSelected == 1)
+            {
+                // The file cache is the icon folder that mod_WebPic.getCacheImage fills.
+                try
+                {
+                    My.MyProject.Computer.FileSystem.DeleteDirectory(Application.StartupPath + @"\icon\", Microsoft.VisualBasic.FileIO.DeleteDirectoryOption.DeleteAllContents);
+                }
+                catch (Exception ex)
+                {
+                }
+            }
             Close();
         }
         private void DSkinButton1_Click(object sender, EventArgs e)

@@ -62,6 +62,9 @@ namespace velronia.Tests
         {
             mode_sqlite.setSQLite("insert into data_history(name,url,time) values(@p0,@p1,@p2)", "Kept", "http://kept.test/", 100);
             mode_sqlite.setSQLite("insert into data_restore(name,url,time) values(@p0,@p1,@p2)", "Gone", "http://gone.test/", 100);
+            string icon = System.IO.Path.Combine(Application.StartupPath, "icon", "gone.test.ico");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(icon));
+            System.IO.File.WriteAllText(icon, "");
             w.Run(() =>
             {
                 var clear = new Form_清理历史();
@@ -70,6 +73,7 @@ namespace velronia.Tests
             });
             Assert.Empty(Rows(mod_恢复记录.恢复get()));
             Assert.Equal(new[] { "http://kept.test/" }, Rows(mod_历史记录.历史get()));
+            Assert.False(System.IO.File.Exists(icon));
             mode_sqlite.setSQLite("delete from data_history");
         }
 
