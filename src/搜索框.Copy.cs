@@ -705,10 +705,10 @@ namespace velronia
 					Exception y1 = ex;
 					ProjectData.ClearProjectError();
 				}
-				// Takes the text between the first "[" and the next "]" of the suggestion reply.
-				// If the request failed, htmldata is still "", Split returns one element, and
-				// index [1] throws outside the try.
-				string 数组 = Strings.Split(Strings.Split(htmldata, "[")[1], "]")[0];
+				// Takes the text between the first "[" and the next "]" of the suggestion reply;
+				// a failed request or a reply without "[" gives none.
+				string[] parts = Strings.Split(htmldata, "[");
+				string 数组 = parts.Length > 1 ? Strings.Split(parts[1], "]")[0] : "";
 				// With no suggestions, the dropdown gets one entry for the typed text itself. It
 				// reads "访问" plus the text when checkIsUrl says it is a URL, and the text alone
 				// otherwise.
