@@ -563,12 +563,12 @@ namespace velronia
 		
 		private void 复制ToolStripMenuItem1_Click(object sender, EventArgs e)
 		{
-			this.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().SelectAll();
+			this.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Copy();
 		}
 		
 		private void 全选ToolStripMenuItem1_Click(object sender, EventArgs e)
 		{
-			this.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Copy();
+			this.ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().SelectAll();
 		}
 		
 		private void 剪切ToolStripMenuItem_Click(object sender, EventArgs e)

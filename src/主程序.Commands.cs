@@ -586,12 +586,12 @@ namespace velronia
        
         private void 复制ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().SelectAll();
+            ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Copy();
         }
 
         private void 全选ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().Copy();
+            ChromeTab.SelectedItem.cefBrowser.Browser_WebBrowser.CefBrowser.GetMainFrame().SelectAll();
     
         }
 
