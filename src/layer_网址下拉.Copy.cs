@@ -235,7 +235,7 @@ namespace velronia
 				}), 5);
 				var url = ((listItem2)this.DSkinListBox3.Items[0]).str;
 				// 如果第一个选择项目包含搜索框的内容，则自动补齐
-				if (Strings.InStr(url, this.网址框.Text1.Text, 0) > 0 & (Operators.CompareString(this.网址框.Text1.SelectedText, "", false) == 0) & (this.网址框.backEnable != 1)) {
+				if (Strings.InStr(url, this.网址框.Text1.Text, 0) > 0 & (Operators.CompareString(this.网址框.Text1.Text, "", false) != 0) & (Operators.CompareString(this.网址框.Text1.SelectedText, "", false) == 0) & (this.网址框.backEnable != 1)) {
 					int old = this.网址框.Text1.Text.Length;
 					this.网址框.Text1.Text = this.网址框.Text1.Text + Strings.Split(url, this.网址框.Text1.Text)[1];
 					this.网址框.Text1.SelectionStart = old;

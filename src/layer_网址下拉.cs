@@ -356,7 +356,7 @@ namespace velronia
             }, 5);
 
             var sth = ((listItem2)DSkinListBox3.Items[0]).str;
-            if (Strings.InStr(sth, this.网址框.Text1.Text, CompareMethod.Binary) > 0 & Operators.CompareString(this.网址框.Text1.SelectedText, "", false) == 0 & this.网址框.backEnable != 1)
+            if (Strings.InStr(sth, this.网址框.Text1.Text, CompareMethod.Binary) > 0 & Operators.CompareString(this.网址框.Text1.Text, "", false) != 0 & Operators.CompareString(this.网址框.Text1.SelectedText, "", false) == 0 & this.网址框.backEnable != 1)
             {
                 var dafsa = this.网址框.Text1.Text.Length;
                 this.网址框.Text1.Text = this.网址框.Text1.Text + Strings.Split(sth, this.网址框.Text1.Text, -1, CompareMethod.Binary)[1];
